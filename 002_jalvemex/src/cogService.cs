@@ -1,0 +1,227 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Web;
+using System.Web.Services;
+using System.Web.Security;
+using System.Web.Script.Serialization;
+using System.Data.Objects;
+using System.Data.Objects.SqlClient;
+using Ralrevio.EntityModel;
+using Ralrevio.Business;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Utilities;
+
+namespace jalvemex
+{
+    public partial class cogService : System.Web.Services.WebService
+    {
+        #region WorkItem
+        [WebMethod]
+        public List<PBLWorkItemTaskModel> SyncWorkItemTask(int PBLID, string TaskName, int UserID, List<PBLWorkItemTaskModel> model)
+        {
+            var context = new Entities1();
+            var SavedCount = 0;
+            try
+            {
+                IEnumerable<PBLWorkItemTaskModel> Workitem = model.Where(WorkItem => WorkItem._SyncID == 0);
+                var ExcludedList = Workitem.Select(b => new tbl_PBL_WorkItemTask { TaskName = b.TaskName, AssignedTo = b.AssignedTo, TaskDescription = b.TaskDescription, EstimatedHrsID = b.EstimatedHrsID, ActualHrsID = b.ActualHrsID, ToDoHrsID = b.ToDoHrsID, FromMobile = b.FromMobile, HasSync = b.HasSync, SyncID = b.SyncID, ModifiedBy = b.ModifiedBy, ModifiedOn = b.ModifiedOn, IsActive = b.IsActive, CreatedBy = b.CreatedBy, CreatedOn = b.CreatedOn, PBLID = b.PBLID }).ToList();
+                foreach (var itemWorkItem in ExcludedList)
+                {
+                    using (var contextWorkItf = new Entities1())
+                    {
+                        try
+                        {
+                            contextWorkItf.tbl_PBL_WorkItemTask.Add(itemWorkItem);
+                            int countWorkItem = contextWorkItf.SaveChanges();
+                            if (countWorkItem > 0)
+                            {
+                                var EditWorkItem = contextWorkItf.tbl_PBL_WorkItemTask.SingleOrDefault(c => (c.WorkItemTaskID == itemWorkItem.WorkItemTaskID));
+
+                                var getSprintDate = (from wit in context.tbl_PBL
+                                                     join sp in context.tbl_Project_Sprints on wit.SprintID equals sp.SprintID
+                                                     where wit.PBLID == PBLID
+                                                     select sp).FirstOrDefault();
+                                var StartDate = getSprintDate.StartDate;
+                                var EndDate = getSprintDate.EndDate;
+
+                                var Item = new ChartSprintHour();
+                                Item.WorkItemTaskReID = itemWorkItem.WorkItemTaskID;
+                                Item.ActualHrsValue = itemWorkItem.ActualHrsID;
+                                Item.EstimatedHrsValue = itemWorkItem.EstimatedHrsID;
+                                Item.ToDoHrsValue = itemWorkItem.ToDoHrsID;
+                                Item.CreatedBy = UserID;
+                                Item.TaskDate = StartDate;
+                                context.ChartSprintHours.Add(Item);
+                                context.SaveChanges();
+                                while (StartDate != EndDate)
+                                {
+
+                                    StartDate = StartDate.AddDays(1);
+                                    Item = new ChartSprintHour();
+                                    Item.WorkItemTaskReID = itemWorkItem.WorkItemTaskID;
+                                    Item.ActualHrsValue = itemWorkItem.ActualHrsID;
+                                    Item.EstimatedHrsValue = itemWorkItem.EstimatedHrsID;
+                                    Item.ToDoHrsValue = itemWorkItem.ToDoHrsID;
+                                    Item.CreatedBy = UserID;
+                                    Item.TaskDate = StartDate;
+                                    context.ChartSprintHours.Add(Item);
+                                    context.SaveChanges();
+                                }
+
+                                if (EditWorkItem != null)
+                                {
+                                    EditWorkItem.SyncID = itemWorkItem.WorkItemTaskID;
+                                    itemWorkItem.SyncID = itemWorkItem.WorkItemTaskID;
+                                    getSprintDate.SyncID = itemWorkItem.WorkItemTaskID;
+                                    SavedCount = contextWorkItf.SaveChanges();
+                                }
+                                if (SavedCount > 0)
+                                {
+                                    var ex = new ResponseModel();
+                                    ex.ID = itemWorkItem.WorkItemTaskID;
+                                    ex.Name = itemWorkItem.TaskName;
+                                    ex.Function = "Add TaskName";
+                                    ex.Description = "TaskName added successfully";
+                                    ex.Status = true;
+                                    ExModel.Add(ex);
+                                }
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            ResponseModel gex = new ResponseModel();
+                            gex.ID = itemWorkItem.WorkItemTaskID;
+                            gex.Name = itemWorkItem.TaskName;
+                            gex.Function = "Add TaskName";
+                            gex.Description = (ex.InnerException ?? ex).Message;
+                            gex.Status = false;
+                            ExModel.Add(gex);
+                        }
+                    }
+                }
+
+                List<PBLWorkItemTaskModel> NewRecord = model.Where(WorkItem => WorkItem._SyncID == 0).ToList();
+
+                for (int i = 0; i < ExcludedList.Count(); i++)
+                {
+                    NewRecord[i]._SyncID = ExcludedList[i].WorkItemTaskID;
+                }
+            }
+            catch (Exception ex)
+            {
+                ResponseModel gex = new ResponseModel();
+                gex.ID = PBLID;
+                gex.Name = TaskName;
+                gex.Function = "Add TaskName";
+                gex.Description = (ex.InnerException ?? ex).Message;
+                gex.Status = false;
+                ExModel.Add(gex);
+            }
+
+            // Update 
+
+            try
+            {
+                var TF1 = model.Where(WorkItem => WorkItem._SyncID != 0);
+                var TF = TF1.Select(b => new tbl_PBL_WorkItemTask { TaskName = b.TaskName, AssignedTo = b.AssignedTo, TaskDescription = b.TaskDescription, EstimatedHrsID = b.EstimatedHrsID, ActualHrsID = b.ActualHrsID, ToDoHrsID = b.ToDoHrsID, FromMobile = b.FromMobile, HasSync = b.HasSync, SyncID = b.SyncID, ModifiedBy = b.ModifiedBy, ModifiedOn = b.ModifiedOn, IsActive = b.IsActive, CreatedBy = b.CreatedBy, CreatedOn = b.CreatedOn, PBLID = b.PBLID });
+
+                foreach (var itemWorkItem in TF)
+                {
+                    using (var contextWorkItf = new Entities1())
+                    {
+                        var DBDate = (from t in contextWorkItf.tbl_PBL_WorkItemTask where (t.WorkItemTaskID == itemWorkItem.SyncID) select t.ModifiedOn).First().GetValueOrDefault();
+
+                        var APPDate = itemWorkItem.ModifiedOn.GetValueOrDefault();
+
+
+                        var TaskItemWorkItem = (from t in contextWorkItf.tbl_PBL_WorkItemTask where t.WorkItemTaskID == itemWorkItem.SyncID select (Int32?)t.SyncID).First().GetValueOrDefault();
+                        if (TaskItemWorkItem == 0)
+                        {
+                            var EditWorkItem = contextWorkItf.tbl_PBL_WorkItemTask.SingleOrDefault(c => c.WorkItemTaskID == itemWorkItem.SyncID && c.PBLID == PBLID);
+                            EditWorkItem.SyncID = itemWorkItem.SyncID;
+
+                            var intex = contextWorkItf.SaveChanges();
+                        }
+                        else if (APPDate > DBDate)
+                        {
+                            try
+                            {
+
+
+                                var WorkItem = contextWorkItf.tbl_PBL_WorkItemTask.SingleOrDefault(c => c.WorkItemTaskID == itemWorkItem.SyncID && c.PBLID == PBLID);
+                                WorkItem.TaskName = itemWorkItem.TaskName;
+                                WorkItem.AssignedTo = itemWorkItem.AssignedTo;
+                                WorkItem.TaskDescription = itemWorkItem.TaskDescription;
+                                WorkItem.EstimatedHrsID = itemWorkItem.EstimatedHrsID;
+                                WorkItem.ActualHrsID = itemWorkItem.ActualHrsID;
+                                WorkItem.ToDoHrsID = itemWorkItem.ToDoHrsID;
+                                WorkItem.FromMobile = itemWorkItem.FromMobile;
+                                WorkItem.HasSync = itemWorkItem.HasSync;
+                                WorkItem.SyncID = itemWorkItem.SyncID;
+                                WorkItem.ModifiedBy = itemWorkItem.ModifiedBy;
+                                WorkItem.ModifiedOn = itemWorkItem.ModifiedOn;
+                                WorkItem.IsActive = itemWorkItem.IsActive;
+
+                                var Item = context.ChartSprintHours.SingleOrDefault(csh => csh.WorkItemTaskReID == WorkItem.WorkItemTaskID && csh.TaskDate == EntityFunctions.TruncateTime(DateTime.Now));
+
+                                if (Item != null)
+                                {
+                                    Item.WorkItemTaskReID = WorkItem.WorkItemTaskID;
+                                    Item.ActualHrsValue = itemWorkItem.ActualHrsID;
+                                    Item.EstimatedHrsValue = itemWorkItem.EstimatedHrsID;
+                                    Item.ToDoHrsValue = itemWorkItem.ToDoHrsID;
+                                    Item.CreatedBy = UserID;
+                                    context.SaveChanges();
+                                }
+
+
+                                SavedCount = contextWorkItf.SaveChanges();
+                                if (SavedCount > 0)
+                                {
+                                    var ex = new ResponseModel();
+                                    ex.ID = itemWorkItem.WorkItemTaskID;
+                                    ex.Name = itemWorkItem.TaskName;
+                                    ex.Function = "Update TaskName";
+                                    ex.Description = "Update added successfully";
+                                    ex.Status = true;
+                                    ExModel.Add(ex);
+                                }
+                            }
+                            catch (Exception ex)
+                            {
+
+                                ResponseModel gex = new ResponseModel();
+                                gex.ID = itemWorkItem.WorkItemTaskID;
+                                gex.Name = itemWorkItem.TaskName;
+                                gex.Function = "Update TaskName";
+                                gex.Description = (ex.InnerException ?? ex).Message;
+                                gex.Status = false;
+                                ExModel.Add(gex);
+
+                            }
+
+
+                        }
+                    }
+
+                }
+            }
+            catch (Exception ex)
+            {
+                ResponseModel gex = new ResponseModel();
+                gex.ID = PBLID;
+                gex.Name = TaskName;
+                gex.Function = "Update TaskName";
+                gex.Description = (ex.InnerException ?? ex).Message;
+                gex.Status = false;
+                ExModel.Add(gex);
+            }
+            return model;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,9 @@
+using System.Data.Objects;
+
+namespace LantaTo
+{
+    public class BusinessModelPlaceholder
+    {
+
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace Ralrevio.DataManager
+{
+    public partial class PayPal
+    {
+        public long PayPalID { get; set; }
+        public int UserID { get; set; }
+        public string PayerID { get; set; }
+        public string PayerName { get; set; }
+        public string PayerEmail { get; set; }
+        public string Address { get; set; }
+        public string Amount { get; set; }
+        public string Currency { get; set; }
+        public System.DateTime CreatedDate { get; set; }
+        public int ProjectID { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace LantaTo
+{
+    public class SyncModel
+    {
+    }
+}
