@@ -4,7 +4,6 @@ using System.Web.Security;
 using Microsoft.AspNet.SignalR;
 using System.Linq;
 using Ralrevio.DataManager.Objects;
-using Ralrevio.Web.Services;
 using Microsoft.AspNet.SignalR.Hubs;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -25,9 +24,9 @@ namespace Ralrevio
             return base.OnConnected();
         }
 
-        public override Task OnDisconnected()
+        public override Task OnDisconnected(bool stopCalled)
         {
-            return base.OnDisconnected();
+            return base.OnDisconnected(stopCalled);
         }
 
         public override Task OnReconnected()

@@ -5,8 +5,6 @@
 using System;
 using System.Collections.Generic;
 using Ralrevio.Business;
-using Ralrevio.Core;
-using Ralrevio.DAL;
 using System.Data.SqlTypes;
 
 namespace Ralrevio.Business

@@ -25,6 +25,8 @@ namespace Ralrevio.DataManager
         public Nullable<int> ModifiedBy { get; set; }
         public Nullable<System.DateTime> ModifiedOn { get; set; }
         public bool IsActive { get; set; }
+        public Nullable<int> InProgressCount { get; set; }
+        public Nullable<int> QACount { get; set; }
     
         public virtual ICollection<tbl_PBL> tbl_PBL { get; set; }
         public virtual tbl_Project tbl_Project { get; set; }

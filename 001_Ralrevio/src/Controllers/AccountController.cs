@@ -38,7 +38,7 @@ namespace Ralrevio.Controllers
                         val2 = val.Tbl_Register.Where((Tbl_Register t) => t.RegisterID == RegisterID).Select((Tbl_Register t) => t).FirstOrDefault();
                         val2.RegisterID = RegisterID;
                         val2.IsEmailVerified = true;
-                        val.Entry(val2).State = EntityState.Modified;
+                        val.Entry(val2).State = System.Data.Entity.EntityState.Modified;
                         val.SaveChanges();
                         return Json(true, JsonRequestBehavior.AllowGet);
                     }
@@ -342,7 +342,7 @@ namespace Ralrevio.Controllers
                     //update profile image if found
                     objRegisterEntity.Avatar = AvatarUploader != null ? UploadAvatar(AvatarUploader) : Session["ProfileAvatar"] != null ? Session["ProfileAvatar"].ToString() : null;
 
-                    objEntity.Entry(objRegisterEntity).State = EntityState.Modified;
+                    objEntity.Entry(objRegisterEntity).State = System.Data.Entity.EntityState.Modified;
                     objEntity.SaveChanges();
 
                     objModel.Avatar = objRegisterEntity.Avatar;
@@ -360,7 +360,7 @@ namespace Ralrevio.Controllers
                     //update profile image if found
                     objUserEntity.Avatar = AvatarUploader != null ? UploadAvatar(AvatarUploader) : Session["ProfileAvatar"] != null ? Session["ProfileAvatar"].ToString() : null;
 
-                    objEntity.Entry(objUserEntity).State = EntityState.Modified;
+                    objEntity.Entry(objUserEntity).State = System.Data.Entity.EntityState.Modified;
                     objEntity.SaveChanges();
 
                     objModel.Avatar = objUserEntity.Avatar;
@@ -468,7 +468,7 @@ namespace Ralrevio.Controllers
                             Tbl_Register val2 = new Tbl_Register();
                             val2 = val.Tbl_Register.Where((Tbl_Register t) => t.RegisterID == RegisterID).Select((Tbl_Register t) => t).FirstOrDefault();
                             val2.Password = objModel.Password;
-                            val.Entry(val2).State = EntityState.Modified;
+                            val.Entry(val2).State = System.Data.Entity.EntityState.Modified;
                             val.SaveChanges();
                             objModel.Result = "Password is changed successfully.";
                         }
@@ -573,11 +573,11 @@ namespace Ralrevio.Controllers
                             objuser.PassCode = objModel.PassCode;
 
                             //Register
-                            val.Entry(val2).State = EntityState.Modified;
+                            val.Entry(val2).State = System.Data.Entity.EntityState.Modified;
                             val.SaveChanges();
 
                             //User
-                            val.Entry(objuser).State = EntityState.Modified;
+                            val.Entry(objuser).State = System.Data.Entity.EntityState.Modified;
                             val.SaveChanges();
 
                             objModel.Result = "Passcode is changed successfully.";
@@ -621,14 +621,14 @@ namespace Ralrevio.Controllers
                     objSubscription.SubscriptionStatus = "Cancelled";
                     objSubscription.UserID = Convert.ToInt32(Session["UserID"].ToString());
                     objSubscription.CancelledOn = DateTime.UtcNow;
-                    objEntity.Entry(objSubscription).State = EntityState.Modified;
+                    objEntity.Entry(objSubscription).State = System.Data.Entity.EntityState.Modified;
                     objEntity.SaveChanges();
 
                     tbl_Project objProject = new tbl_Project();
                     objProject = objEntity.tbl_Project.Where(p => p.ProjectID == ProjectID).Select(p => p).FirstOrDefault();
                     objProject.ModifiedBy = Convert.ToInt32(Session["UserID"].ToString());
                     objProject.ModifiedOn = DateTime.UtcNow;
-                    objEntity.Entry(objProject).State = EntityState.Modified;
+                    objEntity.Entry(objProject).State = System.Data.Entity.EntityState.Modified;
                     objEntity.SaveChanges();
 
                     return Json(objResponseModel, JsonRequestBehavior.AllowGet);

@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using System.Data;
 using Ralrevio.Models.Helper;
 using System.Net.Mail;
-using PayPal.CreditCard;
 using Ralrevio.Filters;
 using Ralrevio.Models.Partial;
 using System.Web.Configuration;
@@ -78,7 +77,7 @@ namespace Ralrevio.Controllers
                 var getsubscription = objEntity.Tbl_Subscription.Where(s => s.ARBsubscriptionID == ARBSubscriptionID).Select(s => s).FirstOrDefault();
                 getsubscription.SubscriptionStatus = "Cancelled";
                 getsubscription.Active = false;
-                objEntity.Entry(getsubscription).State = System.Data.EntityState.Modified;
+                objEntity.Entry(getsubscription).State = System.Data.Entity.EntityState.Modified;
                 objEntity.SaveChanges();
                 TempData[SessionVariables.AdminMessage] = "Project Deleted Succesfully.";
                 return RedirectToAction("Dashboard", "Admin");

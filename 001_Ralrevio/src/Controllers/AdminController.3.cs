@@ -11,7 +11,6 @@ using Ralrevio.Models.Helper;
 using Ralrevio.Models.Partial;
 using Ralrevio.Models.Tables;
 using PS.Helpers;
-using Ralrevio.Models.User;
 using System.Data.Entity;
 using System.Security.Cryptography;
 using System.Data;

@@ -9,24 +9,12 @@ using System.Web.UI;
 using System.Transactions;
 using Ralrevio.Models;
 using Ralrevio.Models.Partial;
-using Ralrevio.Utility;
-using Ralrevio.CustomAttributes;
 using Ralrevio.Models.Helper;
-using Ralrevio.Services;
 using System.Text.RegularExpressions;
 using Ralrevio.Models.Common;
-using PayPal.Api;
 using Ralrevio.Models.Plans;
-using Ralrevio.Services.Agents;
 using Ralrevio.Models.Tables;
-using Ralrevio.Repository;
 using Microsoft.Win32;
-using Quartz;
-using Ralrevio.Quartz.Jobs;
-using Quartz.Impl;
-using Ralrevio.Models.QuartzResources;
-using Ralrevio.Hubs;
-using Ralrevio.Services.AccountServices;
 using Microsoft.AspNet.SignalR;
 
 namespace Ralrevio.Controllers

@@ -6,7 +6,6 @@ using System.Web;
 using System.Web.Mvc;
 using System.Web.Script.Serialization;
 using System.Data.Entity;
-using System.Web.Http;
 using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json;
@@ -420,7 +419,7 @@ namespace Ralrevio.Controllers
                                         milestoneRecord.MileStoneDate = milestone.MilestoneDate;
                                         milestoneRecord.ModifiedBy = UserId;
                                         milestoneRecord.ModifiedOn = DateTime.Now;
-                                        context.Entry(milestoneRecord).State = System.Data.EntityState.Modified;
+                                        context.Entry(milestoneRecord).State = System.Data.Entity.EntityState.Modified;
                                         context.SaveChanges();
                                     }
                                 }

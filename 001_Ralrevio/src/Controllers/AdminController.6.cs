@@ -6,15 +6,12 @@ using Ralrevio.Models;
 using Ralrevio.Models.Helper;
 using Ralrevio.Models.Partial;
 using Ralrevio.Models.Tables;
-using Ralrevio.Resources;
 using PS.Helpers;
 using Ralrevio.Models.Common;
 using Ralrevio.Web;
 
 namespace Ralrevio.Controllers
 {
-    [AdminSessionExpireFilter]
-    [SessionState(System.Web.SessionState.SessionStateBehavior.Required)]
     public partial class AdminController : Controller
     {
         private IxranorDbContext _dbConnection = new IxranorDbContext();

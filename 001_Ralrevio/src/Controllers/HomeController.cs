@@ -16,23 +16,15 @@ using System.Web.Script.Serialization;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using Ralrevio.Models;
-using Ralrevio.Models.PaypalViewModels;
 using Ralrevio.Models.Common;
 using Ralrevio.Models.Account;
-using Ralrevio.Models.Home;
-using Ralrevio.Models.Task;
 using Ralrevio.Models.Helper;
-using Ralrevio.Models.Project;
-using Ralrevio.Models.Team;
 using Ralrevio.Utilities;
 using Ralrevio.DataManager;
-using Ralrevio.Models.Admin;
 
 
 using Microsoft.AspNet.SignalR;
 using Microsoft.AspNet.SignalR.Hubs;
-using Quartz;
-using Quartz.Impl;
 
 
 namespace Ralrevio.Controllers
@@ -217,7 +209,7 @@ namespace Ralrevio.Controllers
                         objmodel.RegisterID = RegisterID;
                         objmodel.PassCode = 1234;
                         Session["ProfileAvatar"] = Request.Url.Scheme + "://" + Request.Url.Authority + "/Avatars/" + obj1Entity.Tbl_Register.Where(t => t.RegisterID == RegisterID).Select(t => t.Avatar).FirstOrDefault();
-                        obj1Entity.Entry(objmodel).State= EntityState.Modified;
+                        obj1Entity.Entry(objmodel).State= System.Data.Entity.EntityState.Modified;
                         obj1Entity.SaveChanges();
                         return objmodel;
                     }                  
@@ -247,7 +239,7 @@ namespace Ralrevio.Controllers
                         objUtility.SendAlertMail(tbl_Register.EmailID, PrepareMailContent(tbl_Register, "JanrianActivateLInk"), "Reg: Activate your Account");
                         objmodel.RegisterID = tbl_Register.RegisterID;
                         Session["ProfileAvatar"] = Request.Url.Scheme + "://" + Request.Url.Authority + "/Avatars/" + tbl_Register.Avatar;
-                        obj1Entity.Entry(objmodel).State = EntityState.Modified;
+                        obj1Entity.Entry(objmodel).State = System.Data.Entity.EntityState.Modified;
                         obj1Entity.SaveChanges();
                         return objmodel;
                     }

@@ -223,7 +223,7 @@ namespace Ralrevio.Controllers
                     if (objSubscription != null && objSubscription.SubscriptionID != 0)
                     {
                         objSubscription.ProjectID = ProjectID;
-                        objEntity.Entry(objSubscription).State = System.Data.EntityState.Modified;
+                        objEntity.Entry(objSubscription).State = System.Data.Entity.EntityState.Modified;
                         objEntity.SaveChanges();
                     }
                 }

@@ -14,7 +14,6 @@ using Ralrevio.Controllers;
 using Ralrevio.Models.Tables;
 using Ralrevio.Models.Account;
 using System.Data.Entity;
-using Quartz;
 using System.Web.Configuration;
 using System.Net.Configuration;
 using System.Data;

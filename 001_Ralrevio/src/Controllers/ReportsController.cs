@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Transactions;
 using Ralrevio.Models.Partial;
 using System.Web;
-using Ralrevio.Web.CommonMethods;
 using Ralrevio.Filters;
 using System.Web.SessionState;
 using System.Web.Mvc;

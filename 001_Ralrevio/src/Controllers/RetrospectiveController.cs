@@ -8,7 +8,6 @@ using System.Data;
 using System.Transactions;
 using Ralrevio.Models.Partial;
 using System.Web;
-using Ralrevio.Web.CommonMethods;
 using Ralrevio.Filters;
 using System.Web.SessionState;
 using Ralrevio.DataManager;

@@ -4,26 +4,15 @@ using System.Web.Mvc;
 using System.Security.Claims;
 using Ralrevio.Models;
 using Ralrevio.Models.Tables;
-using Ralrevio.Models.Entities;
-using Ralrevio.Models.ViewModels;
-using Ralrevio.Services;
-using Microsoft.AspNet.Identity;
 using Ralrevio;
 using System.Collections.Generic;
-using PagedList;
 using Ralrevio.Utilities;
-using Ralrevio.Email;
-using Microsoft.AspNet.Identity.Owin;
 using Microsoft.Owin;
 using log4net;
-using Microsoft.Ajax.Utilities;
-using Elmah.ContentSyndication;
 using System.Data.SqlClient;
 using System.Data.Entity;
 using Ralrevio.Helpers;
-using PagedList.Mvc;
 using Ralrevio.Controllers;
-using Microsoft.WindowsAzure.Storage.Auth.Protocol;
 using Ralrevio.Models.Partial;
 
 namespace Ralrevio.Controllers

@@ -31,7 +31,7 @@ namespace Ralrevio.Utilities
                 IEnumerable<XElement> sendMailDetail = xelements.Elements().Where(e => e.Attribute("Type").Value == BuildType).Select(e => e);
 
                 MailMessage mailMesaage = new MailMessage();
-                SmtpClient smtp = new SmtpClient("smtp.sendgrid.net", Convert.ToInt32(587));
+                SmtpClient smtp = new SmtpClient(sendMailDetail.ElementAt(0).Element("Host").Value, Convert.ToInt32(sendMailDetail.ElementAt(0).Element("Port").Value));
                 mailMesaage.From = new MailAddress(sendMailDetail.ElementAt(0).Element("FromMailID").Value);
                 mailMesaage.To.Add(receiver);
                 mailMesaage.Body = bodyContent;

@@ -10,7 +10,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity.Spatial; 
 
 #endregion
-namespace Ralrevio.EntityModel
+namespace Ralrevio.DataManager
 {
 public class AdminAccount
 {

@@ -11,7 +11,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity.Spatial; 
 
 #endregion
-namespace Ralrevio.EntityModel
+namespace Ralrevio.Models
 {
 public class GlobalData
 {
