@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Net;
+using System.Linq;
 using System.Net.Http;
+using Ralrevio.DataManager;
 
 namespace Tests
 {
@@ -20,6 +22,22 @@ namespace Tests
             for (int i = 0; i < nameValues.Length; i += 2)
                 fields.Add(new KeyValuePair<string, string>(nameValues[i], nameValues[i + 1]));
             return client.PostAsync(Web + path, new FormUrlEncodedContent(fields)).Result;
+        }
+
+        /// <summary>Signs in as a verified user with this e-mail (made if new, password "secret1"); gives the user's tbl_User id.</summary>
+        public int SignIn(string email)
+        {
+            using (var db = new RalrevioEntity())
+            {
+                if (!db.Tbl_Register.Any(r => r.EmailID == email))
+                {
+                    db.Tbl_Register.Add(new Tbl_Register { FirstName = "Test", LastName = "User", EmailID = email, Avatar = "", Password = "secret1", Passcode = 1234, RegisteredOn = DateTime.Now, IsEmailVerified = true, Active = true });
+                    db.SaveChanges();
+                }
+            }
+            Post("/Home/Login", "UserMailiD", email, "Password", "secret1");
+            using (var db = new RalrevioEntity())
+                return db.tbl_User.Single(u => u.UserMailID == email).UserID;
         }
 
         public static string Body(HttpResponseMessage response) => response.Content.ReadAsStringAsync().Result;
