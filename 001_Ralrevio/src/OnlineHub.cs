@@ -36,6 +36,7 @@ namespace Ralrevio
 
         public void DisconnectUser()
         {
+            string EmailID = onlineUsers.Where(x => x.ConnectionID == Context.ConnectionId).Select(x => x.EmailID).SingleOrDefault();
             onlineUsers.Remove(onlineUsers.Where(x => x.EmailID == EmailID).SingleOrDefault());
             Clients.Others.removeOnlineUser(EmailID);
             ShowUsersCount();

@@ -10,6 +10,7 @@ namespace Ralrevio
     {
         public void Configuration(IAppBuilder app)
         {
+            app.Use(typeof(Stubs.MonoResponseFlush));
             app.MapSignalR();
         }
     }
