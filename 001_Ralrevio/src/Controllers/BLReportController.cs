@@ -146,7 +146,7 @@ namespace Ralrevio.Controllers
         public ActionResult ExportData(GridParams g)
         {
             System.Web.UI.WebControls.GridView gv = new System.Web.UI.WebControls.GridView();
-            gv.DataSource = BuildGridModel(g);
+            gv.DataSource = BuildGridModel(g).Data.Items;
 
 
             gv.DataBind();

@@ -180,7 +180,7 @@ namespace Ralrevio.Controllers
 
                 };
 
-                return View(rep);
+                return View("Index", rep);
             }
 
             var aboveTitle = new[] { "", "Project Name :", projectid, "", "Date :", System.DateTime.Now.ToString() };

@@ -47,7 +47,7 @@ namespace Ralrevio.Controllers
         {
             var data = GetAllSprint();
             var items = new SelectList(data.ToList(), "SprintID", "Title", SprintId).ToList();
-            return View("Index", items);
+            return View("Index", new Restrospecshowhide { Sprints = items, SprintId = SprintId, ShowNote = true, ShowStatusName = true });
         }
 
         public ActionResult GridContent(Restrospecshowhide input)
@@ -62,7 +62,7 @@ namespace Ralrevio.Controllers
 
         public ActionResult GetSprints()
         {
-            var items = objEntity.tbl_Project_Sprints.Where(o => o.ProjectID == ProjectId).Select(o => new SelectableItem(o.SprintID, o.SprintName));
+            var items = objEntity.tbl_Project_Sprints.Where(o => o.ProjectID == ProjectId).AsEnumerable().Select(o => new SelectableItem(o.SprintID, o.SprintName));
             return Json(items);
         }
 
@@ -97,7 +97,7 @@ namespace Ralrevio.Controllers
         public ActionResult ExportGridToExcel(GridParams g, string input)
         {
             var chks = new Restrospecshowhide();
-            if (input == string.Empty || input == "")
+            if (string.IsNullOrEmpty(input))
             {
                 int projen = 0;
                 var data = GetAllSprint();

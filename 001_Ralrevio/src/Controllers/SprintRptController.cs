@@ -75,7 +75,7 @@ namespace Ralrevio.Controllers
         public ActionResult ExportGridToExcel(GridParams g, string input)
         {
             var chks = new GridHideColumnsSprintWI();
-            if (input == string.Empty || input == "")
+            if (string.IsNullOrEmpty(input))
             {
                 int projen = 0;
                 var data = GetAllSprint();

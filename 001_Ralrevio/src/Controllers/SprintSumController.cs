@@ -109,7 +109,8 @@ namespace Ralrevio.Controllers
                 SprintVelocity = Convert.ToString(SprintVelocity),
                 AverageVelocity = Convert.ToString(AverageVelocity),
                 reasons = sprintNotes == null ? "--" : sprintNotes.Reason,
-                MajorMileStones = sprintNotes == null ? "--" : sprintNotes.MilestoneAccomplished
+                MajorMileStones = sprintNotes == null ? "--" : sprintNotes.MilestoneAccomplished,
+                WorkItemsCount = wrkitm.Count()
             }).AsQueryable();
 
         }
@@ -124,7 +125,7 @@ namespace Ralrevio.Controllers
         public ActionResult ExportGridToExcel(GridParams g, string input)
         {
             var SprinSummaryhideshow = new SprintSummaryhideshow();
-            if (input == string.Empty || input == "")
+            if (string.IsNullOrEmpty(input))
             {
                 int SelectedValue = 0;
                 var sprint = GetAllSprint();

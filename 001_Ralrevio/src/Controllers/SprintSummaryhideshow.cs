@@ -11,7 +11,6 @@ using Microsoft.Owin;
 using log4net;
 using System.Data.SqlClient;
 using System.Data.Entity;
-using Ralrevio.Helpers;
 using Ralrevio.Controllers;
 using Ralrevio.Models.Partial;
 
