@@ -97,7 +97,7 @@ namespace Ralrevio.Controllers
         public ActionResult ExportGridToExcel(GridParams g, string input)
         {
             var chks = new Restrospecshowhide();
-            if (string.IsNullOrEmpty(input))
+            if (input == string.Empty || input == "")
             {
                 int projen = 0;
                 var data = GetAllSprint();

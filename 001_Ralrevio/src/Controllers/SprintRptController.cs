@@ -75,7 +75,7 @@ namespace Ralrevio.Controllers
         public ActionResult ExportGridToExcel(GridParams g, string input)
         {
             var chks = new GridHideColumnsSprintWI();
-            if (string.IsNullOrEmpty(input))
+            if (input == string.Empty || input == "")
             {
                 int projen = 0;
                 var data = GetAllSprint();

@@ -125,7 +125,7 @@ namespace Ralrevio.Controllers
         public ActionResult ExportGridToExcel(GridParams g, string input)
         {
             var SprinSummaryhideshow = new SprintSummaryhideshow();
-            if (string.IsNullOrEmpty(input))
+            if (input == string.Empty || input == "")
             {
                 int SelectedValue = 0;
                 var sprint = GetAllSprint();
