@@ -109,7 +109,8 @@ namespace Ralrevio.Controllers
                 SprintVelocity = Convert.ToString(SprintVelocity),
                 AverageVelocity = Convert.ToString(AverageVelocity),
                 reasons = sprintNotes == null ? "--" : sprintNotes.Reason,
-                MajorMileStones = sprintNotes == null ? "--" : sprintNotes.MilestoneAccomplished
+                MajorMileStones = sprintNotes == null ? "--" : sprintNotes.MilestoneAccomplished,
+                WorkItemsCount = wrkitm.Count()
             }).AsQueryable();
 
         }
