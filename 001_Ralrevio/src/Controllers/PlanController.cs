@@ -147,7 +147,7 @@ namespace Ralrevio.Controllers
             string UsersHtml = "";
             try
             {
-                StreamReader sr = new StreamReader(HttpContext.Current.Server.MapPath("~/Files/Email Content/AuthorizeNetInvoice.html"));
+                StreamReader sr = new StreamReader(System.Web.HttpContext.Current.Server.MapPath("~/Files/Email Content/AuthorizeNetInvoice.html"));
                 UsersHtml = sr.ReadToEnd();
                 UsersHtml = UsersHtml.Replace("[FIRSTNAME]", objModel.FirstName);
                 UsersHtml = UsersHtml.Replace("[SUBSCRIPTION]", objModel.SubscriptionName);
