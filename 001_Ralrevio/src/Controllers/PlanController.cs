@@ -30,7 +30,7 @@ namespace Ralrevio.Controllers
         {
             try
             {
-                objModel.ExpiryDate = objModel.ExpireInYear + "-" + objModel.ExpireInMonth;
+                objModel.ExpiryDate = objModel.ExpireInYear + "-" + objModel.ExpireInMonth.ToString("00");
                 if (Session["ProfileUserID"] != null)
                 {
                     int RegisterID = Convert.ToInt32(Session["ProfileUserID"].ToString());
