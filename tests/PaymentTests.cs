@@ -30,7 +30,7 @@ namespace Tests
     /// started site and the shared stand-ins; the paid paths run the controllers in this process against
     /// PaidServices, which the tests' App.config names as gateway, NVP API and IPN check.
     /// </summary>
-    public class PaymentTests : IClassFixture<PaidServices>
+    public class PaymentTests : IClassFixture<PaidServices>, IDisposable
     {
         private static readonly string MailFolder = Environment.GetEnvironmentVariable("RALREVIO_MAIL") ?? "/tmp/ralrevio-mail";
         private const string Decline = "The credit card information you provided doesn&#39;t seem to be correct.";
@@ -40,6 +40,8 @@ namespace Tests
         {
             this.paid = paid;
         }
+
+        public void Dispose() => HttpContext.Current = null;
 
         private static string Target(HttpResponseMessage redirect) => redirect.Headers.Location.OriginalString.Split('?')[0];
 
@@ -239,6 +241,30 @@ namespace Tests
             }
             Assert.Null(payPal.Session["PayPalToken"]);
             Assert.Equal(details.PayPalID, ((Ralrevio.Models.Tables.PayPal)((ViewResult)payPal.PayPalCheckout()).Model).PayPalID);
+        }
+
+        [Fact]
+        public void SaveProjectCreatesOnlyANewProjectAndSkipsBlankNames()
+        {
+            string name = Unique("Rules"), member = Unique("member") + "@example.test";
+            int userId = AddUser(Unique("rules") + "@example.test");
+            var plan = InProcess.Controller<PlanController>();
+            KeepProject(plan.Session, userId, "x@example.test", name, member);
+            var model = (ProjectDetails)plan.Session["ProjectModel"];
+
+            model.ProjectID = 7;
+            plan.SaveProject(model, "Create", "2027-01-04", "2027-01-18", 0);
+            model.ProjectID = 0;
+            plan.SaveProject(model, "Edit", "2027-01-04", "2027-01-18", 0);
+            using (var db = new RalrevioEntity())
+                Assert.False(db.tbl_Project.Any(p => p.ProjectName == name));
+
+            model.Milestones.Add(new Milestone { Name = " " });
+            model.KeyStakeholder.Add(new KeyStakeholder());
+            model.Persona.Add(new Persona { Name = "" });
+            plan.SaveProject(model, "Back", "2027-01-04", "2027-01-18", 0);
+            using (var db = new RalrevioEntity())
+                AssertSprintsAndTeam(db, db.tbl_Project.Single(p => p.ProjectName == name).ProjectID, member);
         }
 
         // ---- helpers ----
