@@ -30,7 +30,7 @@ namespace Ralrevio.Controllers
         {
             try
             {
-                objModel.ExpiryDate = objModel.ExpireInYear + "-" + objModel.ExpireInMonth;
+                objModel.ExpiryDate = objModel.ExpireInYear + "-" + objModel.ExpireInMonth.ToString("00");
                 if (Session["ProfileUserID"] != null)
                 {
                     int RegisterID = Convert.ToInt32(Session["ProfileUserID"].ToString());
@@ -147,7 +147,7 @@ namespace Ralrevio.Controllers
             string UsersHtml = "";
             try
             {
-                StreamReader sr = new StreamReader(HttpContext.Current.Server.MapPath("~/Files/Email Content/AuthorizeNetInvoice.html"));
+                StreamReader sr = new StreamReader(System.Web.HttpContext.Current.Server.MapPath("~/Files/Email Content/AuthorizeNetInvoice.html"));
                 UsersHtml = sr.ReadToEnd();
                 UsersHtml = UsersHtml.Replace("[FIRSTNAME]", objModel.FirstName);
                 UsersHtml = UsersHtml.Replace("[SUBSCRIPTION]", objModel.SubscriptionName);
