@@ -61,7 +61,7 @@ namespace Ralrevio.Controllers
                            UnSubscribedProjects = UnSubscribedProjects,
                            AdminProjectList = list
                        };
-                return View(adminprojects);
+                return View("Dashboard", adminprojects);
             }
         }
 

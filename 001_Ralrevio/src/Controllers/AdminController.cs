@@ -101,7 +101,7 @@ namespace Ralrevio.Controllers
                 UnSubscribedProjects = unSubscribedProjects,
                 AdminProjectList = ls
             };
-            return View(adminProject);
+            return View("Dashboard", adminProject);
         }
     }
 }
