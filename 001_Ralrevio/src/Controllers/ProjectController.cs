@@ -966,7 +966,7 @@ namespace Ralrevio.Controllers
 
                 }
                 FillIteration();
-                return RedirectToAction("DashBoard", "Project");
+                return RedirectToAction("DashBoard", "Home");
             }
             FillIteration();
             return View("AddProject", model);
