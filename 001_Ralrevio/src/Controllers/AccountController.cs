@@ -171,7 +171,7 @@ namespace Ralrevio.Controllers
                             StreamReader streamReader2 = new StreamReader(System.Web.HttpContext.Current.Server.MapPath("~/Files/Email Content/ActivationLink.html"));
                             text = streamReader2.ReadToEnd();
                             text = text.Replace("[FIRSTNAME]", objModel.FirstName);
-                            text = text.Replace("[LASTNAME]", (objModel.LastName.Count() != 0) ? objModel.LastName : "");
+                            text = text.Replace("[LASTNAME]", objModel.LastName ?? "");
                             text = text.Replace("[ACTIVATIONLINK]", Request.Url.Scheme + "://" + Request.Url.Authority + "/Files/Email Content/ActivateAccount.html?RegisterID=" + objModel.RegisterID);
                             break;
                         }
@@ -180,7 +180,7 @@ namespace Ralrevio.Controllers
                             StreamReader streamReader = new StreamReader(System.Web.HttpContext.Current.Server.MapPath("~/Files/Email Content/ForgetPassword.html"));
                             text = streamReader.ReadToEnd();
                             text = text.Replace("[FIRSTNAME]", objModel.FirstName);
-                            text = text.Replace("[LASTNAME]", (objModel.LastName.Count() != 0) ? objModel.LastName : "");
+                            text = text.Replace("[LASTNAME]", objModel.LastName ?? "");
                             text = text.Replace("[FORGETPASSWORD]", objModel.Password);
                             break;
                         }
@@ -340,7 +340,7 @@ namespace Ralrevio.Controllers
                     objModel.UserMailiD = objRegisterEntity.EmailID;                    
 
                     //update profile image if found
-                    objRegisterEntity.Avatar = AvatarUploader != null ? UploadAvatar(AvatarUploader) : Session["ProfileAvatar"] != null ? Session["ProfileAvatar"].ToString() : null;
+                    objRegisterEntity.Avatar = AvatarUploader != null ? UploadAvatar(AvatarUploader) : objRegisterEntity.Avatar;
 
                     objEntity.Entry(objRegisterEntity).State = System.Data.Entity.EntityState.Modified;
                     objEntity.SaveChanges();

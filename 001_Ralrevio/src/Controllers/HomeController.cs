@@ -131,8 +131,7 @@ namespace Ralrevio.Controllers
                             int Userid = Convert.ToInt32(Session[SessionVariables.UserID]);
                             if (loginDetails.RegisterID == null)
                             {
-                                UpdateRegisterID(userID1, data.profile.email);
-                                Session["ProfileUserID"] = loginDetails.UserID;
+                                Session["ProfileUserID"] = UpdateRegisterID(userID1, data.profile.email).RegisterID;
                                 Session["ProfileAvatar"] = Request.Url.Scheme + "://" + Request.Url.Authority + "/Avatars/" + obj1Entity.tbl_User.Where(r => r.UserID == Userid).Select(t => t.Avatar).FirstOrDefault();
                             }
                             else
@@ -476,6 +475,14 @@ namespace Ralrevio.Controllers
         {
             Session[Ralrevio.Models.Helper.SessionVariables.ProjectMessage] = "";
             return View();
+        }
+        public ActionResult DashBoard()
+        {
+            int userID = Convert.ToInt32(Session[SessionVariables.UserID]);
+            using (RalrevioEntity objEntity = new RalrevioEntity())
+            {
+                return View(objEntity.tbl_Project.Where(p => p.IsActive && (p.CreatedBy == userID || objEntity.tbl_Project_TeamMembers.Any(t => t.ProjectID == p.ProjectID && t.IsActive && t.UserID == userID))).ToList());
+            }
         }
         #endregion
 
