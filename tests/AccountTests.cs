@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
 using Ralrevio.DataManager;
@@ -18,7 +17,6 @@ namespace Tests
         /// <summary>Posts a multipart form with the site's own cookies, with a small PNG as AvatarUploader when avatarName is given.</summary>
         static HttpResponseMessage PostMultipart(Site site, string path, string avatarName, params string[] nameValues)
         {
-            var client = (HttpClient)typeof(Site).GetField("client", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(site);
             var form = new MultipartFormDataContent();
             for (int i = 0; i < nameValues.Length; i += 2)
                 form.Add(new StringContent(nameValues[i + 1]), "\"" + nameValues[i] + "\"");
@@ -28,7 +26,7 @@ namespace Tests
                 file.Headers.ContentDisposition = new ContentDispositionHeaderValue("form-data") { Name = "\"AvatarUploader\"", FileName = "\"" + avatarName + "\"" };
                 form.Add(file);
             }
-            return client.PostAsync(Site.Web + path, form).Result;
+            return site.Post(path, form);
         }
 
         /// <summary>The newest mail the sink holds for this address.</summary>

@@ -24,6 +24,8 @@ namespace Tests
             return client.PostAsync(Web + path, new FormUrlEncodedContent(fields)).Result;
         }
 
+        public HttpResponseMessage Post(string path, HttpContent content) => client.PostAsync(Web + path, content).Result;
+
         /// <summary>Signs in as a verified user with this e-mail (made if new, password "secret1"); gives the user's tbl_User id.</summary>
         public int SignIn(string email)
         {
