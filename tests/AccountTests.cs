@@ -29,21 +29,6 @@ namespace Tests
             return site.Post(path, form);
         }
 
-        /// <summary>The newest mail the sink holds for this address.</summary>
-        static string MailTo(string email)
-        {
-            string folder = Environment.GetEnvironmentVariable("RALREVIO_MAIL") ?? "/tmp/ralrevio-mail";
-            for (int i = 0; i < 50; i++)
-            {
-                string mail = Directory.GetFiles(folder, "*.eml").OrderByDescending(f => f).Select(File.ReadAllText)
-                    .FirstOrDefault(m => m.Contains("To: " + email));
-                if (mail != null)
-                    return mail;
-                Thread.Sleep(100);
-            }
-            return null;
-        }
-
         static Tbl_Register Register(string email)
         {
             using (var db = new RalrevioEntity())
@@ -68,7 +53,7 @@ namespace Tests
             // Not yet activated: sign-in fails.
             Assert.Contains("User authentication failed", Site.Body(site.Post("/Home/Login", "UserMailiD", email, "Password", "secret1")));
 
-            string mail = MailTo(email);
+            string mail = Site.MailTo(email);
             Assert.Contains("Subject: Reg: Activate your Account", mail);
             Assert.Contains("Dear Ann Lee", mail);
             string link = Regex.Match(mail, "href=\"([^\"]+)\"").Groups[1].Value;
@@ -93,7 +78,7 @@ namespace Tests
             var site = new Site();
             Assert.Contains("Thank you for registering", Site.Body(PostMultipart(site, "/Account/RegisterUser", null,
                 "FirstName", "Solo", "UserMailiD", email, "Password", "secret1", "PassCode", "1", "Command", "Register")));
-            Assert.Contains("Dear Solo", MailTo(email));
+            Assert.Contains("Dear Solo", Site.MailTo(email));
             Assert.Contains("E-Mail ID already Exists.", Site.Body(PostMultipart(site, "/Account/RegisterUser", null,
                 "FirstName", "Solo", "UserMailiD", email.ToUpper(), "Password", "secret1", "PassCode", "1", "Command", "Register")));
             using (var db = new RalrevioEntity())
@@ -141,7 +126,7 @@ namespace Tests
                 Assert.Equal(row.RegisterID, user.RegisterID);
                 Assert.Equal(1234m, user.PassCode);
             }
-            string mail = MailTo(email);
+            string mail = Site.MailTo(email);
             Assert.Contains("your password is Password and your passcode is 1234", mail);
             Assert.Contains("ActivateAccount.html?RegisterID=" + row.RegisterID, mail);
 
@@ -210,7 +195,7 @@ namespace Tests
             string email = NewEmail("fp");
             site.SignIn(email);
             Assert.Contains("Your password is sent to your Email", Site.Body(new Site().Post("/Account/SendForgetPassword", "UserMailiD", email)));
-            string mail = MailTo(email);
+            string mail = Site.MailTo(email);
             Assert.Contains("Subject: Reg: Forgot Password", mail);
             Assert.Contains("Your password is: secret1", mail);
             Assert.Contains("Please enter email id.", Site.Body(new Site().Post("/Account/SendForgetPassword", "UserMailiD", "")));

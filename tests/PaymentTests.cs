@@ -32,7 +32,6 @@ namespace Tests
     /// </summary>
     public class PaymentTests : IClassFixture<PaidServices>, IDisposable
     {
-        private static readonly string MailFolder = Environment.GetEnvironmentVariable("RALREVIO_MAIL") ?? "/tmp/ralrevio-mail";
         private const string Decline = "The credit card information you provided doesn&#39;t seem to be correct.";
         private readonly PaidServices paid;
 
@@ -119,7 +118,6 @@ namespace Tests
         {
             string email = Unique("paid") + "@example.test", member = Unique("member") + "@example.test", name = Unique("Paid");
             int userId = AddUser(email);
-            DateTime since = DateTime.Now.AddSeconds(-1);
             var plan = InProcess.Controller<PlanController>();
             KeepProject(plan.Session, userId, email, name, member);
 
@@ -146,8 +144,7 @@ namespace Tests
                 Assert.Equal(userId, project.CreatedBy);
                 AssertSprintsAndTeam(db, project.ProjectID, member);
             }
-            string mail = File.ReadAllText(Directory.GetFiles(MailFolder).Where(f => File.GetLastWriteTime(f) >= since)
-                .Single(f => File.ReadAllText(f).Contains("To: " + email)));
+            string mail = Site.MailTo(email);
             Assert.Contains("Subject: " + name + " Invoice Details", mail);
             Assert.Contains(paid.LastSubscriptionId, mail);
             Assert.Null(plan.Session["ProjectModel"]);

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Net;
+using System.IO;
 using System.Linq;
 using System.Net.Http;
+using System.Threading;
 using Ralrevio.DataManager;
 
 namespace Tests
@@ -40,6 +42,21 @@ namespace Tests
             Post("/Home/Login", "UserMailiD", email, "Password", "secret1");
             using (var db = new RalrevioEntity())
                 return db.tbl_User.Single(u => u.UserMailID == email).UserID;
+        }
+
+        /// <summary>The newest mail the sink holds for this address.</summary>
+        public static string MailTo(string email)
+        {
+            string folder = Environment.GetEnvironmentVariable("RALREVIO_MAIL") ?? "/tmp/ralrevio-mail";
+            for (int i = 0; i < 50; i++)
+            {
+                string mail = Directory.GetFiles(folder, "*.eml").OrderByDescending(f => f).Select(File.ReadAllText)
+                    .FirstOrDefault(m => m.Contains("To: " + email));
+                if (mail != null)
+                    return mail;
+                Thread.Sleep(100);
+            }
+            return null;
         }
 
         public static string Body(HttpResponseMessage response) => response.Content.ReadAsStringAsync().Result;
