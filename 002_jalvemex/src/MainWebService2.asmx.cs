@@ -1,6 +1,5 @@
 using Ralrevio.Business;
-using jalvemex.Validator;
-using Ralrevio.EntityModel;
+using Ralrevio.DataManager;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -23,8 +22,10 @@ namespace jalvemex
     public partial class cogService : System.Web.Services.WebService
     {
 
-        Entities1 cogEntity = new Entities1();
+        RalrevioEntity cogEntity = new RalrevioEntity();
         List<ResponseModel> ExModel = new List<ResponseModel>();
+        int UserID, ProjectID, UserOTPID;
+        string UserActorName;
 
         [WebMethod]
         public int CheckUserInCloud(string EmailID)

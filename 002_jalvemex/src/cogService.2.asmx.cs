@@ -1,5 +1,5 @@
 using Ralrevio.Business;
-using Ralrevio.EntityModel;
+using Ralrevio.DataManager;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -18,9 +18,9 @@ namespace jalvemex
         public bool IsProjectExist(string projectName, int SyncID)
         {
 
-            Entities1 cogEntity;
+            RalrevioEntity cogEntity;
 
-            cogEntity = new Entities1();
+            cogEntity = new RalrevioEntity();
             var isExist = cogEntity.tbl_Project.Where(t => t.ProjectName.ToLower().Trim() == projectName.ToLower().Trim() && t.ProjectID != SyncID).Select(t => t).Count() > 0 ? true : false;
 
             return isExist;
@@ -46,10 +46,10 @@ namespace jalvemex
                         Note = retro.Note,
                         FromMobile = retro.FromMobile,
                         HasSync = retro.HasSync,
-                        SyncID = retro.RetrospectID,
+                        SyncID = retro.RetrospectiveNoteID,
                         ModifiedBy = VerifyTeamMemberMailID(retro.ModifiedByEmailID, retro.ModifiedByName)
                         ,
-                        ModifiedOn = retro.ModifiedOn,
+                        ModifiedOn = retro.ModifiedDate,
                         IsActive = retro.IsActive,
 
                     }).ToList();
@@ -61,7 +61,7 @@ namespace jalvemex
                         foreach (var item in NewRetrolist)
                         {
                             var itemretero = item;
-                            using (Entities1 cogEntity = new Entities1())
+                            using (RalrevioEntity cogEntity = new RalrevioEntity())
                             {
                                 try
                                 {
@@ -134,16 +134,16 @@ namespace jalvemex
                 {
                     var retroSyncs = model.Where(retro => retro.SyncID != 0).Select(retro => new
                     {
-                        RetrospectID = retro.SyncID,
+                        RetrospectID = retro.RetrospectiveNoteID,
                         ProjectID = ProjectID,
                         SprintID = SprintID,
                         StatusID = retro.StatusID,
                         Note = retro.Note,
                         FromMobile = retro.FromMobile,
                         HasSync = retro.HasSync,
-                        SyncID = retro.RetrospectID,
+                        SyncID = retro.SyncID,
                         ModifiedBy = VerifyTeamMemberMailID(retro.ModifiedByEmailID, retro.ModifiedByName),
-                        ModifiedOn = retro.ModifiedOn,
+                        ModifiedOn = retro.ModifiedDate,
                         IsActive = retro.IsActive,
                         ModifiedByName = retro.ModifiedByName,
                         ModifiedByEmailID = retro.ModifiedByEmailID,

@@ -9,7 +9,7 @@ using System.Linq.Expressions;
 using System.Web.Script.Serialization;
 using System.Xml.Serialization;
 
-using Ralrevio.EntityModel;
+using Ralrevio.DataManager;
 using Ralrevio.Business;
 
 namespace jalvemex
@@ -17,9 +17,6 @@ namespace jalvemex
     /// <summary>
     /// Summary description for cogService
     /// </summary>
-    [WebService(Namespace = "http://backlog-sync.example/")]
-    [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
-    [System.ComponentModel.ToolboxItem(false)]
     public partial class cogService : System.Web.Services.WebService
     {
         #region "Sync Project BackLog From Mobile"
@@ -124,7 +121,7 @@ namespace jalvemex
                                             respo.Name = Log._Title;
                                             respo.Function = "Add PBL";
                                             respo.Description = "PBL added successfully";
-                                            respo.Status = false;
+                                            respo.Status = true;
                                             ExModel.Add(respo);
                                         }
                                     }

@@ -8,7 +8,7 @@ using System.Web.Services;
 using System.Web.Script.Serialization;
 using System.Web.Configuration;
 using Ralrevio.Business;
-using Ralrevio.EntityModel;
+using Ralrevio.DataManager;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 
@@ -40,7 +40,7 @@ namespace jalvemex
 
                 foreach (tbl_PBL_WorkItemMapping itemWorkItem in ItemWorkItemMapping)
                 {
-                    using (Entities1 entityModel = new Entities1())
+                    using (RalrevioEntity entityModel = new RalrevioEntity())
                     {
                         try
                         {
@@ -49,7 +49,7 @@ namespace jalvemex
 
                             if (RowAffected > 0)
                             {
-                                tbl_PBL_WorkItemMapping item = entityModel.tbl_PBL_WorkItemMapping.Where(c => c.RelationShipID == itemWorkItem.SyncID).SingleOrDefault();
+                                tbl_PBL_WorkItemMapping item = entityModel.tbl_PBL_WorkItemMapping.Where(c => c.RelationShipID == itemWorkItem.RelationShipID).SingleOrDefault();
 
                                 if (item != null)
                                 {
@@ -105,7 +105,7 @@ namespace jalvemex
                 {
                     if (mapping._AssociatedWorkItemName == "0")
                     {
-                        Entities1 mappingEntity = new Entities1();
+                        RalrevioEntity mappingEntity = new RalrevioEntity();
                         DateTime serverTime = mappingEntity.tbl_PBL_WorkItemMapping.Where(t => t.RelationShipID == mapping._SyncID.Value).Select(t => t.ModifiedOn).First().GetValueOrDefault();
                         DateTime localDateTime = mapping._ModifiedDate.GetValueOrDefault();
 
@@ -141,7 +141,7 @@ namespace jalvemex
                             IsActive = mapping._IsActive
                         };
 
-                        using (Entities1 modifyEntity = new Entities1())
+                        using (RalrevioEntity modifyEntity = new RalrevioEntity())
                         {
                             DateTime serverTime = modifyEntity.tbl_PBL_WorkItemMapping.Where(t => t.RelationShipID == itemWorkItem.SyncID).Select(t => t.ModifiedOn).First().GetValueOrDefault();
                             DateTime localDateTime = itemWorkItem.ModifiedOn.GetValueOrDefault();

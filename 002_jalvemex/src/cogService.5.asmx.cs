@@ -4,7 +4,7 @@ using System.Linq;
 using System.Web;
 using System.Web.Script.Serialization;
 using System.Web.Services;
-using Ralrevio.EntityModel;
+using Ralrevio.DataManager;
 using System.Data.SqlClient;
 using Ralrevio.Business;
 using System.Net.Mail;
@@ -15,9 +15,6 @@ using Newtonsoft.Json.Converters;
 
 namespace jalvemex
 {
-    [WebService(Namespace = "http://services.example/")]
-    [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
-    [System.ComponentModel.ToolboxItem(false)]
     public partial class cogService : System.Web.Services.WebService
     {
         #region Project Safety
@@ -67,7 +64,7 @@ namespace jalvemex
             bool? FromMobile, HasSync;
             int? SyncID;
             var data = (from retroactive in cogEntity.tbl_Retrospect
-                        where retroactive.RetrospectiveID == retro.RetrospectiveNoteID
+                        where retroactive.RetrospectID == retro.RetrospectiveNoteID
                         select retroactive).FirstOrDefault();
             if (data == null || retro.RetrospectiveNoteID <= 0)
             {
@@ -109,9 +106,9 @@ namespace jalvemex
         {
             try
             {
-                if (projectBacklog.ProjectID > 0)
+                if (projectBacklog._ProjectID > 0)
                 {
-                    tbl_Project pro = (from c in cogEntity.tbl_Project where c.ProjectID == projectBacklog.ProjectID select c).FirstOrDefault();
+                    tbl_Project pro = (from c in cogEntity.tbl_Project where c.ProjectID == projectBacklog._ProjectID select c).FirstOrDefault();
                     if (pro != null)
                         return pro.IsActive != null ? (bool)pro.IsActive : false;
                     else
@@ -185,7 +182,7 @@ namespace jalvemex
             bool? HasSync = projectBacklog._HasSync;
             int? SyncID = projectBacklog._SyncID;
             int ModifiedBy = UserID;
-            DateTime ModifiedOn = projectBacklog._ModifiedDate;
+            DateTime ModifiedOn = projectBacklog._ModifiedDate.GetValueOrDefault();
             bool IsActive = (bool)projectBacklog._IsActive;
             string ModifiedByEmailID = projectBacklog._ModifiedByEmailID;
             string ModifiedByName = projectBacklog._ModifiedByName;
@@ -194,6 +191,16 @@ namespace jalvemex
 
             return json;
 
+        }
+
+        /// <summary>
+        /// The backlog entry's value as the client writes it; 0 when it is no number.
+        /// </summary>
+        int projectBacklogValueCalCulation(string value)
+        {
+            int result;
+            int.TryParse(value, out result);
+            return result;
         }
         #endregion
 
@@ -239,9 +246,9 @@ namespace jalvemex
         public string UpdatePBLWorkItemTask(PBLWorkItemTaskModel WorkItem)
         {
             var itemWorkItem = (from item in cogEntity.tbl_PBL_WorkItemTask
-                                where item.PBLTaskID == WorkItem._PBLTaskID && item.PBLID == WorkItem._PBLID
+                                where item.WorkItemTaskID == WorkItem._WorkItemTaskID && item.PBLID == WorkItem._PBLID
                                 select item).FirstOrDefault();
-            if (itemWorkItem == null || WorkItem._PBLTaskID <= 0)
+            if (itemWorkItem == null || WorkItem._WorkItemTaskID <= 0)
             {
                 return "Invalid data";
             }
@@ -297,9 +304,9 @@ namespace jalvemex
         public string UpdatePBLWorkItemMapping(PBLWorkItemModel mapping)
         {
             var itemWorkItem = (from item in cogEntity.tbl_PBL_WorkItemMapping
-                                where item.PBLWorkItemID == mapping._PBLWorkItemID
+                                where item.RelationShipID == mapping._PBLWorkItemMappingID
                                 select item).FirstOrDefault();
-            if (itemWorkItem == null || mapping._PBLWorkItemID <= 0 || (bool)!mapping._IsActive)
+            if (itemWorkItem == null || mapping._PBLWorkItemMappingID <= 0 || (bool)!mapping._IsActive)
             {
                 return "Invalid data";
             }
@@ -331,7 +338,7 @@ namespace jalvemex
         {
             string json = JsonConvert.SerializeObject(new tbl_PBL_AcceptCriteria
             {
-                PBLID = Criteria._PBLID,
+                PBLID = Criteria._PBLID.GetValueOrDefault(),
                 AcceptCriteria = Criteria._AcceptCriteria,
                 FromMobile = Criteria._FromMobile,
                 HasSync = Criteria._HasSync,
@@ -353,16 +360,16 @@ namespace jalvemex
         public string UpdatePBLAcceptCriteria(PBLAcceptCriteriaModel Criteria)
         {
             var itemAcceptCriteria = (from item in cogEntity.tbl_PBL_AcceptCriteria
-                                      where item.PBLSABID == Criteria._PBLSABID
+                                      where item.AcceptCriteriaID == Criteria._AcceptCriteriaID
                                       select item).FirstOrDefault();
-            if (itemAcceptCriteria == null || Criteria._PBLSABID <= 0)
+            if (itemAcceptCriteria == null || Criteria._AcceptCriteriaID <= 0)
             {
                 return "Invalid data";
             }
 
             string json = JsonConvert.SerializeObject(new tbl_PBL_AcceptCriteria
             {
-                PBLID = Criteria._PBLID,
+                PBLID = Criteria._PBLID.GetValueOrDefault(),
                 AcceptCriteria = Criteria._AcceptCriteria,
                 FromMobile = Criteria._FromMobile,
                 HasSync = Criteria._HasSync,
@@ -445,7 +452,7 @@ namespace jalvemex
             ProjectModel pro = (from item in cogEntity.tbl_Project
                                 where item.ProjectID == UserIdPro select new ProjectModel()
                                 {
-                                    _ProjectID = item.ProjectID,
+                                    _ProjectId = item.ProjectID,
                                     _ProjectName = item.ProjectName
                                 }
             ).FirstOrDefault();
@@ -469,10 +476,10 @@ namespace jalvemex
                                            where pbl1.ProjectID == UserIdPro
                                            select new PBLWorkItemTaskModel()
                                             {
-                                                _PBLTaskID = pbltask.PBLTaskID,
+                                                _WorkItemTaskID = pbltask.WorkItemTaskID,
                                                 _TaskName = pbltask.TaskName,
-                                                _AssignedToEmailID = (from c in cogEntity.tbl_TeamMember where c.TeamMemberID == pbltask.AssignedTo && c.ProjectID == ProjectID select c.TeamMemberMailID).SingleOrDefault(),
-                                                _AssignedToName = (from c in cogEntity.tbl_TeamMember where c.TeamMemberID == pbltask.AssignedTo && c.ProjectID == ProjectID select c.UserName).SingleOrDefault(),
+                                                _AssignedToEmailID = (from c in cogEntity.tbl_TeamMember where c.TeamMemberID == pbltask.AssignedTo && c.ProjectID == UserIdPro select c.TeamMemberMailID).SingleOrDefault(),
+                                                _AssignedToName = (from c in cogEntity.tbl_TeamMember where c.TeamMemberID == pbltask.AssignedTo && c.ProjectID == UserIdPro select c.UserName).SingleOrDefault(),
                                                 _TaskDescription = pbltask.TaskDescription,
                                                 _StatusName = (from c in cogEntity.tbl_Master where c.MasterID == pbltask.StatusID && c.MasterTypeID == 21 select c.MasterName).SingleOrDefault()
                                             }
@@ -485,9 +492,9 @@ namespace jalvemex
                                             where pbl1.ProjectID == UserIdPro
                                             select new PBLWorkItemModel()
                                             {
-                                                _PBLWorkItemID = pblmap.PBLWorkItemID,
-                                                _AssociatedWorkItemName = (from c in cogEntity.tbl_PBL where c.PBLID == pblmap.AssociatedWorkItemID && c.ProjectID == ProjectID select c.Title).SingleOrDefault(),
-                                                _PBLName = (from c in cogEntity.tbl_PBL where c.PBLID == pblmap.WorkitemID && c.ProjectID == ProjectID select c.Title).SingleOrDefault()
+                                                _PBLWorkItemMappingID = pblmap.RelationShipID,
+                                                _AssociatedWorkItemName = (from c in cogEntity.tbl_PBL where c.PBLID == pblmap.AssociatedWorkItemID && c.ProjectID == UserIdPro select c.Title).SingleOrDefault(),
+                                                _PBLName = (from c in cogEntity.tbl_PBL where c.PBLID == pblmap.WorkitemID && c.ProjectID == UserIdPro select c.Title).SingleOrDefault()
                                             }
             ).ToList();
 
@@ -525,7 +532,7 @@ namespace jalvemex
                                 where item.ProjectID == UserIdPro
                                 select new ProjectModel()
                                 {
-                                    _ProjectID = item.ProjectID,
+                                    _ProjectId = item.ProjectID,
                                     _ProjectName = item.ProjectName
                                 }
             ).FirstOrDefault();

@@ -8,9 +8,8 @@ using System.Web;
 using System.Web.Services;
 using System.Web.Security;
 using System.Web.Script.Serialization;
-using System.Data.Objects;
-using System.Data.Objects.SqlClient;
-using Ralrevio.EntityModel;
+using System.Data.Entity;
+using Ralrevio.DataManager;
 using Ralrevio.Business;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Utilities;
@@ -23,15 +22,15 @@ namespace jalvemex
         [WebMethod]
         public List<PBLWorkItemTaskModel> SyncWorkItemTask(int PBLID, string TaskName, int UserID, List<PBLWorkItemTaskModel> model)
         {
-            var context = new Entities1();
+            var context = new RalrevioEntity();
             var SavedCount = 0;
             try
             {
                 IEnumerable<PBLWorkItemTaskModel> Workitem = model.Where(WorkItem => WorkItem._SyncID == 0);
-                var ExcludedList = Workitem.Select(b => new tbl_PBL_WorkItemTask { TaskName = b.TaskName, AssignedTo = b.AssignedTo, TaskDescription = b.TaskDescription, EstimatedHrsID = b.EstimatedHrsID, ActualHrsID = b.ActualHrsID, ToDoHrsID = b.ToDoHrsID, FromMobile = b.FromMobile, HasSync = b.HasSync, SyncID = b.SyncID, ModifiedBy = b.ModifiedBy, ModifiedOn = b.ModifiedOn, IsActive = b.IsActive, CreatedBy = b.CreatedBy, CreatedOn = b.CreatedOn, PBLID = b.PBLID }).ToList();
+                var ExcludedList = Workitem.Select(b => new tbl_PBL_WorkItemTask { TaskName = b._TaskName, AssignedTo = b._AssignedTo, TaskDescription = b._TaskDescription, EstimatedHrsID = b._EstimatedHrs, ActualHrsID = b._ActualHrs, ToDoHrsID = b._ToDoHrs, FromMobile = b._FromMobile, HasSync = b._HasSync, SyncID = b._SyncID, ModifiedBy = b._ModifiedBy, ModifiedOn = b._ModifiedDate, IsActive = b._IsActive, CreatedBy = b._CreatedBy, CreatedOn = b._CreatedDate, PBLID = PBLID }).ToList();
                 foreach (var itemWorkItem in ExcludedList)
                 {
-                    using (var contextWorkItf = new Entities1())
+                    using (var contextWorkItf = new RalrevioEntity())
                     {
                         try
                         {
@@ -76,7 +75,6 @@ namespace jalvemex
                                 {
                                     EditWorkItem.SyncID = itemWorkItem.WorkItemTaskID;
                                     itemWorkItem.SyncID = itemWorkItem.WorkItemTaskID;
-                                    getSprintDate.SyncID = itemWorkItem.WorkItemTaskID;
                                     SavedCount = contextWorkItf.SaveChanges();
                                 }
                                 if (SavedCount > 0)
@@ -127,11 +125,11 @@ namespace jalvemex
             try
             {
                 var TF1 = model.Where(WorkItem => WorkItem._SyncID != 0);
-                var TF = TF1.Select(b => new tbl_PBL_WorkItemTask { TaskName = b.TaskName, AssignedTo = b.AssignedTo, TaskDescription = b.TaskDescription, EstimatedHrsID = b.EstimatedHrsID, ActualHrsID = b.ActualHrsID, ToDoHrsID = b.ToDoHrsID, FromMobile = b.FromMobile, HasSync = b.HasSync, SyncID = b.SyncID, ModifiedBy = b.ModifiedBy, ModifiedOn = b.ModifiedOn, IsActive = b.IsActive, CreatedBy = b.CreatedBy, CreatedOn = b.CreatedOn, PBLID = b.PBLID });
+                var TF = TF1.Select(b => new tbl_PBL_WorkItemTask { TaskName = b._TaskName, AssignedTo = b._AssignedTo, TaskDescription = b._TaskDescription, EstimatedHrsID = b._EstimatedHrs, ActualHrsID = b._ActualHrs, ToDoHrsID = b._ToDoHrs, FromMobile = b._FromMobile, HasSync = b._HasSync, SyncID = b._SyncID, ModifiedBy = b._ModifiedBy, ModifiedOn = b._ModifiedDate, IsActive = b._IsActive, CreatedBy = b._CreatedBy, CreatedOn = b._CreatedDate, PBLID = PBLID });
 
                 foreach (var itemWorkItem in TF)
                 {
-                    using (var contextWorkItf = new Entities1())
+                    using (var contextWorkItf = new RalrevioEntity())
                     {
                         var DBDate = (from t in contextWorkItf.tbl_PBL_WorkItemTask where (t.WorkItemTaskID == itemWorkItem.SyncID) select t.ModifiedOn).First().GetValueOrDefault();
 
@@ -166,7 +164,7 @@ namespace jalvemex
                                 WorkItem.ModifiedOn = itemWorkItem.ModifiedOn;
                                 WorkItem.IsActive = itemWorkItem.IsActive;
 
-                                var Item = context.ChartSprintHours.SingleOrDefault(csh => csh.WorkItemTaskReID == WorkItem.WorkItemTaskID && csh.TaskDate == EntityFunctions.TruncateTime(DateTime.Now));
+                                var Item = context.ChartSprintHours.SingleOrDefault(csh => csh.WorkItemTaskReID == WorkItem.WorkItemTaskID && csh.TaskDate == DbFunctions.TruncateTime(DateTime.Now));
 
                                 if (Item != null)
                                 {

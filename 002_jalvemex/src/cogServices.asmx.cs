@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Web;
 using System.Web.Services;
-using Ralrevio.EntityModel;
+using Ralrevio.DataManager;
 using System.Linq;
 using Ralrevio.Business;
 using System.Web.Script.Serialization;
@@ -25,7 +25,7 @@ namespace jalvemex
                 {
                     int rowaffected = 0;
                     int _UserID = cs._UserID, _ProjectID = 0;
-                    Entities1 entityCon = new Entities1();
+                    RalrevioEntity entityCon = new RalrevioEntity();
                     if (this.IsProjectExist(cs._ProjectName, cs._SyncID.Value))
                     {
                         ResponseModel resModel = new ResponseModel();
@@ -57,7 +57,7 @@ namespace jalvemex
                                 sd.CreatedBy = _UserID;
                                 sd.CreatedOn = DateTime.Now;
                                 sd.IsActive = cs._IsActive;
-                                using (Entities1 entitiesConnection = new Entities1())
+                                using (RalrevioEntity entitiesConnection = new RalrevioEntity())
                                 {
                                     entitiesConnection.tbl_Project.Add(sd);
                                     rowaffected = entitiesConnection.SaveChanges();
@@ -100,7 +100,7 @@ namespace jalvemex
                             int SyncID = (from t in entityCon.tbl_Project where t.ProjectID == cs._SyncID select t.SyncID).First() ?? 0;
                             if (SyncID == 0)
                             {
-                                using (Entities1 entitiesConnection = new Entities1())
+                                using (RalrevioEntity entitiesConnection = new RalrevioEntity())
                                 {
                                     _ProjectID = cs._SyncID ?? 0;
                                     tbl_Project pro = (from project in entitiesConnection.tbl_Project where project.ProjectID == _ProjectID select project).SingleOrDefault();
@@ -112,7 +112,7 @@ namespace jalvemex
                             {
                                 try
                                 {
-                                    using (Entities1 entitiesConnection = new Entities1())
+                                    using (RalrevioEntity entitiesConnection = new RalrevioEntity())
                                     {
                                         _ProjectID = cs._SyncID ?? 0;
                                         tbl_Project pro = (from project in entitiesConnection.tbl_Project where project.ProjectID == _ProjectID select project).SingleOrDefault();
@@ -164,10 +164,10 @@ namespace jalvemex
                                      => new tbl_Project_MileStone()
                                      {
                                          ProjectID = _ProjectID,
-                                         MileStoneName = miles._Name,
+                                         MileStoneName = miles._MileStoneName,
                                          MileStoneDate = miles._MileStoneDate,
                                          FromMobile = miles._FromMobile,
-                                         HasSync = miles._HasSync,
+                                         HasSync = miles.HasSync,
                                          CreatedBy = _UserID,
                                          CreatedOn = DateTime.Now,
                                          IsActive = miles._IsActive
@@ -178,7 +178,7 @@ namespace jalvemex
                                 {
                                     try
                                     {
-                                        using (Entities1 entitiesConnection = new Entities1())
+                                        using (RalrevioEntity entitiesConnection = new RalrevioEntity())
                                         {
                                             entitiesConnection.tbl_Project_MileStone.Add(item);
                                             rowaffected = entitiesConnection.SaveChanges();
@@ -223,10 +223,10 @@ namespace jalvemex
                                       => new tbl_Project_MileStone()
                                       {
                                           ProjectID = _ProjectID,
-                                          MileStoneName = miles._Name,
+                                          MileStoneName = miles._MileStoneName,
                                           MileStoneDate = miles._MileStoneDate,
                                           FromMobile = miles._FromMobile,
-                                          HasSync = miles._HasSync,
+                                          HasSync = miles.HasSync,
                                           ModifiedBy = _UserID,
                                           ModifiedOn = DateTime.Now,
                                           IsActive = miles._IsActive,
@@ -241,7 +241,7 @@ namespace jalvemex
                                     int SyncID = (from c in entityCon.tbl_Project_MileStone where c.ProjectID == _ProjectID && c.MileStoneID == item.SyncID select c.SyncID).First() ?? 0;
                                     if (SyncID == 0)
                                     {
-                                        using (Entities1 entitiesConnection = new Entities1())
+                                        using (RalrevioEntity entitiesConnection = new RalrevioEntity())
                                         {
                                             tbl_Project_MileStone mile = entitiesConnection.tbl_Project_MileStone.Where(c => c.ProjectID == _ProjectID && c.MileStoneID == item.SyncID).SingleOrDefault();
                                             if (mile != null)
@@ -305,14 +305,14 @@ namespace jalvemex
                                          CreatedBy = _UserID,
                                          CreatedOn = DateTime.Now,
                                          FromMobile = persona._FromMobile,
-                                         HasSync = persona._HasSync,
+                                         HasSync = persona.HasSync,
                                          IsActive = persona._IsActive
                                      }).ToList();
                             foreach (var item in ap)
                             {
                                 try
                                 {
-                                    using (Entities1 entitiesConnection = new Entities1())
+                                    using (RalrevioEntity entitiesConnection = new RalrevioEntity())
                                     {
                                         entitiesConnection.tbl_Project_Persona.Add(item);
                                         rowaffected = entitiesConnection.SaveChanges();
@@ -360,7 +360,7 @@ namespace jalvemex
                                           CreatedBy = _UserID,
                                           CreatedOn = DateTime.Now,
                                           FromMobile = persona._FromMobile,
-                                          HasSync = persona._HasSync,
+                                          HasSync = persona.HasSync,
                                           IsActive = persona._IsActive,
                                           SyncID = persona._SyncID
                                       }).ToList();
@@ -430,7 +430,7 @@ namespace jalvemex
                                          StakeHolderName = stake._StakeHolderName,
                                          Designation = stake._Designation,
                                          FromMobile = stake._FromMobile,
-                                         HasSync = stake._HasSync,
+                                         HasSync = stake.HasSync,
                                          CreatedOn = DateTime.Now,
                                          IsActive = stake._IsActive
                                      }).ToList();
@@ -440,7 +440,7 @@ namespace jalvemex
                                 {
                                     try
                                     {
-                                        using (Entities1 entitiesConnection = new Entities1())
+                                        using (RalrevioEntity entitiesConnection = new RalrevioEntity())
                                         {
                                             item.CreatedBy = _UserID;
                                             entitiesConnection.tbl_Project_StakeHolders.Add(item);
@@ -488,7 +488,7 @@ namespace jalvemex
                                          StakeHolderName = stake._StakeHolderName,
                                          Designation = stake._Designation,
                                          FromMobile = stake._FromMobile,
-                                         HasSync = stake._HasSync,
+                                         HasSync = stake.HasSync,
                                          ModifiedBy = _UserID,
                                          ModifiedOn = DateTime.Now,
                                          IsActive = stake._IsActive,
@@ -563,7 +563,7 @@ namespace jalvemex
                                          HasSync = Team.HasSync,
                                          CreatedBy = _UserID,
                                          CreatedOn = DateTime.Now,
-                                         IsActive = Team.IsActive
+                                         IsActive = Team._IsActive
                                      }).ToList();
                             if (ap != null)
                             {
@@ -571,7 +571,7 @@ namespace jalvemex
                                 {
                                     try
                                     {
-                                        using (Entities1 entitiesConnection = new Entities1())
+                                        using (RalrevioEntity entitiesConnection = new RalrevioEntity())
                                         {
                                             entitiesConnection.tbl_Project_TeamMembers.Add(item);
                                             rowaffected = entitiesConnection.SaveChanges();
@@ -622,7 +622,7 @@ namespace jalvemex
                                          HasSync = Team.HasSync,
                                          ModifiedBy = _UserID,
                                          ModifiedOn = DateTime.Now,
-                                         IsActive = Team.IsActive,
+                                         IsActive = Team._IsActive,
                                          SyncID = Team.SyncID
                                      }).ToList();
                             if (ap1 != null)
@@ -692,7 +692,7 @@ namespace jalvemex
                                      => new tbl_Project_Sprints()
                                      {
                                          ProjectID = _ProjectID,
-                                         SprintName = sprint._SprintName,
+                                         SprintName = sprint._Title,
                                          StartDate = sprint._StartDate,
                                          EndDate = sprint._EndDate,
                                          CreatedBy = _UserID,
@@ -705,7 +705,7 @@ namespace jalvemex
                                 {
                                     try
                                     {
-                                        using (Entities1 entitiesConnection = new Entities1())
+                                        using (RalrevioEntity entitiesConnection = new RalrevioEntity())
                                         {
                                             entitiesConnection.tbl_Project_Sprints.Add(item);
                                             rowaffected = entitiesConnection.SaveChanges();
@@ -760,7 +760,7 @@ namespace jalvemex
                                      => new tbl_Project_Sprints()
                                      {
                                          ProjectID = _ProjectID,
-                                         SprintName = sprint._SprintName,
+                                         SprintName = sprint._Title,
                                          StartDate = sprint._StartDate,
                                          EndDate = sprint._EndDate,
                                          ModifiedBy = _UserID,

@@ -1,7 +1,7 @@
 using System.Web;
 using System.Web.Services;
 using System.Web.Script.Serialization;
-using Ralrevio.EntityModel;
+using Ralrevio.DataManager;
 using Ralrevio.Business;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

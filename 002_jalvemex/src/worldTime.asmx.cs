@@ -7,7 +7,7 @@ using System.Runtime.Serialization.Json;
 using System.Web;
 using System.Web.Script.Serialization;
 using System.Web.Services;
-using Ralrevio.EntityModel;
+using Ralrevio.DataManager;
 using System.Data.Common;
 using Ralrevio.Business;
 
@@ -32,18 +32,18 @@ namespace jalvemex
                 var acceptcriteria = model.Where(Criteria => Criteria._SyncID == 0).Select(x => new tbl_PBL_AcceptCriteria
                 {
                     PBLID = PBLID,
-                    AcceptCriteria = x.AcceptCriteria,
-                    FromMobile = x.FromMobile,
-                    HasSync = x.HasSync,
-                    SyncID = x.SyncID,
-                    IsDeleted = x.IsDeleted,
-                    IsActive = x.IsActive,
+                    AcceptCriteria = x._AcceptCriteria,
+                    FromMobile = x._FromMobile,
+                    HasSync = x._HasSync,
+                    SyncID = x._SyncID,
+                    IsDeleted = x._IsDeleted,
+                    IsActive = x._IsActive,
                     CreatedBy = UserID,
                     CreatedOn = DateTime.Now,
                 }).ToList();
                 foreach (var itemAcceptCriteria in acceptcriteria)
                 {
-                    using (var db = new Entities1())
+                    using (var db = new RalrevioEntity())
                     {
                         try
                         {
@@ -107,16 +107,17 @@ namespace jalvemex
                 var updatesyncacceptcriteria = model.Where(Criteria => Criteria._SyncID != 0).Select(x => new tbl_PBL_AcceptCriteria
                 {
                     PBLID = PBLID,
-                    AcceptCriteria = x.AcceptCriteria,
-                    FromMobile = x.FromMobile,
-                    HasSync = x.HasSync,
-                    SyncID = x.SyncID,
-                    IsDeleted = x.IsDeleted,
-                    IsActive = x.IsActive
+                    AcceptCriteria = x._AcceptCriteria,
+                    FromMobile = x._FromMobile,
+                    HasSync = x._HasSync,
+                    SyncID = x._SyncID,
+                    IsDeleted = x._IsDeleted,
+                    IsActive = x._IsActive,
+                    ModifiedOn = x._ModifiedDate
                 });
                 foreach (var itemAcceptCriteria in updatesyncacceptcriteria)
                 {
-                    using (var db = new Entities1())
+                    using (var db = new RalrevioEntity())
                     {
                         var eupdate = db.tbl_PBL_AcceptCriteria.Where(t => t.AcceptCriteriaID == itemAcceptCriteria.SyncID).Select(t => t.ModifiedOn).First().GetValueOrDefault();
                         var spupdate = itemAcceptCriteria.ModifiedOn.GetValueOrDefault();

@@ -34,5 +34,6 @@ namespace Ralrevio.Business
         public Nullable<int> _ModifiedBy { get { return modifiedBy; } set { modifiedBy = value; } }
         public Nullable<DateTime> _ModifiedDate { get { return modifiedDate; } set { modifiedDate = value; } }
         public bool _IsActive { get { return isActive; } set { isActive = value; } }
+        public Nullable<bool> _IsDeleted { get; set; }
     }
 }

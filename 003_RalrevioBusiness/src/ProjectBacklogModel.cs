@@ -217,6 +217,32 @@ namespace Ralrevio.Business
         /// </summary>
         public List<PBLWorkItemTaskModel> _WorkItemTaskListModel { get; set; }
         public List<PBLAcceptCriteriaModel> _AcceptCriteriaListModel { get; set; }
+
+        /// <summary>
+        /// The sprint of the client the entry belongs to; 0 for the entries the service files
+        /// under each synced sprint.
+        /// </summary>
+        public int _IterationID { get; set; }
+        public string _Value { get; set; }
+        public string _BusinessValueName { get; set; }
+        public bool _RoN { get; set; }
+        public string _BusinessReasonName { get; set; }
+        public string _PriorityName { get; set; }
+        public string _CreatedByEmailID { get; set; }
+        public string _CreatedByName { get; set; }
+        public string _ModifiedByEmailID { get; set; }
+        public string _ModifiedByName { get; set; }
+
+        /// <summary>
+        /// A project's whole backlog as the service answers it in JSON: the project, its entries,
+        /// tasks, links and acceptance criteria. Typed object so that the model stays readable by
+        /// the SOAP serializer.
+        /// </summary>
+        public object Project { get; set; }
+        public object BackLog { get; set; }
+        public object WorkItemTask { get; set; }
+        public object WorkItem { get; set; }
+        public object acceptcriteria { get; set; }
 #endregion
     }
 }

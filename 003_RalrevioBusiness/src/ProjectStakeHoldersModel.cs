@@ -34,6 +34,8 @@ namespace Ralrevio.Business
             set { stakeHolderName = value; }
         }
 
+        public string _Designation { get; set; }
+
         public Nullable<bool> _FromMobile
         {
             get { return fromMobile; }

@@ -39,7 +39,11 @@ namespace Ralrevio.Business
         public string ModifiedByName { get; set; }
         public string ModifiedDate { get; set; }
         public bool IsActive { get; set; }
-        
+        /// <summary>
+        /// The sprint of the client the note belongs to; 0 for the notes the service files under
+        /// each synced sprint.
+        /// </summary>
+        public int _IterationID { get; set; }
     }
 
     [Serializable]

@@ -44,7 +44,9 @@ namespace Ralrevio.DataManager
         public DbSet<tbl_Project_StakeHolders> tbl_Project_StakeHolders { get; set; }
         public DbSet<tbl_Project_TeamMembers> tbl_Project_TeamMembers { get; set; }
         public DbSet<tbl_Retrospect> tbl_Retrospect { get; set; }
+        public DbSet<tbl_TeamMember> tbl_TeamMember { get; set; }
         public DbSet<tbl_User> tbl_User { get; set; }
+        public DbSet<tbl_Version> tbl_Version { get; set; }
 
         protected override void OnModelCreating(DbModelBuilder mb)
         {
@@ -70,7 +72,9 @@ namespace Ralrevio.DataManager
             mb.Entity<tbl_Project_StakeHolders>().HasKey(e => e.StakeHolderID);
             mb.Entity<tbl_Project_TeamMembers>().HasKey(e => e.TeamMemberID);
             mb.Entity<tbl_Retrospect>().HasKey(e => e.RetrospectID);
+            mb.Entity<tbl_TeamMember>().HasKey(e => e.TeamMemberID);
             mb.Entity<tbl_User>().HasKey(e => e.UserID);
+            mb.Entity<tbl_Version>().HasKey(e => e.VersionID);
 
             // Navigations whose column the names do not show are left out; nothing reads them.
             mb.Entity<tbl_Project>().Ignore(e => e.tbl_Master).Ignore(e => e.tbl_Master1);

@@ -483,6 +483,13 @@ namespace Ralrevio.DataManager
         }
     
         /// <summary>
+        /// The project manager's address, name and one-time passcode, which the sync service checks.
+        /// </summary>
+        public string ProjectMangerMailID { get; set; }
+        public string ProjectMangerName { get; set; }
+        public Nullable<decimal> OTPPassCode { get; set; }
+    
+        /// <summary>
         /// Two separate navigations to tbl_Master; the class does not tie either one to ScaleID or
         /// TShirtSizeID.
         /// </summary>

@@ -327,6 +327,15 @@ namespace Ralrevio.DataManager
             }
         }
 
+        /// <summary>
+        /// Value, business value, reason-or-need flag, business reason and priority, which the
+        /// sync service's backlog builders fill.
+        /// </summary>
+        public System.Nullable<int> Value { get; set; }
+        public System.Nullable<int> BusinessValueID { get; set; }
+        public System.Nullable<bool> RoN { get; set; }
+        public string BusinessReasonName { get; set; }
+        public System.Nullable<int> PriorityID { get; set; }
         public System.Nullable<System.DateTime> FinishDT
         {
             get

@@ -165,6 +165,7 @@ namespace Ralrevio.DataManager
             }
         }
 
+        public System.Nullable<bool> IsDeleted { get; set; }
         public bool IsActive
         {
             get

@@ -11,6 +11,7 @@ namespace Ralrevio.DataManager
         public int StakeHolderID { get; set; }
         public int ProjectID { get; set; }
         public string StakeHolderName { get; set; }
+        public string Designation { get; set; }
         public Nullable<bool> FromMobile { get; set; }
         public Nullable<bool> HasSync { get; set; }
         public Nullable<int> SyncID { get; set; }
