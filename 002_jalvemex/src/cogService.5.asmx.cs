@@ -284,6 +284,8 @@ namespace jalvemex
         [WebMethod]
         public string InsertPBLWorkItemMapping(PBLWorkItemModel mapping)
         {
+            // The titles are looked up in the project of the mapping's backlog entry.
+            ProjectID = cogEntity.tbl_PBL.Where(c => c.PBLID == mapping._PBLID).Select(c => c.ProjectID).FirstOrDefault();
             tbl_PBL_WorkItemMapping _tbl_PBL_WorkItemMapping = new tbl_PBL_WorkItemMapping();
             _tbl_PBL_WorkItemMapping.AssociatedWorkItemID = (from c in cogEntity.tbl_PBL where c.Title == mapping._AssociatedWorkItemName && c.ProjectID == ProjectID select c).SingleOrDefault().PBLID;
             _tbl_PBL_WorkItemMapping.WorkitemID = (from c in cogEntity.tbl_PBL where c.Title == mapping._PBLName && c.ProjectID == ProjectID select c).SingleOrDefault().PBLID;
@@ -310,6 +312,7 @@ namespace jalvemex
             {
                 return "Invalid data";
             }
+            ProjectID = cogEntity.tbl_PBL.Where(c => c.PBLID == itemWorkItem.WorkitemID).Select(c => c.ProjectID).FirstOrDefault();
 
             string json = JsonConvert.SerializeObject(new
             {
@@ -465,7 +468,7 @@ namespace jalvemex
                                                  _PBLID = pbl.PBLID,
                                                  _Title = pbl.Title,
                                                  _Description = pbl.Description,
-                                                 _PriorityName = (from c in cogEntity.tbl_Master where c.MasterID == pbl.PriorityID && c.MasterTypeID == 20 select c.MasterName).SingleOrDefault()
+                                                 _PriorityName = (from c in cogEntity.tbl_Master where c.MasterID == pbl.PriorityID && c.MasterTypeID == 20 select c.MasterName).FirstOrDefault()
                                              }
 
             ).ToList();
@@ -478,10 +481,10 @@ namespace jalvemex
                                             {
                                                 _WorkItemTaskID = pbltask.WorkItemTaskID,
                                                 _TaskName = pbltask.TaskName,
-                                                _AssignedToEmailID = (from c in cogEntity.tbl_TeamMember where c.TeamMemberID == pbltask.AssignedTo && c.ProjectID == UserIdPro select c.TeamMemberMailID).SingleOrDefault(),
-                                                _AssignedToName = (from c in cogEntity.tbl_TeamMember where c.TeamMemberID == pbltask.AssignedTo && c.ProjectID == UserIdPro select c.UserName).SingleOrDefault(),
+                                                _AssignedToEmailID = (from c in cogEntity.tbl_TeamMember where c.TeamMemberID == pbltask.AssignedTo && c.ProjectID == UserIdPro select c.TeamMemberMailID).FirstOrDefault(),
+                                                _AssignedToName = (from c in cogEntity.tbl_TeamMember where c.TeamMemberID == pbltask.AssignedTo && c.ProjectID == UserIdPro select c.UserName).FirstOrDefault(),
                                                 _TaskDescription = pbltask.TaskDescription,
-                                                _StatusName = (from c in cogEntity.tbl_Master where c.MasterID == pbltask.StatusID && c.MasterTypeID == 21 select c.MasterName).SingleOrDefault()
+                                                _StatusName = (from c in cogEntity.tbl_Master where c.MasterID == pbltask.StatusID && c.MasterTypeID == 21 select c.MasterName).FirstOrDefault()
                                             }
 
             ).ToList();
@@ -493,8 +496,8 @@ namespace jalvemex
                                             select new PBLWorkItemModel()
                                             {
                                                 _PBLWorkItemMappingID = pblmap.RelationShipID,
-                                                _AssociatedWorkItemName = (from c in cogEntity.tbl_PBL where c.PBLID == pblmap.AssociatedWorkItemID && c.ProjectID == UserIdPro select c.Title).SingleOrDefault(),
-                                                _PBLName = (from c in cogEntity.tbl_PBL where c.PBLID == pblmap.WorkitemID && c.ProjectID == UserIdPro select c.Title).SingleOrDefault()
+                                                _AssociatedWorkItemName = (from c in cogEntity.tbl_PBL where c.PBLID == pblmap.AssociatedWorkItemID && c.ProjectID == UserIdPro select c.Title).FirstOrDefault(),
+                                                _PBLName = (from c in cogEntity.tbl_PBL where c.PBLID == pblmap.WorkitemID && c.ProjectID == UserIdPro select c.Title).FirstOrDefault()
                                             }
             ).ToList();
 
@@ -571,7 +574,7 @@ namespace jalvemex
                 acceptcriteria = acceptcriteria
 
             };
-            string json = JsonConvert.SerializeObject(itemlist);
+            string json = JsonConvert.SerializeObject(itemlist, new JsonSerializerSettings { ReferenceLoopHandling = ReferenceLoopHandling.Ignore });
             return json;
         }
         #endregion

@@ -8,7 +8,6 @@ using System.Web;
 using System.Web.Services;
 using System.Web.Security;
 using System.Web.Script.Serialization;
-using System.Data.Entity;
 using Ralrevio.DataManager;
 using Ralrevio.Business;
 using Newtonsoft.Json;
@@ -164,7 +163,9 @@ namespace jalvemex
                                 WorkItem.ModifiedOn = itemWorkItem.ModifiedOn;
                                 WorkItem.IsActive = itemWorkItem.IsActive;
 
-                                var Item = context.ChartSprintHours.SingleOrDefault(csh => csh.WorkItemTaskReID == WorkItem.WorkItemTaskID && csh.TaskDate == DbFunctions.TruncateTime(DateTime.Now));
+                                // Today's date is taken here: the MySQL provider has no TruncateTime.
+                                DateTime today = DateTime.Today;
+                                var Item = context.ChartSprintHours.SingleOrDefault(csh => csh.WorkItemTaskReID == WorkItem.WorkItemTaskID && csh.TaskDate == today);
 
                                 if (Item != null)
                                 {
