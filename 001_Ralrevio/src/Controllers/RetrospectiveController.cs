@@ -54,10 +54,10 @@ namespace Ralrevio.Controllers
             {
                 if (model != null)
                 {
-                    if (model.StatusID <= 0 || model.Note == null)
+                    if (model.StatusID == null || model.StatusID <= 0 || model.Note == null)
                     {
                         isValid = false;
-                        this.ModelState.AddModelError("ProjectName", "Project Name is required.");
+                        this.ModelState.AddModelError("StatusID", "Status and Note are required.");
                     }
                 }
                 if (!isValid)
@@ -187,6 +187,27 @@ namespace Ralrevio.Controllers
                 TempData[SessionVariables.RetrospectiveMessage] = "No matching Note found";
                 return RedirectToAction("Retrospective");
             }
+        }
+
+        /// <summary>
+        /// The active notes of a sprint of the project (the first sprint when none is chosen) with their status
+        /// </summary>
+        public ActionResult Retrospective(int SprintId = 0)
+        {
+            var model = new Ralrevio.Models.Partial.Retrospective();
+            model.project = GetProjectName();
+            model.Sprints = LoadSprints();
+            model.SprintID = SprintId > 0 ? SprintId : model.Sprints.Select(s => Convert.ToInt32(s.Value)).FirstOrDefault();
+            model.SprintName = model.Sprints.Where(s => s.Value == model.SprintID.ToString()).Select(s => s.Text).FirstOrDefault();
+            model.EncryptedSprint = UrlEncryptDecrypt.UrlEncrypt(model.SprintID.ToString());
+            using (RalrevioEntity cognoscu = new RalrevioEntity())
+            {
+                int projectId = ProjectId;
+                model.RetrospectiveDetails = cognoscu.tbl_Retrospect.Where(retro => retro.IsActive && retro.ProjectID == projectId && retro.SprintID == model.SprintID)
+                    .Select(retro => new RetrospectiveDetails { ID = retro.RetrospectID, Note = retro.Note, StatusID = retro.StatusID ?? 0, Status = retro.tbl_Master.MasterName, SprintID = retro.SprintID })
+                    .ToList();
+            }
+            return View(model);
         }
 
         #endregion
