@@ -17,7 +17,12 @@ namespace Ralrevio.Controllers
         /// <summary>The project's active backlog items with type, status, owner, assignee, story points (the story-point name) and sprint.</summary>
         private IEnumerable<WorkItemViewDetails> GetWorkItemViewDetails()
         {
-            int projectId = ProjectId;
+            return WorkItemsOfProject(ProjectId);
+        }
+
+        /// <summary>A project's active backlog items, read into memory; the Kanban board and the sprint summary read them too.</summary>
+        internal static List<WorkItemViewDetails> WorkItemsOfProject(int projectId)
+        {
             using (var db = new RalrevioEntity())
             {
                 return (from p in db.tbl_PBL
