@@ -33,7 +33,7 @@ namespace Tests
         {
             using (var db = new RalrevioEntity())
             {
-                var owner = db.tbl_User.FirstOrDefault(u => u.UserMailID == ownerEmail);
+                var owner = ownerEmail == null ? null : db.tbl_User.FirstOrDefault(u => u.UserMailID == ownerEmail);
                 if (owner == null)
                 {
                     owner = new tbl_User { UserMailID = ownerEmail ?? name + "@example.com", UserName = "Owner " + name };

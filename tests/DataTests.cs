@@ -31,6 +31,38 @@ namespace Tests
         }
 
         [Fact]
+        public void RelationsWhoseColumnTheNamesDoNotShowLoadByTheirColumn()
+        {
+            int mappingId, taskId, retroId;
+            using (var db = new RalrevioEntity())
+            {
+                var project = new tbl_Project { ProjectName = "Map " + Guid.NewGuid(), StartDate = DateTime.Today, EndDate = DateTime.Today, CreatedOn = DateTime.Now, IsActive = true };
+                var user = new tbl_User { UserMailID = "map" + Guid.NewGuid() + "@example.test" };
+                var pbl = new tbl_PBL { tbl_Project = project, Title = "Story", CreatedOn = DateTime.Now, IsActive = true };
+                db.tbl_User.Add(user);
+                db.tbl_PBL.Add(pbl);
+                db.SaveChanges();
+                var mapping = new tbl_PBL_WorkItemMapping { WorkitemID = pbl.PBLID, CreatedOn = DateTime.Now, IsActive = true };
+                var task = new tbl_PBL_WorkItemTask { PBLID = pbl.PBLID, AssignedTo = user.UserID, TaskName = "Task", CreatedOn = DateTime.Now, IsActive = true };
+                var retro = new tbl_Retrospect { ProjectID = project.ProjectID, StatusID = db.tbl_Master.First(m => m.MasterTypeID == 14).MasterID, Note = "n", IsActive = true };
+                db.tbl_PBL_WorkItemMapping.Add(mapping);
+                db.tbl_PBL_WorkItemTask.Add(task);
+                db.tbl_Retrospect.Add(retro);
+                db.SaveChanges();
+                mappingId = mapping.RelationShipID; taskId = task.WorkItemTaskID; retroId = retro.RetrospectID;
+            }
+            using (var db = new RalrevioEntity())
+            {
+                var task = db.tbl_PBL_WorkItemTask.Find(taskId);
+                Assert.Equal("Story", db.tbl_PBL_WorkItemMapping.Find(mappingId).tbl_PBL.Title);
+                Assert.Equal(task.AssignedTo, task.tbl_User.UserID);
+                var retro = db.tbl_Retrospect.Find(retroId);
+                Assert.Equal(14, retro.tbl_Master.MasterTypeID);
+                Assert.Equal(retro.StatusID, retro.tbl_Master.MasterID);
+            }
+        }
+
+        [Fact]
         public void LookupRowsCarryTheIdsTheCodeNames()
         {
             using (var db = new RalrevioEntity())

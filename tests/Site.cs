@@ -7,6 +7,9 @@ using System.Net.Http;
 using System.Threading;
 using Ralrevio.DataManager;
 
+// The payment tests run controllers in this process and swap its configuration for a moment: no test runs beside them.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     /// <summary>A browser of the started web application (run.sh web): keeps its cookies, follows no redirect.</summary>
