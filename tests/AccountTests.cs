@@ -94,14 +94,18 @@ namespace Tests
         }
 
         [Fact]
-        public void SignInRefusesWrongPasswordAndUnknownEmailAndSignOutClearsTheUser()
+        public void SignInRefusesWrongPasswordAndUnknownEmailAndSignOutSendsEveryScreenToSignIn()
         {
             var site = new Site();
             string email = NewEmail("in");
             site.SignIn(email);
             Assert.Equal("Test User", Site.Body(site.Get("/Home/GetLoginUser")));
+            Assert.Equal(200, (int)site.Get("/Home/DashBoard").StatusCode);
             Assert.Equal("", Site.Body(site.Get("/Home/LogOffUser")));
             Assert.Equal("", Site.Body(site.Get("/Home/GetLoginUser")));
+            foreach (string screen in new[] { "/Home/DashBoard", "/Account/Profile", "/Project/AddProject" })
+                Assert.Equal("/", site.Get(screen).Headers.Location.OriginalString);
+            Assert.Equal("/", new Site().Get("/Home/DashBoard").Headers.Location.OriginalString);
 
             var wrong = site.Post("/Home/Login", "UserMailiD", email, "Password", "secret2");
             Assert.Equal(200, (int)wrong.StatusCode);

@@ -9,6 +9,7 @@ using Ralrevio.Utilities;
 using Ralrevio.DataManager;
 using Ralrevio.Models.Account;
 using Ralrevio.Models.Helper;
+using Ralrevio.Filters;
 
 namespace Ralrevio.Controllers
 {
@@ -238,6 +239,7 @@ namespace Ralrevio.Controllers
         /// Get Profile
         /// </summary>
         /// <returns></returns>
+        [SessionExpireFilter]
         public ActionResult Profile()
         {
             int UserID = Convert.ToInt32(Session[SessionVariables.UserID]);

@@ -19,6 +19,7 @@ using Ralrevio.Models;
 using Ralrevio.Models.Common;
 using Ralrevio.Models.Account;
 using Ralrevio.Models.Helper;
+using Ralrevio.Filters;
 using Ralrevio.Utilities;
 using Ralrevio.DataManager;
 
@@ -469,6 +470,7 @@ namespace Ralrevio.Controllers
             {
                 Session[Ralrevio.Models.Helper.SessionVariables.LoginUser] = "";
             }
+            Session.Remove(SessionVariables.UserID);
             return Content("");
         }
         public ActionResult Home()
@@ -476,6 +478,7 @@ namespace Ralrevio.Controllers
             Session[Ralrevio.Models.Helper.SessionVariables.ProjectMessage] = "";
             return View();
         }
+        [SessionExpireFilter]
         public ActionResult DashBoard()
         {
             int userID = Convert.ToInt32(Session[SessionVariables.UserID]);
