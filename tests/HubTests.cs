@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using Microsoft.AspNet.SignalR.Client;
@@ -147,6 +148,29 @@ namespace Tests
                 Assert.Equal(new[] { "3", "7" }, args[3].ToObject<string[]>());
                 Assert.Null(ann.Next("addOnlineUser", 1000));
             }
+        }
+
+        [Fact]
+        public void DashboardListsTheOtherSignedInUserWithTheCountAndDropsItWhenItSignsOut()
+        {
+            Site ann = new Site(), bob = new Site();
+            string annEmail = "ann" + Guid.NewGuid().ToString("N") + "@hub.test", bobEmail = "bob" + Guid.NewGuid().ToString("N") + "@hub.test";
+            ann.SignIn(annEmail);
+            bob.SignIn(bobEmail);
+            string folder = AppDomain.CurrentDomain.BaseDirectory;
+            var node = new ProcessStartInfo("node", string.Join(" ", "Dashboard.js", Site.Web, ann.Cookies.GetCookieHeader(new Uri(Site.Web)), annEmail, bob.Cookies.GetCookieHeader(new Uri(Site.Web)), bobEmail))
+            { WorkingDirectory = folder, UseShellExecute = false, RedirectStandardOutput = true };
+            node.EnvironmentVariables["NODE_PATH"] = Path.Combine(folder, "../obj/npm/node_modules");
+            var shown = JObject.Parse(Process.Start(node).StandardOutput.ReadToEnd());
+
+            JToken annSaw = shown["before"]["a"], bobSaw = shown["before"]["b"], annSees = shown["after"];
+            Assert.Contains("Test User (" + bobEmail + ")", annSaw["users"].Values<string>());
+            Assert.Contains("Test User (" + annEmail + ")", bobSaw["users"].Values<string>());
+            Assert.Equal(annSaw["users"].Count(), (int)annSaw["count"]);
+            Assert.Equal(bobSaw["users"].Count(), (int)bobSaw["count"]);
+            Assert.DoesNotContain("Test User (" + bobEmail + ")", annSees["users"].Values<string>());
+            Assert.Equal((int)annSaw["count"] - 1, (int)annSees["count"]);
+            Assert.Equal("/", bob.Get("/Home/DashBoard").Headers.Location.OriginalString);
         }
 
         [Fact]

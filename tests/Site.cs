@@ -17,7 +17,10 @@ namespace Tests
     {
         public static readonly string Web = "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("WEB_PORT") ?? "8080");
         public static readonly string Sync = "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("SYNC_PORT") ?? "8081");
-        private readonly HttpClient client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = false });
+        public readonly CookieContainer Cookies = new CookieContainer();
+        private readonly HttpClient client;
+
+        public Site() => client = new HttpClient(new HttpClientHandler { CookieContainer = Cookies, AllowAutoRedirect = false });
 
         public HttpResponseMessage Get(string path) => client.GetAsync(Web + path).Result;
 
