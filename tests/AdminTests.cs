@@ -172,6 +172,19 @@ namespace Tests
         }
 
         [Fact]
+        public void CreateWithSixteenTeamMembersComesBackToTheFormOnTheProjectScreenAndInTheAdminArea()
+        {
+            string name = "AdmBig" + Guid.NewGuid().ToString("N");
+            string[] form = new[] { "ProjectID", "0", "ProjectName", name, "Iteration", "2", "IterationDuration", "1 Week", "ScaleID", "9", "StartDate", "01-04-2027", "EndDate", "02-01-2027",
+                "Milestones[0].MilestoneID", "0", "KeyStakeholder[0].KeyStakeholderID", "0", "Persona[0].PersonaID", "0", "Command", "Create" }
+                .Concat(Enumerable.Range(0, 16).SelectMany(i => new[] { "Login[" + i + "].UserID", "0", "Login[" + i + "].UserMailID", "m" + i + name + "@example.com", "Login[" + i + "].UserName", "M" + i })).ToArray();
+            var user = new Site();
+            user.SignIn("p" + Guid.NewGuid().ToString("N") + "@example.com");
+            Assert.Contains("name=\"Login[15].UserMailID\"", Site.Body(user.Post("/Project/SaveProject", form)));
+            Assert.Contains("name=\"Login[15].UserMailID\"", Site.Body(Admin().Post("/Admin/SaveProject", form)));
+        }
+
+        [Fact]
         public void NewRowViewsNameTheirFieldsByTheIndexTheyGetAndPostANewKey()
         {
             var site = Admin();

@@ -8,6 +8,7 @@ using System.Net;
 using System.Net.Http;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Web;
 using System.Web.Hosting;
 using System.Web.Mvc;
@@ -109,6 +110,23 @@ namespace Tests
 
             Assert.Equal(projectId.ToString(), Site.Body(site.Post("/Account/CancelExistdateproject", "projectId", projectId.ToString())));
             Assert.Equal("/Plan/Subscribe", Target(site.Get("/Account/CheckSubscriptionEligibility")));
+        }
+
+        [Fact]
+        public void CardSubscriptionAfterThreePayPalReturnsStillReachesTheGateway()
+        {
+            var site = new Site();
+            site.SignIn(Unique("returns") + "@example.test");
+            var card = Task.Run(() =>
+            {
+                for (int i = 0; i < 3; i++)
+                    site.Post("/Plan/Success", "txn_id", i.ToString());
+                KeepProjectOnSite(site, Unique("Returns"));
+                return site.Post("/Plan/SubscribeMe", "CardHolderName", "Pat Payer", "CardType", "Visa", "CardNumber", "4111111111111111",
+                    "ExpireInMonth", "5", "ExpireInYear", "2030", "CVV", "123", "Command", "AuthorizeNet");
+            });
+            Assert.True(card.Wait(TimeSpan.FromSeconds(10)), "the site's calls to the billing host wait");
+            Assert.Contains("<li>The transaction was unsuccessful.</li>", Site.Body(card.Result));
         }
 
         // ---- paid, in this process ----

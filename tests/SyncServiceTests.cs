@@ -129,6 +129,24 @@ namespace Tests
         }
 
         [Fact]
+        public void SyncProjectAgainStoresAPersonaRenamedLater()
+        {
+            var project = new JObject
+            {
+                ["_UserID"] = NewUser().UserID, ["_ProjectName"] = "Sync " + Unique(), ["_Scale"] = "Small", ["_StartDate"] = "/Date(1893456000000)/", ["_EndDate"] = "/Date(1894665600000)/", ["_SyncID"] = 0, ["_IsActive"] = true,
+                ["_PersonaListModel"] = new JArray(new JObject { ["_PersonaName"] = "P1", ["_SyncID"] = 0, ["_IsActive"] = true }), ["_PBLModel"] = new JArray(), ["_PBLMappingModel"] = new JArray()
+            };
+            string Json() => project.ToString().Replace("/Date(", "\\/Date(").Replace(")/", ")\\/");
+            var created = JObject.Parse(Post("SyncProject", "ProjectInJSON", Json()))["ReturnProj"];
+            int personaId = (int)created["_PersonaListModel"][0]["_SyncID"];
+            project["_SyncID"] = created["_SyncID"];
+            project["_PersonaListModel"] = new JArray(new JObject { ["_PersonaName"] = "P2", ["_SyncID"] = personaId, ["_IsActive"] = true, ["ModifiedOn"] = "/Date(1893456000000)/" });
+            Post("SyncProject", "ProjectInJSON", Json());
+            using (var db = new RalrevioEntity())
+                Assert.Equal("P2", db.tbl_Project_Persona.Single(p => p.PersonaID == personaId).PersonaName);
+        }
+
+        [Fact]
         public void BacklogSyncInsertsEntriesCriteriaAndTasksThenUpdatesThoseSentAgainLater()
         {
             var user = NewUser();

@@ -362,6 +362,7 @@ namespace jalvemex
                                           FromMobile = persona._FromMobile,
                                           HasSync = persona.HasSync,
                                           IsActive = persona._IsActive,
+                                          ModifiedOn = persona.ModifiedOn,
                                           SyncID = persona._SyncID
                                       }).ToList();
                             foreach (var item in ap1)

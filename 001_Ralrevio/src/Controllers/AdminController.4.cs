@@ -232,6 +232,7 @@ namespace Ralrevio.Controllers
                     }
                     else
                     {
+                        FillIteration();
                         return View("EditProject", model);
                     }
 

@@ -439,6 +439,7 @@ namespace Ralrevio.Controllers
                 streamOut.Close();
                 StreamReader streamIn = new StreamReader(req.GetResponse().GetResponseStream());
                 string strResponse = streamIn.ReadToEnd();
+                streamIn.Close();
 
                 if (strResponse != null && strResponse.Trim() == "VERIFIED")
                 {

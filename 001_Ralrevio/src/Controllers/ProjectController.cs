@@ -406,6 +406,7 @@ namespace Ralrevio.Controllers
                             {
                                 return RedirectToAction("Subscribe", "Plan", new Ralrevio.Models.Plans.AuthorizeNETRequestModel());
                             }
+                            FillIteration();
                             return View("AddProject", model);
                         }
                     }
