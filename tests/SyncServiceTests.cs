@@ -315,5 +315,69 @@ namespace Tests
             var mobile = JObject.Parse(Post("GetAllModuleListFromMobile", "UserIdPro", ids.Item1.ToString()));
             Assert.Equal(ids.Item1, (int)mobile["Project"]["_ProjectId"]);
         }
+
+        [Fact]
+        public void RetroSyncUpdatesTheNotesAfterOneWhoseServerRowIsGone()
+        {
+            var user = NewUser();
+            var ids = NewProject(user.UserID);
+            string head = "<ProjectID>" + ids.Item1 + "</ProjectID><SprintID>" + ids.Item2 + "</SprintID><SprintName>S1</SprintName><UserID>" + user.UserID + "</UserID>";
+            string Note(string text, int syncId) => "<RetrospectiveModel><StatusID>30</StatusID><Note>" + text + "</Note><SyncID>" + syncId + "</SyncID><ModifiedByEmailID>" + user.UserMailID +
+                "</ModifiedByEmailID><ModifiedByName>" + user.UserName + "</ModifiedByName><ModifiedDate>2030-01-01 10:00</ModifiedDate><IsActive>true</IsActive></RetrospectiveModel>";
+            int retroId = SyncIds(Soap("SyncRetro", head + "<model>" + Note("first", 0) + "</model>"), "SyncID").Single();
+            Soap("SyncRetro", head + "<model>" + Note("gone", int.MaxValue) + Note("second", retroId) + "</model>");
+            using (var db = new RalrevioEntity())
+                Assert.Equal("second", db.tbl_Retrospect.Single(r => r.RetrospectID == retroId).Note);
+        }
+
+        [Fact]
+        public void BacklogSyncAddsTheEntriesAfterOneWhoseServerRowIsGone()
+        {
+            var user = NewUser();
+            var ids = NewProject(user.UserID);
+            var answer = Soap("SyncProjectBackLogList", "<ProjectID>" + ids.Item1 + "</ProjectID><SprintID>0</SprintID><UserID>" + user.UserID + "</UserID><ProjectBackLog>" + Backlog("Gone", int.MaxValue, Later) + Backlog("New", 0, Earlier) + "</ProjectBackLog>");
+            using (var db = new RalrevioEntity())
+                Assert.Equal(EntryIds(answer)[1], db.tbl_PBL.Single(p => p.ProjectID == ids.Item1 && p.Title == "New").PBLID);
+        }
+
+        [Fact]
+        public void SyncProjectReportsTheTaskOfAnEntryOutsideAnySprintAsAdded()
+        {
+            int userId = NewUser().UserID;
+            var project = new JObject
+            {
+                ["_UserID"] = userId, ["_ProjectName"] = "Sync " + Unique(), ["_Scale"] = "Small", ["_StartDate"] = "/Date(1893456000000)/", ["_EndDate"] = "/Date(1894665600000)/", ["_SyncID"] = 0, ["_IsActive"] = true,
+                ["_PBLModel"] = new JArray(new JObject { ["_Title"] = "Story", ["_StatusName"] = "New", ["_SyncID"] = 0, ["_IsActive"] = true,
+                    ["_WorkItemTaskListModel"] = new JArray(new JObject { ["_TaskName"] = "Task", ["_AssignedTo"] = userId, ["_SyncID"] = 0, ["_IsActive"] = true }) }),
+                ["_PBLMappingModel"] = new JArray()
+            };
+            var answer = JObject.Parse(Post("SyncProject", "ProjectInJSON", project.ToString().Replace("/Date(", "\\/Date(").Replace(")/", ")\\/")));
+            Assert.Contains(answer["ReturnEx"], e => (string)e["Function"] == "Add TaskName" && (bool)e["Status"]);
+        }
+
+        [Fact]
+        public void TaskInASprintEndingAtATimeOfDayGetsOneChartRowADay()
+        {
+            var user = NewUser();
+            var ids = NewProject(user.UserID);
+            using (var db = new RalrevioEntity())
+            {
+                db.tbl_Project_Sprints.Single(s => s.SprintID == ids.Item2).EndDate = new DateTime(2030, 1, 3, 17, 0, 0);
+                db.SaveChanges();
+            }
+            var answer = Soap("SyncProjectBackLogList", "<ProjectID>" + ids.Item1 + "</ProjectID><SprintID>" + ids.Item2 + "</SprintID><UserID>" + user.UserID + "</UserID><ProjectBackLog>" + Backlog("A", 0, Earlier, Task("Do", user.UserID, 0, Earlier)) + "</ProjectBackLog>");
+            int taskId = SyncIds(answer.Descendants(Ns + "PBLWorkItemTaskModel").Single(), "_SyncID").Single();
+            using (var db = new RalrevioEntity())
+                Assert.Equal(3, db.ChartSprintHours.Count(c => c.WorkItemTaskReID == taskId));
+        }
+
+        [Fact]
+        public void VerifyTeamMemberMailIDFindsTheUserByEmailUnderAnotherName()
+        {
+            var user = NewUser();
+            Assert.Equal(user.UserID.ToString(), Post("VerifyTeamMemberMailID", "TeamMemberMailID", user.UserMailID, "UserName", "Another Name"));
+            using (var db = new RalrevioEntity())
+                Assert.Equal(1, db.tbl_User.Count(u => u.UserMailID == user.UserMailID));
+        }
     }
 }

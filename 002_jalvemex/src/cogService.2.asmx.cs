@@ -23,6 +23,7 @@ namespace jalvemex
             cogEntity = new RalrevioEntity();
             var isExist = cogEntity.tbl_Project.Where(t => t.ProjectName.ToLower().Trim() == projectName.ToLower().Trim() && t.ProjectID != SyncID).Select(t => t).Count() > 0 ? true : false;
 
+            cogEntity.Dispose();
             return isExist;
         }
         /// <summary>
@@ -156,7 +157,7 @@ namespace jalvemex
                         foreach (var item in retroSyncs)
                         {
 
-                            string ServerModifiedon = cogEntity.tbl_Retrospect.Where(t => t.RetrospectID == item.SyncID).Select(t => t.ModifiedOn).First();
+                            string ServerModifiedon = cogEntity.tbl_Retrospect.Where(t => t.RetrospectID == item.SyncID).Select(t => t.ModifiedOn).FirstOrDefault();
 
                             DateTime ServerModifiedDate;
                             if (ServerModifiedon != null && ServerModifiedon != "")
@@ -179,7 +180,7 @@ namespace jalvemex
                             {
                                 MobModifiedDate = DateTime.MinValue;
                             }
-                            Int32 SyncValue = cogEntity.tbl_Retrospect.Where(t => t.RetrospectID == item.SyncID).Select(t => t.SyncID).First();
+                            Int32 SyncValue = cogEntity.tbl_Retrospect.Where(t => t.RetrospectID == item.SyncID).Select(t => t.SyncID).FirstOrDefault();
                             if (SyncValue == 0)
                             {
                                 var SyncdResult = cogEntity.tbl_Retrospect.SingleOrDefault(c => c.RetrospectID == item.SyncID);

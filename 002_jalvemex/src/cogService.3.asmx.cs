@@ -149,10 +149,14 @@ namespace jalvemex
                             }
                             else
                             {
-                                System.DateTime webModifiedDate = cogEntity.tbl_PBL.Where(t => t.PBLID == Log._SyncID).Select(t => t.ModifiedOn).First().GetValueOrDefault();
-                                int syncID = cogEntity.tbl_PBL.Where(t => t.PBLID == Log._SyncID).Select(t => t.SyncID).First().GetValueOrDefault();
+                                System.DateTime webModifiedDate = cogEntity.tbl_PBL.Where(t => t.PBLID == Log._SyncID).Select(t => t.ModifiedOn).FirstOrDefault().GetValueOrDefault();
+                                int syncID = cogEntity.tbl_PBL.Where(t => t.PBLID == Log._SyncID).Select(t => t.SyncID).FirstOrDefault().GetValueOrDefault();
 
                                 tbl_PBL BackLog = cogEntity.tbl_PBL.Where(projectbacklog => (projectbacklog.PBLID == Log._SyncID) && (projectbacklog.ProjectID == ProjectID)).SingleOrDefault();
+                                if (BackLog == null)
+                                {
+                                    continue;
+                                }
                                 System.DateTime mobileModifiedDate = Log._ModifiedDate.GetValueOrDefault();
                                 if (syncID == 0)
                                 {

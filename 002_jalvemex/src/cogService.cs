@@ -43,23 +43,13 @@ namespace jalvemex
                                                      join sp in context.tbl_Project_Sprints on wit.SprintID equals sp.SprintID
                                                      where wit.PBLID == PBLID
                                                      select sp).FirstOrDefault();
-                                var StartDate = getSprintDate.StartDate;
-                                var EndDate = getSprintDate.EndDate;
-
-                                var Item = new ChartSprintHour();
-                                Item.WorkItemTaskReID = itemWorkItem.WorkItemTaskID;
-                                Item.ActualHrsValue = itemWorkItem.ActualHrsID;
-                                Item.EstimatedHrsValue = itemWorkItem.EstimatedHrsID;
-                                Item.ToDoHrsValue = itemWorkItem.ToDoHrsID;
-                                Item.CreatedBy = UserID;
-                                Item.TaskDate = StartDate;
-                                context.ChartSprintHours.Add(Item);
-                                context.SaveChanges();
-                                while (StartDate != EndDate)
+                                // A backlog item outside any sprint has no chart rows.
+                                if (getSprintDate != null)
                                 {
+                                    var StartDate = getSprintDate.StartDate;
+                                    var EndDate = getSprintDate.EndDate;
 
-                                    StartDate = StartDate.AddDays(1);
-                                    Item = new ChartSprintHour();
+                                    var Item = new ChartSprintHour();
                                     Item.WorkItemTaskReID = itemWorkItem.WorkItemTaskID;
                                     Item.ActualHrsValue = itemWorkItem.ActualHrsID;
                                     Item.EstimatedHrsValue = itemWorkItem.EstimatedHrsID;
@@ -68,6 +58,20 @@ namespace jalvemex
                                     Item.TaskDate = StartDate;
                                     context.ChartSprintHours.Add(Item);
                                     context.SaveChanges();
+                                    while (StartDate.Date < EndDate.Date)
+                                    {
+
+                                        StartDate = StartDate.AddDays(1);
+                                        Item = new ChartSprintHour();
+                                        Item.WorkItemTaskReID = itemWorkItem.WorkItemTaskID;
+                                        Item.ActualHrsValue = itemWorkItem.ActualHrsID;
+                                        Item.EstimatedHrsValue = itemWorkItem.EstimatedHrsID;
+                                        Item.ToDoHrsValue = itemWorkItem.ToDoHrsID;
+                                        Item.CreatedBy = UserID;
+                                        Item.TaskDate = StartDate;
+                                        context.ChartSprintHours.Add(Item);
+                                        context.SaveChanges();
+                                    }
                                 }
 
                                 if (EditWorkItem != null)
@@ -182,7 +186,7 @@ namespace jalvemex
                                 if (SavedCount > 0)
                                 {
                                     var ex = new ResponseModel();
-                                    ex.ID = itemWorkItem.WorkItemTaskID;
+                                    ex.ID = WorkItem.WorkItemTaskID;
                                     ex.Name = itemWorkItem.TaskName;
                                     ex.Function = "Update TaskName";
                                     ex.Description = "Update added successfully";
@@ -219,6 +223,7 @@ namespace jalvemex
                 gex.Status = false;
                 ExModel.Add(gex);
             }
+            context.Dispose();
             return model;
         }
         #endregion
