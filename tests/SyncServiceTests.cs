@@ -379,5 +379,19 @@ namespace Tests
             using (var db = new RalrevioEntity())
                 Assert.Equal(1, db.tbl_User.Count(u => u.UserMailID == user.UserMailID));
         }
+
+        [Fact]
+        public void TaskSyncUpdatesTheTasksAfterOneWhoseServerRowIsGone()
+        {
+            var user = NewUser();
+            var ids = NewProject(user.UserID);
+            string head = "<ProjectID>" + ids.Item1 + "</ProjectID><SprintID>" + ids.Item2 + "</SprintID><UserID>" + user.UserID + "</UserID><ProjectBackLog>";
+            var added = Soap("SyncProjectBackLogList", head + Backlog("A", 0, Earlier, Task("Do", user.UserID, 0, Earlier)) + "</ProjectBackLog>");
+            int taskId = SyncIds(added.Descendants(Ns + "PBLWorkItemTaskModel").Single(), "_SyncID").Single();
+            string tasks = (Task("Gone", user.UserID, int.MaxValue, Later) + Task("Do v2", user.UserID, taskId, Later)).Replace("</_WorkItemTaskListModel><_WorkItemTaskListModel>", "");
+            Soap("SyncProjectBackLogList", head + Backlog("A", EntryIds(added).Single(), Earlier, tasks) + "</ProjectBackLog>");
+            using (var db = new RalrevioEntity())
+                Assert.Equal("Do v2", db.tbl_PBL_WorkItemTask.Single(t => t.WorkItemTaskID == taskId).TaskName);
+        }
     }
 }

@@ -134,15 +134,19 @@ namespace jalvemex
                 {
                     using (var contextWorkItf = new RalrevioEntity())
                     {
-                        var DBDate = (from t in contextWorkItf.tbl_PBL_WorkItemTask where (t.WorkItemTaskID == itemWorkItem.SyncID) select t.ModifiedOn).First().GetValueOrDefault();
+                        var DBDate = (from t in contextWorkItf.tbl_PBL_WorkItemTask where (t.WorkItemTaskID == itemWorkItem.SyncID) select t.ModifiedOn).FirstOrDefault().GetValueOrDefault();
 
                         var APPDate = itemWorkItem.ModifiedOn.GetValueOrDefault();
 
 
-                        var TaskItemWorkItem = (from t in contextWorkItf.tbl_PBL_WorkItemTask where t.WorkItemTaskID == itemWorkItem.SyncID select (Int32?)t.SyncID).First().GetValueOrDefault();
+                        var TaskItemWorkItem = (from t in contextWorkItf.tbl_PBL_WorkItemTask where t.WorkItemTaskID == itemWorkItem.SyncID select (Int32?)t.SyncID).FirstOrDefault().GetValueOrDefault();
                         if (TaskItemWorkItem == 0)
                         {
                             var EditWorkItem = contextWorkItf.tbl_PBL_WorkItemTask.SingleOrDefault(c => c.WorkItemTaskID == itemWorkItem.SyncID && c.PBLID == PBLID);
+                            if (EditWorkItem == null)
+                            {
+                                continue;
+                            }
                             EditWorkItem.SyncID = itemWorkItem.SyncID;
 
                             var intex = contextWorkItf.SaveChanges();
