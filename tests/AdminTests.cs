@@ -147,6 +147,8 @@ namespace Tests
             string name = "AdmEdit" + Guid.NewGuid().ToString("N");
             int id = MakeProject(name);
             var site = Admin();
+            Assert.Equal("/Admin/DashBoard", site.Post("/Admin/SaveProject", EditForm(id, name).Select(v => v == "03-15-2027" ? "3-15-2027" : v).ToArray()).Headers.Location.OriginalString);
+            AssertSaved(id, name);
             string form = Site.Body(site.Get("/Admin/EditProject?ProjectID=" + id));
             Assert.Contains("value=\"" + name + "\"", form);
             Assert.Contains("value=\"01-04-2027\"", form);
@@ -180,8 +182,11 @@ namespace Tests
                 .Concat(Enumerable.Range(0, 16).SelectMany(i => new[] { "Login[" + i + "].UserID", "0", "Login[" + i + "].UserMailID", "m" + i + name + "@example.com", "Login[" + i + "].UserName", "M" + i })).ToArray();
             var user = new Site();
             user.SignIn("p" + Guid.NewGuid().ToString("N") + "@example.com");
-            Assert.Contains("name=\"Login[15].UserMailID\"", Site.Body(user.Post("/Project/SaveProject", form)));
-            Assert.Contains("name=\"Login[15].UserMailID\"", Site.Body(Admin().Post("/Admin/SaveProject", form)));
+            foreach (string body in new[] { Site.Body(user.Post("/Project/SaveProject", form)), Site.Body(Admin().Post("/Admin/SaveProject", form)) })
+            {
+                Assert.Contains("name=\"Login[15].UserMailID\"", body);
+                Assert.Contains("Team Members should not be more than 15.", body);
+            }
         }
 
         [Fact]
@@ -199,8 +204,14 @@ namespace Tests
         public void DeleteProjectMakesItInactiveAndCancelsItsSubscription()
         {
             string name = "AdmDel" + Guid.NewGuid().ToString("N");
-            int id = MakeProject(name);
+            int id = MakeProject(name), bare = MakeProject(name + "b");
+            using (var db = new RalrevioEntity())
+            {
+                db.Tbl_Subscription.Single(x => x.ProjectID == bare).Active = false;
+                db.SaveChanges();
+            }
             var site = Admin();
+            Assert.Equal("/Admin/Dashboard", site.Get("/Admin/DeleteProject?SProjectID=" + bare).Headers.Location.OriginalString);
             Assert.Equal("/Admin/Dashboard", site.Get("/Admin/DeleteProject?SProjectID=" + id).Headers.Location.OriginalString);
             string body = Site.Body(site.Get("/Admin/Dashboard"));
             Assert.Contains("Project Deleted Succesfully.", body);

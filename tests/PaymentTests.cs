@@ -158,6 +158,7 @@ namespace Tests
                 Assert.Equal(paid.LastSubscriptionId, subscription.ARBsubscriptionID);
                 Assert.Equal("Subscribed", subscription.SubscriptionStatus);
                 Assert.Equal("XXXX XXXX 1111", subscription.CCNo);
+                Assert.Equal(0, subscription.CVVNo);
                 Assert.Equal(project.ProjectID, subscription.ProjectID);
                 Assert.Equal(userId, project.CreatedBy);
                 AssertSprintsAndTeam(db, project.ProjectID, member);
@@ -174,11 +175,11 @@ namespace Tests
         {
             string email = Unique("ipn") + "@example.test", member = Unique("member") + "@example.test", name = Unique("Verified");
             int userId = AddUser(email);
-            var plan = InProcess.Controller<PlanController>();
+            var plan = InProcess.Controller<PlanController>("txn_id=1&item_name=" + name);
             KeepProject(plan.Session, userId, email, name, member);
 
             Assert.Equal("DashBoard", ((RedirectToRouteResult)plan.Success()).RouteValues["action"]);
-            Assert.Contains("cmd=_notify-validate", paid.Last("/paypal/ipn"));
+            Assert.Equal("txn_id=1&item_name=" + name + "&cmd=_notify-validate", paid.Last("/paypal/ipn"));
             using (var db = new RalrevioEntity())
             {
                 var project = db.tbl_Project.Single(p => p.ProjectName == name);
@@ -423,18 +424,27 @@ namespace Tests
     {
         private static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../001_Ralrevio/src/"));
 
-        private InProcess() : base("/", Root, "", "", new StringWriter()) { }
+        private readonly byte[] body;
+
+        private InProcess(string form) : base("/", Root, "", "", new StringWriter()) { body = form == null ? null : Encoding.ASCII.GetBytes(form); }
+
+        // A form body, when given, posted as application/x-www-form-urlencoded.
+        public override string GetHttpVerbName() => body == null ? base.GetHttpVerbName() : "POST";
+        public override string GetKnownRequestHeader(int index) => body == null ? base.GetKnownRequestHeader(index)
+            : index == HeaderContentLength ? body.Length.ToString() : index == HeaderContentType ? "application/x-www-form-urlencoded" : base.GetKnownRequestHeader(index);
+        public override byte[] GetPreloadedEntityBody() => body;
+        public override bool IsEntireEntityBodyIsPreloaded() => body != null;
 
         public override string MapPath(string virtualPath) => Path.Combine(Root, virtualPath.TrimStart('~', '/'));
 
-        public static T Controller<T>() where T : Controller, new()
+        public static T Controller<T>(string form = null) where T : Controller, new()
         {
             AppDomain.CurrentDomain.SetData(".appVPath", "/");
             AppDomain.CurrentDomain.SetData(".appPath", Root);
             // On Mono the first HttpContext swaps ConfigurationManager over to System.Web's reader, which misses the tests' App.config: swap it back.
             FieldInfo configSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
             object testConfig = configSystem.GetValue(null);
-            var context = new HttpContext(new InProcess());
+            var context = new HttpContext(new InProcess(form));
             configSystem.SetValue(null, testConfig);
             SessionStateUtility.AddHttpSessionStateToContext(context, new HttpSessionStateContainer("test", new SessionStateItemCollection(),
                 new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));

@@ -105,10 +105,25 @@ namespace Tests
         public void DeleteMarksTheProjectInactive()
         {
             var site = new Site();
-            int id = SignedInWithProject(site, "PrjDel" + Guid.NewGuid().ToString("N"));
+            int id = SignedInWithProject(site, "PrjDel" + Guid.NewGuid().ToString("N")), other = AdminTests.MakeProject("PrjKept" + Guid.NewGuid().ToString("N"));
             Assert.Equal("/Home/DashBoard", site.Post("/Project/GetProjectByID", "ProjectID", id.ToString(), "Command", "Delete").Headers.Location.OriginalString);
+            site.Post("/Project/GetProjectByID", "ProjectID", other.ToString(), "Command", "Delete");
             using (var db = new RalrevioEntity())
+            {
                 Assert.False(db.tbl_Project.Single(p => p.ProjectID == id).IsActive);
+                Assert.True(db.tbl_Project.Single(p => p.ProjectID == other).IsActive);
+            }
+        }
+
+        [Fact]
+        public void SaveTakesAOneDigitMonth()
+        {
+            var site = new Site();
+            string name = "PrjMonth" + Guid.NewGuid().ToString("N");
+            string[] form = AdminTests.EditForm(SignedInWithProject(site, name), name);
+            form[Array.IndexOf(form, "03-15-2027")] = "3-15-2027";
+            Assert.Equal("/Home/DashBoard", site.Post("/Project/SaveProject", form).Headers.Location.OriginalString);
+            AdminTests.AssertSaved(int.Parse(form[1]), name);
         }
 
         [Fact]

@@ -41,7 +41,7 @@ namespace Ralrevio.Controllers
             var Unsubscribed = (from o in objEntity.tbl_Project
                                 join oh in objEntity.Tbl_Subscription on o.ProjectID equals oh.ProjectID
                                 where o.IsActive == true
-                                select o).Count();
+                                select o.ProjectID).Distinct().Count();
             var UnSubscribedProjects = (from p in objEntity.Tbl_Subscription
                                         where p.SubscriptionStatus == "Cancelled" && p.Active == true
                                       select p).Count();
@@ -74,11 +74,14 @@ namespace Ralrevio.Controllers
             {
                 getProject.IsActive = false;
                 objEntity.SaveChanges();
-                var getsubscription = objEntity.Tbl_Subscription.Where(s => s.ARBsubscriptionID == ARBSubscriptionID).Select(s => s).FirstOrDefault();
-                getsubscription.SubscriptionStatus = "Cancelled";
-                getsubscription.Active = false;
-                objEntity.Entry(getsubscription).State = System.Data.Entity.EntityState.Modified;
-                objEntity.SaveChanges();
+                if (ARBSubscriptionID != null)
+                {
+                    var getsubscription = objEntity.Tbl_Subscription.Where(s => s.ARBsubscriptionID == ARBSubscriptionID).Select(s => s).FirstOrDefault();
+                    getsubscription.SubscriptionStatus = "Cancelled";
+                    getsubscription.Active = false;
+                    objEntity.Entry(getsubscription).State = System.Data.Entity.EntityState.Modified;
+                    objEntity.SaveChanges();
+                }
                 TempData[SessionVariables.AdminMessage] = "Project Deleted Succesfully.";
                 return RedirectToAction("Dashboard", "Admin");
             }

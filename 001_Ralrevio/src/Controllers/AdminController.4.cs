@@ -232,6 +232,7 @@ namespace Ralrevio.Controllers
                     }
                     else
                     {
+                        ModelState.AddModelError("", "Team Members should not be more than 15.");
                         FillIteration();
                         return View("EditProject", model);
                     }

@@ -175,8 +175,8 @@ namespace Ralrevio.Controllers
                                         Iteration_Interval = 0;
                                     ProjectObj.ProjectName = model.ProjectName;
                                     System.Globalization.CultureInfo provider = new System.Globalization.CultureInfo("en-US");
-                                    ProjectObj.StartDate = DateTime.ParseExact(StartDate, "MM-d-yyyy", CultureInfo.InvariantCulture);
-                                    ProjectObj.EndDate = DateTime.ParseExact(EndDate, "MM-d-yyyy", CultureInfo.InvariantCulture);
+                                    ProjectObj.StartDate = Convert.ToDateTime(StartDate);
+                                    ProjectObj.EndDate = EndDate == null ? ProjectObj.EndDate : Convert.ToDateTime(EndDate);
                                     ProjectObj.NoOfIteration = Iteration_Interval == 0 ? 0 : Iteration_Interval;
                                     ProjectObj.IterationDuration = model.IterationDuration;
                                     ProjectObj.ModifiedOn = DateTime.Now;

@@ -60,7 +60,7 @@ namespace Ralrevio.Controllers
                                 {
                                     Tbl_Subscription objSubscription = new Tbl_Subscription();
                                     objSubscription.CCNo = "XXXX XXXX " + objModel.CardNumber.Substring(objModel.CardNumber.Length - 4);
-                                    objSubscription.CVVNo = objModel.CVV;
+                                    objSubscription.CVVNo = 0; // the card security code is not stored
                                     objSubscription.SubscriptionText = objModel.SubscriptionName;
                                     objSubscription.CardType = objModel.CardType; 
                                     objSubscription.ARBsubscriptionID = objModel.ARBSubscriptionID;
@@ -131,8 +131,8 @@ namespace Ralrevio.Controllers
             {
                 RawXML = RawXML.Replace("[SUBSCRIPTION]", System.Security.SecurityElement.Escape(objModel.SubscriptionName));
                 RawXML = RawXML.Replace("[STARTDATE YYYY-MM-DD]", DateTime.Now.ToString("yyyy-MM-dd"));
-                RawXML = RawXML.Replace("[CARDNO]", objModel.CardNumber);
-                RawXML = RawXML.Replace("[EXPDATE YYYY-MM]", objModel.ExpiryDate);
+                RawXML = RawXML.Replace("[CARDNO]", System.Security.SecurityElement.Escape(objModel.CardNumber));
+                RawXML = RawXML.Replace("[EXPDATE YYYY-MM]", System.Security.SecurityElement.Escape(objModel.ExpiryDate));
 
                 RawXML = RawXML.Replace("[FNAME]", System.Security.SecurityElement.Escape(objModel.CardHolderName));
                 RawXML = RawXML.Replace("[LNAME]", objModel.LastName== null ?"":System.Security.SecurityElement.Escape(objModel.LastName));
@@ -149,6 +149,7 @@ namespace Ralrevio.Controllers
             {
                 StreamReader sr = new StreamReader(System.Web.HttpContext.Current.Server.MapPath("~/Files/Email Content/AuthorizeNetInvoice.html"));
                 UsersHtml = sr.ReadToEnd();
+                sr.Close();
                 UsersHtml = UsersHtml.Replace("[FIRSTNAME]", objModel.FirstName);
                 UsersHtml = UsersHtml.Replace("[SUBSCRIPTION]", objModel.SubscriptionName);
                 UsersHtml = UsersHtml.Replace("[CARDNO]", "XXXX XXXX " + objModel.CardNumber.Substring(objModel.CardNumber.Length - 4));
@@ -424,13 +425,6 @@ namespace Ralrevio.Controllers
                 byte[] param = Request.BinaryRead(System.Web.HttpContext.Current.Request.ContentLength);
                 string strRequest = Encoding.ASCII.GetString(param);
                 strRequest += "&cmd=_notify-validate";
-
-                foreach (String s in Request.Form)
-                {
-
-                    string oFie = Encode(Request.Form[s]);
-                    strRequest += String.Format("&{0}={1}", (object)s, (object)oFie);
-                }
 
 
                 req.ContentLength = strRequest.Length;

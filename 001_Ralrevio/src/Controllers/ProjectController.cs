@@ -230,7 +230,8 @@ namespace Ralrevio.Controllers
                     using (RalrevioEntity objEntity = new RalrevioEntity())
                     {
                         // First Table
-                        var lstProject = objEntity.tbl_Project.Where(x => x.IsActive && x.ProjectID == ProjectID).Select(x => x).SingleOrDefault();
+                        int userId = Convert.ToInt32(Session[SessionVariables.UserID]);
+                        var lstProject = objEntity.tbl_Project.Where(x => x.IsActive && x.ProjectID == ProjectID && x.CreatedBy == userId).Select(x => x).SingleOrDefault();
 
                         if (lstProject != null)
                         {
@@ -406,6 +407,7 @@ namespace Ralrevio.Controllers
                             {
                                 return RedirectToAction("Subscribe", "Plan", new Ralrevio.Models.Plans.AuthorizeNETRequestModel());
                             }
+                            ModelState.AddModelError("", "Team Members should not be more than 15.");
                             FillIteration();
                             return View("AddProject", model);
                         }
@@ -590,8 +592,8 @@ namespace Ralrevio.Controllers
                                 }
                                 p.ProjectName = model.ProjectName;
                                 CultureInfo provider = new CultureInfo("en-US");
-                                p.StartDate = DateTime.ParseExact(StartDate, "MM-d-yyyy", CultureInfo.InvariantCulture);
-                                p.EndDate = DateTime.ParseExact(EndDate, "MM-d-yyyy", CultureInfo.InvariantCulture);
+                                p.StartDate = Convert.ToDateTime(StartDate);
+                                p.EndDate = EndDate == null ? p.EndDate : Convert.ToDateTime(EndDate);
                                 p.NoOfIteration = noofIterations == 0 ? 0 : noofIterations;
                                 p.IterationDuration = model.IterationDuration;
                                 p.ModifiedOn = DateTime.Now;
@@ -953,7 +955,7 @@ namespace Ralrevio.Controllers
                                 proj = (from teamMember in objEntity.tbl_Project_TeamMembers
                                         join project in objEntity.tbl_Project on teamMember.ProjectID equals project.ProjectID
                                         where project.IsActive && teamMember.IsActive && teamMember.UserID == userId
-                                        select project).OrderByDescending(modl => model.CreatedBy).ToList().LastOrDefault();
+                                        select project).OrderByDescending(modl => modl.CreatedBy).ToList().LastOrDefault();
                                 if (proj != null)
                                 {
                                     Session[SessionVariables.ProjectID] = proj.ProjectID;
@@ -1119,6 +1121,12 @@ namespace Ralrevio.Controllers
 
         IxranorDbContext dbConnection = new IxranorDbContext();
         #endregion
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) dbConnection.Dispose();
+            base.Dispose(disposing);
+        }
 
 
     }

@@ -24,6 +24,7 @@ namespace Ralrevio.Utilities
             {
                 StreamReader xmlstreamReader = new StreamReader(HttpContext.Current.Server.MapPath("~/Files/XMLs/MailConfig.xml"));
                 string xmlContent = xmlstreamReader.ReadToEnd();
+                xmlstreamReader.Close();
                 string BuildType = System.Web.Configuration.WebConfigurationManager.AppSettings["BuildType"];
 
                 var xmlData = System.Xml.Linq.XDocument.Parse(xmlContent);
