@@ -74,6 +74,138 @@ namespace Tests
             "<_WorkItemTaskListModel><PBLWorkItemTaskModel><_PBLID>7</_PBLID><_TaskName>" + name + "</_TaskName><_AssignedTo>" + userId + "</_AssignedTo><_EstimatedHrs>8</_EstimatedHrs><_ToDoHrs>6</_ToDoHrs><_SyncID>" + syncId +
             "</_SyncID><_ModifiedDate>" + modified + "</_ModifiedDate><_IsActive>true</_IsActive></PBLWorkItemTaskModel></_WorkItemTaskListModel>";
 
+        static JObject SyncProject(JObject project) => JObject.Parse(Post("SyncProject", "ProjectInJSON", project.ToString().Replace("/Date(", "\\/Date(").Replace(")/", ")\\/")));
+
+        static JObject NewSyncProject(string list, JObject child) => new JObject
+        {
+            ["_UserID"] = NewUser().UserID, ["_ProjectName"] = "Sync " + Unique(), ["_Scale"] = "Small", ["_StartDate"] = "/Date(1893456000000)/", ["_EndDate"] = "/Date(1894665600000)/", ["_SyncID"] = 0, ["_IsActive"] = true,
+            [list] = new JArray(child), ["_RetrospectiveModel"] = new JArray(), ["_PBLModel"] = new JArray(), ["_PBLMappingModel"] = new JArray()
+        };
+
+        static string Link(string associated, int syncId, string modified) => "<PBLWorkItemModel><_AssociatedWorkItemName>" + associated + "</_AssociatedWorkItemName><_PBLName>A</_PBLName><_SyncID>" + syncId +
+            "</_SyncID><_ModifiedDate>" + modified + "</_ModifiedDate><_IsActive>true</_IsActive></PBLWorkItemModel>";
+
+        /// <summary>A project with entries A and B; gives (project, [A, B], user, sprint).</summary>
+        static Tuple<int, int[], tbl_User, int> NewBacklog(string criteria = "")
+        {
+            var user = NewUser();
+            var ids = NewProject(user.UserID);
+            var backlog = Soap("SyncProjectBackLogList", "<ProjectID>" + ids.Item1 + "</ProjectID><SprintID>" + ids.Item2 + "</SprintID><UserID>" + user.UserID + "</UserID><ProjectBackLog>" + Backlog("A", 0, Earlier, criteria) + Backlog("B", 0, Earlier) + "</ProjectBackLog>");
+            return Tuple.Create(ids.Item1, EntryIds(backlog), user, ids.Item2);
+        }
+
+        [Fact]
+        public void ModuleListFromMobileHoldsOnlyThatProjectsEntries()
+        {
+            var one = NewBacklog();
+            var other = NewBacklog();
+            using (var db = new RalrevioEntity())
+            {
+                foreach (var pbl in db.tbl_PBL.Where(p => p.ProjectID == one.Item1 || p.ProjectID == other.Item1)) pbl.FromMobile = true;
+                db.SaveChanges();
+            }
+            var mobile = JObject.Parse(Post("GetAllModuleListFromMobile", "UserIdPro", one.Item1.ToString()));
+            Assert.Equal(one.Item2.OrderBy(i => i), mobile["BackLog"].Select(p => (int)p["PBLID"]).OrderBy(i => i));
+        }
+
+        [Fact]
+        public void SafetyRetrospectWithAnUnknownStatusIsRefused()
+        {
+            Assert.Equal("Invalid data", (string)Soap("InsertSafetyRetrospect", "<retro><RetrospectiveNoteID>0</RetrospectiveNoteID><StatusName>Nope</StatusName><SyncID>0</SyncID><CreatedBy>0</CreatedBy><IsActive>true</IsActive></retro>"));
+        }
+
+        [Fact]
+        public void LinkBuilderWithAnUnknownTitleIsRefused()
+        {
+            var ids = NewBacklog();
+            Assert.Equal("Invalid data", (string)Soap("InsertPBLWorkItemMapping", "<mapping><_PBLID>" + ids.Item2[0] + "</_PBLID><_AssociatedWorkItemName>Nope</_AssociatedWorkItemName><_PBLName>A</_PBLName><_IsActive>true</_IsActive></mapping>"));
+        }
+
+        [Fact]
+        public void LinkSyncAddsTheOtherLinksWhenOneTitleIsUnknown()
+        {
+            var ids = NewBacklog();
+            Soap("SyncWorkItemMapping", "<ProjectID>" + ids.Item1 + "</ProjectID><UserID>" + ids.Item3.UserID + "</UserID><model>" + Link("Nope", 0, Earlier) + Link("B", 0, Earlier) + "</model>");
+            int a = ids.Item2[0];
+            using (var db = new RalrevioEntity())
+                Assert.Equal(ids.Item2[1], db.tbl_PBL_WorkItemMapping.Single(m => m.WorkitemID == a).AssociatedWorkItemID);
+        }
+
+        [Fact]
+        public void LinkSyncUpdatesTheOtherLinksWhenOneSyncIdIsUnknown()
+        {
+            var ids = NewBacklog();
+            string head = "<ProjectID>" + ids.Item1 + "</ProjectID><UserID>" + ids.Item3.UserID + "</UserID>";
+            int linkId = SyncIds(Soap("SyncWorkItemMapping", head + "<model>" + Link("B", 0, Earlier) + "</model>"), "_SyncID").Single();
+            Soap("SyncWorkItemMapping", head + "<model>" + Link("0", int.MaxValue, Later) + Link("0", linkId, Later) + "</model>");
+            using (var db = new RalrevioEntity())
+                Assert.Null(db.tbl_PBL_WorkItemMapping.Single(m => m.RelationShipID == linkId).AssociatedWorkItemID);
+        }
+
+        [Fact]
+        public void CriteriaSyncUpdatesTheOthersWhenOneSyncIdIsUnknown()
+        {
+            var ids = NewBacklog(Criteria("ok", 0, Earlier));
+            string Item(string text, int syncId) => Criteria(text, syncId, Later).Replace("_AcceptCriteriaListModel>", "x>").Replace("<x>", "").Replace("</x>", "");
+            int a = ids.Item2[0], criteriaId;
+            using (var db = new RalrevioEntity())
+                criteriaId = db.tbl_PBL_AcceptCriteria.Single(c => c.PBLID == a).AcceptCriteriaID;
+            Soap("SyncAcceptCriteria", "<PBLID>" + ids.Item2[0] + "</PBLID><PBLTitle>A</PBLTitle><UserID>" + ids.Item3.UserID + "</UserID><model>" + Item("gone", int.MaxValue) + Item("ok v2", criteriaId) + "</model>");
+            using (var db = new RalrevioEntity())
+                Assert.Equal("ok v2", db.tbl_PBL_AcceptCriteria.Single(c => c.AcceptCriteriaID == criteriaId).AcceptCriteria);
+        }
+
+        [Fact]
+        public void CriteriaSyncStoresADeletion()
+        {
+            var ids = NewBacklog(Criteria("ok", 0, Earlier));
+            int a = ids.Item2[0], criteriaId;
+            using (var db = new RalrevioEntity())
+                criteriaId = db.tbl_PBL_AcceptCriteria.Single(c => c.PBLID == a).AcceptCriteriaID;
+            Soap("SyncAcceptCriteria", "<PBLID>" + ids.Item2[0] + "</PBLID><PBLTitle>A</PBLTitle><UserID>" + ids.Item3.UserID + "</UserID>" + Criteria("ok", criteriaId, Later).Replace("_AcceptCriteriaListModel", "model").Replace("<_IsActive>", "<_IsDeleted>true</_IsDeleted><_IsActive>"));
+            using (var db = new RalrevioEntity())
+                Assert.True(db.tbl_PBL_AcceptCriteria.Single(c => c.AcceptCriteriaID == criteriaId).IsDeleted);
+        }
+
+        [Fact]
+        public void SyncProjectKeepsAMilestoneEditedOnTheWebAfterTheMobile()
+        {
+            var project = NewSyncProject("_MileStoneListModel", new JObject { ["_MileStoneName"] = "M1", ["_SyncID"] = 0, ["_IsActive"] = true });
+            var created = SyncProject(project)["ReturnProj"];
+            int milestoneId = (int)created["_MileStoneListModel"][0]["_SyncID"];
+            using (var db = new RalrevioEntity())
+            {
+                var milestone = db.tbl_Project_MileStone.Single(m => m.MileStoneID == milestoneId);
+                milestone.MileStoneName = "Web";
+                milestone.ModifiedOn = DateTime.Now;
+                db.SaveChanges();
+            }
+            project["_SyncID"] = created["_SyncID"];
+            project["_MileStoneListModel"] = new JArray(new JObject { ["_MileStoneName"] = "M2", ["_SyncID"] = milestoneId, ["_IsActive"] = true, ["ModifiedOn"] = "/Date(946684800000)/" });
+            SyncProject(project);
+            using (var db = new RalrevioEntity())
+                Assert.Equal("Web", db.tbl_Project_MileStone.Single(m => m.MileStoneID == milestoneId).MileStoneName);
+        }
+
+        [Fact]
+        public void SyncProjectAddsANewSprintWithoutUpdatingItToo()
+        {
+            var answer = SyncProject(NewSyncProject("_SprintListModel", new JObject { ["_Title"] = "Sprint 1", ["_StartDate"] = "/Date(1893456000000)/", ["_EndDate"] = "/Date(1893628800000)/", ["_SyncID"] = 0, ["_IsActive"] = true }));
+            Assert.Contains(answer["ReturnEx"], e => (string)e["Function"] == "Add Project Sprint");
+            Assert.DoesNotContain(answer["ReturnEx"], e => (string)e["Function"] == "Update Project Sprints");
+        }
+
+        [Fact]
+        public void SyncProjectTakesAnExistingSprintWithoutRetrospectiveBacklogOrLinkLists()
+        {
+            var project = NewSyncProject("_SprintListModel", new JObject { ["_Title"] = "Sprint 1", ["_StartDate"] = "/Date(1893456000000)/", ["_EndDate"] = "/Date(1893628800000)/", ["_SyncID"] = 0, ["_IsActive"] = true });
+            var created = SyncProject(project)["ReturnProj"];
+            project["_SyncID"] = created["_SyncID"];
+            project["_SprintListModel"] = created["_SprintListModel"];
+            project.Remove("_RetrospectiveModel"); project.Remove("_PBLModel"); project.Remove("_PBLMappingModel");
+            Assert.Equal((int)created["_SyncID"], (int)SyncProject(project)["ReturnProj"]["_SyncID"]);
+        }
+
         [Fact]
         public void SyncProjectCreatesTheProjectWithItsChildrenAndRefusesItsNameAgain()
         {

@@ -27,8 +27,8 @@ namespace jalvemex
                 {
                     AssociatedWorkItemID = mapping._AssociatedWorkItemName == "0"
                                            ? Convert.ToInt32(mapping._AssociatedWorkItemName)
-                                           : Convert.ToInt32(cogEntity.tbl_PBL.Where(c => c.Title == mapping._AssociatedWorkItemName && c.ProjectID == ProjectID).SingleOrDefault().PBLID),
-                    WorkitemID = cogEntity.tbl_PBL.Where(c => c.Title == mapping._PBLName && c.ProjectID == ProjectID).SingleOrDefault().PBLID,
+                                           : cogEntity.tbl_PBL.Where(c => c.Title == mapping._AssociatedWorkItemName && c.ProjectID == ProjectID).Select(c => (int?)c.PBLID).SingleOrDefault(),
+                    WorkitemID = cogEntity.tbl_PBL.Where(c => c.Title == mapping._PBLName && c.ProjectID == ProjectID).Select(c => c.PBLID).SingleOrDefault(),
                     FromMobile = mapping._FromMobile,
                     HasSync = mapping._HasSync,
                     SyncID = mapping._SyncID,
@@ -44,6 +44,7 @@ namespace jalvemex
                     {
                         try
                         {
+                            if (itemWorkItem.AssociatedWorkItemID == null || itemWorkItem.WorkitemID == 0) throw new Exception("Work item not found in the project");
                             entityModel.tbl_PBL_WorkItemMapping.Add(itemWorkItem);
                             int RowAffected = entityModel.SaveChanges();
 
@@ -105,24 +106,25 @@ namespace jalvemex
                 {
                     if (mapping._AssociatedWorkItemName == "0")
                     {
-                        RalrevioEntity mappingEntity = new RalrevioEntity();
-                        DateTime serverTime = mappingEntity.tbl_PBL_WorkItemMapping.Where(t => t.RelationShipID == mapping._SyncID.Value).Select(t => t.ModifiedOn).First().GetValueOrDefault();
-                        DateTime localDateTime = mapping._ModifiedDate.GetValueOrDefault();
-
-                        if (localDateTime > serverTime)
+                        using (RalrevioEntity mappingEntity = new RalrevioEntity())
                         {
-                            tbl_PBL_WorkItemMapping itemWorkItemMapping = new tbl_PBL_WorkItemMapping();
-                            itemWorkItemMapping = mappingEntity.tbl_PBL_WorkItemMapping.Where(t => t.RelationShipID == mapping._SyncID.Value).Select(t => t).FirstOrDefault();
-                            itemWorkItemMapping.AssociatedWorkItemID = null;
-                            itemWorkItemMapping.ModifiedOn = DateTime.Now;
+                            DateTime serverTime = mappingEntity.tbl_PBL_WorkItemMapping.Where(t => t.RelationShipID == mapping._SyncID.Value).Select(t => t.ModifiedOn).FirstOrDefault().GetValueOrDefault();
+                            DateTime localDateTime = mapping._ModifiedDate.GetValueOrDefault();
+                            tbl_PBL_WorkItemMapping itemWorkItemMapping = mappingEntity.tbl_PBL_WorkItemMapping.Where(t => t.RelationShipID == mapping._SyncID.Value).Select(t => t).FirstOrDefault();
 
-                            try
+                            if (itemWorkItemMapping != null && localDateTime > serverTime)
                             {
-                                mappingEntity.SaveChanges();
-                            }
-                            catch (Exception ex)
-                            {
-                                throw new Exception(ex.ToString());
+                                itemWorkItemMapping.AssociatedWorkItemID = null;
+                                itemWorkItemMapping.ModifiedOn = DateTime.Now;
+
+                                try
+                                {
+                                    mappingEntity.SaveChanges();
+                                }
+                                catch (Exception ex)
+                                {
+                                    throw new Exception(ex.ToString());
+                                }
                             }
                         }
                     }
@@ -130,8 +132,8 @@ namespace jalvemex
                     {
                         tbl_PBL_WorkItemMapping itemWorkItem = new tbl_PBL_WorkItemMapping()
                         {
-                            AssociatedWorkItemID = Convert.ToInt32(cogEntity.tbl_PBL.Where(c => c.Title == mapping._AssociatedWorkItemName && c.ProjectID == ProjectID).SingleOrDefault().PBLID),
-                            WorkitemID = Convert.ToInt32(cogEntity.tbl_PBL.Where(c => c.Title == mapping._PBLName && c.ProjectID == ProjectID).SingleOrDefault().PBLID),
+                            AssociatedWorkItemID = cogEntity.tbl_PBL.Where(c => c.Title == mapping._AssociatedWorkItemName && c.ProjectID == ProjectID).Select(c => (int?)c.PBLID).SingleOrDefault(),
+                            WorkitemID = cogEntity.tbl_PBL.Where(c => c.Title == mapping._PBLName && c.ProjectID == ProjectID).Select(c => c.PBLID).SingleOrDefault(),
                             FromMobile = mapping._FromMobile,
                             HasSync = mapping._HasSync,
                             SyncID = mapping._SyncID,
@@ -143,9 +145,9 @@ namespace jalvemex
 
                         using (RalrevioEntity modifyEntity = new RalrevioEntity())
                         {
-                            DateTime serverTime = modifyEntity.tbl_PBL_WorkItemMapping.Where(t => t.RelationShipID == itemWorkItem.SyncID).Select(t => t.ModifiedOn).First().GetValueOrDefault();
+                            DateTime serverTime = modifyEntity.tbl_PBL_WorkItemMapping.Where(t => t.RelationShipID == itemWorkItem.SyncID).Select(t => t.ModifiedOn).FirstOrDefault().GetValueOrDefault();
                             DateTime localDateTime = itemWorkItem.ModifiedOn.GetValueOrDefault();
-                            int RelationShipId = modifyEntity.tbl_PBL_WorkItemMapping.Where(t => t.RelationShipID == itemWorkItem.SyncID).Select(t => t.SyncID).First() ?? 0;
+                            int RelationShipId = modifyEntity.tbl_PBL_WorkItemMapping.Where(t => t.RelationShipID == itemWorkItem.SyncID).Select(t => t.SyncID).FirstOrDefault() ?? 0;
 
                             if (RelationShipId == 0)
                             {
@@ -163,6 +165,7 @@ namespace jalvemex
                                 {
                                     try
                                     {
+                                        if (itemWorkItem.AssociatedWorkItemID == null || itemWorkItem.WorkitemID == 0) throw new Exception("Work item not found in the project");
                                         tbl_PBL_WorkItemMapping item = modifyEntity.tbl_PBL_WorkItemMapping.Where(c => c.RelationShipID == itemWorkItem.SyncID).SingleOrDefault();
 
                                         if (item != null)

@@ -30,12 +30,16 @@ namespace jalvemex
         [WebMethod]
         public string InsertSafetyRetrospect(RetrospectiveModel retro)
         {
-
+            int? StatusID = (from c in cogEntity.tbl_Master where c.MasterName == retro.StatusName && c.MasterTypeID == 14 select (int?)c.MasterID).SingleOrDefault();
+            if (StatusID == null)
+            {
+                return "Invalid data";
+            }
             string json = JsonConvert.SerializeObject(new tbl_Retrospect
             {
                 ProjectID = retro.ProjectID,
                 SprintID = retro.SprintID,
-                StatusID = (from c in cogEntity.tbl_Master where c.MasterName == retro.StatusName && c.MasterTypeID == 14 select c).SingleOrDefault().MasterID,
+                StatusID = StatusID.Value,
                 Note = retro.Note,
                 FromMobile = retro.FromMobile,
                 HasSync = retro.HasSync,
@@ -73,14 +77,18 @@ namespace jalvemex
             RetrospectiveID = retro.RetrospectiveNoteID;
             ProjectID = retro.ProjectID;
             SprintID = retro.SprintID;
-            StatusID = (from c in cogEntity.tbl_Master where c.MasterName == retro.StatusName && c.MasterTypeID == 14 select c).SingleOrDefault().MasterID;
+            StatusID = (from c in cogEntity.tbl_Master where c.MasterName == retro.StatusName && c.MasterTypeID == 14 select (int?)c.MasterID).SingleOrDefault() ?? 0;
+            if (StatusID == 0)
+            {
+                return "Invalid data";
+            }
             Note = retro.Note;
             FromMobile = retro.FromMobile;
             HasSync = retro.HasSync;
             SyncID = retro.SyncID;
-            CreatedBy = UserID;
+            CreatedBy = retro.CreatedBy;
             CreatedOn = retro.CreatedDate;
-            ModifiedBy = retro.ModifiedBy;
+            ModifiedBy = UserID;
             ModifiedOn = retro.ModifiedDate;
             ModifiedByEmailID = retro.ModifiedByEmailID;
             ModifiedByName = retro.ModifiedByName;
@@ -287,8 +295,12 @@ namespace jalvemex
             // The titles are looked up in the project of the mapping's backlog entry.
             ProjectID = cogEntity.tbl_PBL.Where(c => c.PBLID == mapping._PBLID).Select(c => c.ProjectID).FirstOrDefault();
             tbl_PBL_WorkItemMapping _tbl_PBL_WorkItemMapping = new tbl_PBL_WorkItemMapping();
-            _tbl_PBL_WorkItemMapping.AssociatedWorkItemID = (from c in cogEntity.tbl_PBL where c.Title == mapping._AssociatedWorkItemName && c.ProjectID == ProjectID select c).SingleOrDefault().PBLID;
-            _tbl_PBL_WorkItemMapping.WorkitemID = (from c in cogEntity.tbl_PBL where c.Title == mapping._PBLName && c.ProjectID == ProjectID select c).SingleOrDefault().PBLID;
+            _tbl_PBL_WorkItemMapping.AssociatedWorkItemID = (from c in cogEntity.tbl_PBL where c.Title == mapping._AssociatedWorkItemName && c.ProjectID == ProjectID select (int?)c.PBLID).SingleOrDefault();
+            _tbl_PBL_WorkItemMapping.WorkitemID = (from c in cogEntity.tbl_PBL where c.Title == mapping._PBLName && c.ProjectID == ProjectID select c.PBLID).SingleOrDefault();
+            if (_tbl_PBL_WorkItemMapping.AssociatedWorkItemID == null || _tbl_PBL_WorkItemMapping.WorkitemID == 0)
+            {
+                return "Invalid data";
+            }
             _tbl_PBL_WorkItemMapping.FromMobile = mapping._FromMobile;
             _tbl_PBL_WorkItemMapping.CreatedBy = UserID;
             _tbl_PBL_WorkItemMapping.CreatedOn = DateTime.Now;
@@ -313,11 +325,17 @@ namespace jalvemex
                 return "Invalid data";
             }
             ProjectID = cogEntity.tbl_PBL.Where(c => c.PBLID == itemWorkItem.WorkitemID).Select(c => c.ProjectID).FirstOrDefault();
+            int? AssociatedWorkItemID = (from c in cogEntity.tbl_PBL where c.Title == mapping._AssociatedWorkItemName && c.ProjectID == ProjectID select (int?)c.PBLID).SingleOrDefault();
+            int? WorkitemID = (from c in cogEntity.tbl_PBL where c.Title == mapping._PBLName && c.ProjectID == ProjectID select (int?)c.PBLID).SingleOrDefault();
+            if (AssociatedWorkItemID == null || WorkitemID == null)
+            {
+                return "Invalid data";
+            }
 
             string json = JsonConvert.SerializeObject(new
             {
-                AssociatedWorkItemID = (from c in cogEntity.tbl_PBL where c.Title == mapping._AssociatedWorkItemName && c.ProjectID == ProjectID select c).SingleOrDefault().PBLID,
-                WorkitemID = (from c in cogEntity.tbl_PBL where c.Title == mapping._PBLName && c.ProjectID == ProjectID select c).SingleOrDefault().PBLID,
+                AssociatedWorkItemID = AssociatedWorkItemID.Value,
+                WorkitemID = WorkitemID.Value,
                 FromMobile = mapping._FromMobile,
                 ModifiedBy = UserID,
                 ModifiedOn = mapping._ModifiedDate,
@@ -542,25 +560,28 @@ namespace jalvemex
 
             var plist = (
                                             from pbl in cogEntity.tbl_PBL
-                                            where pbl.FromMobile == true
+                                            where pbl.FromMobile == true && pbl.ProjectID == UserIdPro
                                             select pbl
             ).ToList();
 
             var wlist = (
                                            from pbltask in cogEntity.tbl_PBL_WorkItemTask
-                                           where pbltask.FromMobile == true
+                                           join pbl1 in cogEntity.tbl_PBL on pbltask.PBLID equals pbl1.PBLID
+                                           where pbltask.FromMobile == true && pbl1.ProjectID == UserIdPro
                                            select pbltask
             ).ToList();
 
             var mlist = (
                             from pblmap in cogEntity.tbl_PBL_WorkItemMapping
-                            where pblmap.FromMobile == true
+                            join pbl1 in cogEntity.tbl_PBL on pblmap.WorkitemID equals pbl1.PBLID
+                            where pblmap.FromMobile == true && pbl1.ProjectID == UserIdPro
                             select pblmap
             ).ToList();
 
             var acceptcriteria = (
                                             from criteria in cogEntity.tbl_PBL_AcceptCriteria
-                                            where criteria.FromMobile == true
+                                            join pbl1 in cogEntity.tbl_PBL on criteria.PBLID equals pbl1.PBLID
+                                            where criteria.FromMobile == true && pbl1.ProjectID == UserIdPro
                                             select criteria
             ).ToList();
 

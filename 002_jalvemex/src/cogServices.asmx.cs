@@ -228,7 +228,7 @@ namespace jalvemex
                                           FromMobile = miles._FromMobile,
                                           HasSync = miles.HasSync,
                                           ModifiedBy = _UserID,
-                                          ModifiedOn = DateTime.Now,
+                                          ModifiedOn = miles.ModifiedOn,
                                           IsActive = miles._IsActive,
                                           SyncID = miles._SyncID
                                       }).ToList();
@@ -491,7 +491,7 @@ namespace jalvemex
                                          FromMobile = stake._FromMobile,
                                          HasSync = stake.HasSync,
                                          ModifiedBy = _UserID,
-                                         ModifiedOn = DateTime.Now,
+                                         ModifiedOn = stake.ModifiedOn,
                                          IsActive = stake._IsActive,
                                          SyncID = stake._SyncID
                                      }).ToList();
@@ -622,7 +622,7 @@ namespace jalvemex
                                          FromMobile = Team.FromMobile,
                                          HasSync = Team.HasSync,
                                          ModifiedBy = _UserID,
-                                         ModifiedOn = DateTime.Now,
+                                         ModifiedOn = Team.ModifiedOn,
                                          IsActive = Team._IsActive,
                                          SyncID = Team.SyncID
                                      }).ToList();
@@ -757,7 +757,7 @@ namespace jalvemex
                                     apr[i]._SyncID = ap[i].SprintID;
                                 }
                             }
-                            var ap1 = cs._SprintListModel.Where(sprint => sprint._SyncID != 0).Select(sprint
+                            var ap1 = cs._SprintListModel.Where(sprint => sprint._SyncID != 0 && !ap.Any(added => added.SprintID == sprint._SyncID)).Select(sprint
                                      => new tbl_Project_Sprints()
                                      {
                                          ProjectID = _ProjectID,
@@ -765,7 +765,7 @@ namespace jalvemex
                                          StartDate = sprint._StartDate,
                                          EndDate = sprint._EndDate,
                                          ModifiedBy = _UserID,
-                                         ModifiedOn = DateTime.Now,
+                                         ModifiedOn = sprint._ModifiedDate,
                                          IsActive = sprint._IsActive,
                                          SyncID = sprint._SyncID
                                      }).ToList();
@@ -773,9 +773,9 @@ namespace jalvemex
                             {
                                 foreach (var item in ap1)
                                 {
-                                    DateTime web = (from c in entityCon.tbl_Project_Sprints where c.ProjectID == _ProjectID && c.SprintID == item.SyncID select c.ModifiedOn).First() ?? default(DateTime);
+                                    DateTime web = (from c in entityCon.tbl_Project_Sprints where c.ProjectID == _ProjectID && c.SprintID == item.SyncID select c.ModifiedOn).FirstOrDefault() ?? default(DateTime);
                                     DateTime mobile = item.ModifiedOn ?? default(DateTime);
-                                    int rSyncID = (from c in entityCon.tbl_Project_Sprints where c.ProjectID == _ProjectID && c.SprintID == item.SyncID select c.SyncID).First() ?? 0;
+                                    int rSyncID = (from c in entityCon.tbl_Project_Sprints where c.ProjectID == _ProjectID && c.SprintID == item.SyncID select c.SyncID).FirstOrDefault() ?? 0;
                                     int SyncID = 0;
                                     tbl_Project_Sprints sprintss = cogEntity.tbl_Project_Sprints.Where(c => c.ProjectID == _ProjectID && c.SprintID == item.SyncID).SingleOrDefault();
                                     if (rSyncID == 0)
@@ -844,7 +844,7 @@ namespace jalvemex
                                             ExModel.Add(resModel);
                                         }
                                     }
-                                    if (cs._RetrospectiveModel.Count > 0)
+                                    if (SyncID == 0 && sprintss != null && cs._RetrospectiveModel != null && cs._RetrospectiveModel.Count > 0)
                                     {
                                         List<RetrospectiveModel> Retro = SyncRetro(_ProjectID, sprintss.SprintID, item.SprintName, _UserID, cs._RetrospectiveModel.Where(retro => retro._IterationID == 0).ToList());
                                         ResponseModel resModel = new ResponseModel();
@@ -856,7 +856,7 @@ namespace jalvemex
                                         ExModel.Add(resModel);
                                     }
 
-                                    if (cs._PBLModel.Count > 0)
+                                    if (SyncID == 0 && sprintss != null && cs._PBLModel != null && cs._PBLModel.Count > 0)
                                     {
                                         List<ProjectBacklogModel> Retro = SyncProjectBackLogList(_ProjectID, sprintss.SprintID, item.SprintName, _UserID, cs._PBLModel.Where(r => r._IterationID == 0).ToList());
                                         ResponseModel resModel = new ResponseModel();
@@ -871,13 +871,13 @@ namespace jalvemex
                             }
 
                         }
-                        if (cs._PBLModel.Count > 0)
+                        if (cs._PBLModel != null && cs._PBLModel.Count > 0)
                         {
                             List<ProjectBacklogModel> _PBLList = SyncProjectBackLogList(_ProjectID, 0, "", _UserID, cs._PBLModel.Where(c => c._SprintName == null || c._SprintName == "").ToList());
                         }
                        
 
-                        if (cs._PBLMappingModel.Count > 0)
+                        if (cs._PBLMappingModel != null && cs._PBLMappingModel.Count > 0)
                         {
                             List<PBLWorkItemModel> _PBLMappingList = SyncWorkItemMapping(_ProjectID, _UserID, cs._PBLMappingModel);
                             cs._PBLMappingModel = _PBLMappingList;

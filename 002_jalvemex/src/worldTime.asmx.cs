@@ -119,9 +119,9 @@ namespace jalvemex
                 {
                     using (var db = new RalrevioEntity())
                     {
-                        var eupdate = db.tbl_PBL_AcceptCriteria.Where(t => t.AcceptCriteriaID == itemAcceptCriteria.SyncID).Select(t => t.ModifiedOn).First().GetValueOrDefault();
+                        var eupdate = db.tbl_PBL_AcceptCriteria.Where(t => t.AcceptCriteriaID == itemAcceptCriteria.SyncID).Select(t => t.ModifiedOn).FirstOrDefault().GetValueOrDefault();
                         var spupdate = itemAcceptCriteria.ModifiedOn.GetValueOrDefault();
-                        var spid = db.tbl_PBL_AcceptCriteria.Where(t => t.AcceptCriteriaID == itemAcceptCriteria.SyncID).Select(t => t.SyncID).First().GetValueOrDefault();
+                        var spid = db.tbl_PBL_AcceptCriteria.Where(t => t.AcceptCriteriaID == itemAcceptCriteria.SyncID).Select(t => t.SyncID).FirstOrDefault().GetValueOrDefault();
                         if (spid == 0)
                         {
                             var syncupdate = db.tbl_PBL_AcceptCriteria.SingleOrDefault(c => c.AcceptCriteriaID == itemAcceptCriteria.SyncID);
@@ -143,6 +143,7 @@ namespace jalvemex
                                     retVal.FromMobile = itemAcceptCriteria.FromMobile;
                                     retVal.HasSync = itemAcceptCriteria.HasSync;
                                     retVal.SyncID = itemAcceptCriteria.SyncID;
+                                    retVal.IsDeleted = itemAcceptCriteria.IsDeleted;
                                     retVal.ModifiedBy = UserID;
                                     retVal.ModifiedOn = DateTime.Now;
                                     retVal.IsActive = itemAcceptCriteria.IsActive;
