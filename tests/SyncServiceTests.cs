@@ -207,6 +207,15 @@ namespace Tests
         }
 
         [Fact]
+        public void SyncProjectTakesAMilestoneTheServerNoLongerHolds()
+        {
+            var project = NewSyncProject("_MileStoneListModel", new JObject { ["_MileStoneName"] = "M1", ["_SyncID"] = 0, ["_IsActive"] = true });
+            project["_SyncID"] = SyncProject(project)["ReturnProj"]["_SyncID"];
+            project["_MileStoneListModel"] = new JArray(new JObject { ["_MileStoneName"] = "Gone", ["_SyncID"] = int.MaxValue, ["_IsActive"] = true });
+            Assert.Equal((int)project["_SyncID"], (int)SyncProject(project)["ReturnProj"]["_SyncID"]);
+        }
+
+        [Fact]
         public void SyncProjectCreatesTheProjectWithItsChildrenAndRefusesItsNameAgain()
         {
             var user = NewUser();

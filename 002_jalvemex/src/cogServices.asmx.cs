@@ -236,9 +236,9 @@ namespace jalvemex
                             {
                                 foreach (var item in ap1)
                                 {
-                                    DateTime web = (from c in entityCon.tbl_Project_MileStone where c.ProjectID == _ProjectID && c.MileStoneID == item.SyncID select c.ModifiedOn).First() ?? default(DateTime);
+                                    DateTime web = (from c in entityCon.tbl_Project_MileStone where c.ProjectID == _ProjectID && c.MileStoneID == item.SyncID select c.ModifiedOn).FirstOrDefault() ?? default(DateTime);
                                     DateTime mobile = item.ModifiedOn ?? default(DateTime);
-                                    int SyncID = (from c in entityCon.tbl_Project_MileStone where c.ProjectID == _ProjectID && c.MileStoneID == item.SyncID select c.SyncID).First() ?? 0;
+                                    int SyncID = (from c in entityCon.tbl_Project_MileStone where c.ProjectID == _ProjectID && c.MileStoneID == item.SyncID select c.SyncID).FirstOrDefault() ?? 0;
                                     if (SyncID == 0)
                                     {
                                         using (RalrevioEntity entitiesConnection = new RalrevioEntity())
@@ -367,9 +367,9 @@ namespace jalvemex
                                       }).ToList();
                             foreach (var item in ap1)
                             {
-                                DateTime web = (from c in entityCon.tbl_Project_Persona where c.ProjectID == _ProjectID && c.PersonaID == item.SyncID select c.ModifiedOn).First() ?? default(DateTime);
+                                DateTime web = (from c in entityCon.tbl_Project_Persona where c.ProjectID == _ProjectID && c.PersonaID == item.SyncID select c.ModifiedOn).FirstOrDefault() ?? default(DateTime);
                                 DateTime mobile = item.ModifiedOn ?? default(DateTime);
-                                int SyncID = (from c in entityCon.tbl_Project_Persona where c.ProjectID == _ProjectID && c.PersonaID == item.SyncID select c.SyncID).First() ?? 0;
+                                int SyncID = (from c in entityCon.tbl_Project_Persona where c.ProjectID == _ProjectID && c.PersonaID == item.SyncID select c.SyncID).FirstOrDefault() ?? 0;
                                 
                                 if (SyncID == 0)
                                 {
@@ -499,9 +499,9 @@ namespace jalvemex
                             {
                                 foreach (var item in ap1)
                                 {
-                                    DateTime web = (from c in entityCon.tbl_Project_StakeHolders where c.ProjectID == _ProjectID && c.StakeHolderID == item.SyncID select c.ModifiedOn).First() ?? default(DateTime);
+                                    DateTime web = (from c in entityCon.tbl_Project_StakeHolders where c.ProjectID == _ProjectID && c.StakeHolderID == item.SyncID select c.ModifiedOn).FirstOrDefault() ?? default(DateTime);
                                     DateTime mobile = item.ModifiedOn ?? default(DateTime);
-                                    int SyncID = (from c in entityCon.tbl_Project_StakeHolders where c.ProjectID == _ProjectID && c.StakeHolderID == item.SyncID select c.SyncID).First() ?? 0;
+                                    int SyncID = (from c in entityCon.tbl_Project_StakeHolders where c.ProjectID == _ProjectID && c.StakeHolderID == item.SyncID select c.SyncID).FirstOrDefault() ?? 0;
                                     if (SyncID == 0)
                                     {
                                         tbl_Project_StakeHolders stake = cogEntity.tbl_Project_StakeHolders.Where(c => c.ProjectID == _ProjectID && c.StakeHolderID == item.SyncID).SingleOrDefault();
@@ -630,9 +630,9 @@ namespace jalvemex
                             {
                                 foreach (var item in ap1)
                                 {
-                                    DateTime web = (from c in entityCon.tbl_Project_TeamMembers where c.ProjectID == _ProjectID && c.TeamMemberID == item.SyncID select c.ModifiedOn).First() ?? default(DateTime);
+                                    DateTime web = (from c in entityCon.tbl_Project_TeamMembers where c.ProjectID == _ProjectID && c.TeamMemberID == item.SyncID select c.ModifiedOn).FirstOrDefault() ?? default(DateTime);
                                     DateTime mobile = item.ModifiedOn ?? default(DateTime);
-                                    int SyncID = (from c in entityCon.tbl_Project_TeamMembers where c.ProjectID == _ProjectID && c.TeamMemberID == item.SyncID select c.SyncID).First() ?? 0;
+                                    int SyncID = (from c in entityCon.tbl_Project_TeamMembers where c.ProjectID == _ProjectID && c.TeamMemberID == item.SyncID select c.SyncID).FirstOrDefault() ?? 0;
                                     if (SyncID == 0)
                                     {
                                         tbl_Project_TeamMembers team = cogEntity.tbl_Project_TeamMembers.Where(c => c.ProjectID == _ProjectID && c.TeamMemberID == item.SyncID).SingleOrDefault();
