@@ -57,9 +57,10 @@ namespace Tests
             Assert.Contains("Subject: Reg: Activate your Account", mail);
             Assert.Contains("Dear Ann Lee", mail);
             string link = Regex.Match(mail, "href=\"([^\"]+)\"").Groups[1].Value;
-            Assert.Equal(Site.Web + "/Files/Email Content/ActivateAccount.html?RegisterID=" + row.RegisterID, link);
+            Assert.StartsWith(Site.Web + "/Files/Email Content/ActivateAccount.html?RegisterID=", link);
             Assert.Contains("/Account/ConfirmEmail?RegisterID=", Site.Body(site.Get(link.Substring(Site.Web.Length).Replace(" ", "%20"))));
-            Assert.Equal("true", Site.Body(site.Get("/Account/ConfirmEmail?RegisterID=" + row.RegisterID)));
+            Assert.Equal("false", Site.Body(site.Get("/Account/ConfirmEmail?RegisterID=" + row.RegisterID)));
+            Assert.Equal("true", Site.Body(site.Get("/Account/ConfirmEmail?RegisterID=" + link.Substring(link.IndexOf('=') + 1))));
             Assert.True(Register(email).IsEmailVerified);
 
             var login = site.Post("/Home/Login", "UserMailiD", email.ToUpper(), "Password", "secret1");
@@ -88,6 +89,8 @@ namespace Tests
             Assert.Contains("Please upload valid avatar.", Site.Body(PostMultipart(site, "/Account/RegisterUser", "me.exe",
                 "FirstName", "Bad", "UserMailiD", other, "Password", "secret1", "PassCode", "1", "Command", "Register")));
             Assert.Equal("", Register(other).Avatar);
+            Assert.Contains("Please upload valid avatar.", Site.Body(PostMultipart(site, "/Account/RegisterUser", "me",
+                "FirstName", "Bad", "UserMailiD", NewEmail("reg"), "Password", "secret1", "PassCode", "1", "Command", "Register")));
 
             Assert.Equal("/", site.Post("/Account/RegisterUser", "Command", "Back").Headers.Location.OriginalString);
             Assert.Equal("false", Site.Body(site.Get("/Account/ConfirmEmail?RegisterID=0")));
@@ -122,17 +125,17 @@ namespace Tests
             Assert.Equal("/Home/DashBoard", site.Post("/Home/JanRainPostBack", "token", token).Headers.Location.OriginalString);
             Assert.Equal(token, Site.Body(site.Get("/Home/GetLoginUser")));
             var row = Register(email);
-            Assert.Equal("Password", row.Password);
+            Assert.NotEqual("Password", row.Password);
             Assert.Equal(email + ".jpg", row.Avatar);
             using (var db = new RalrevioEntity())
             {
                 var user = db.tbl_User.Single(u => u.UserMailID == email);
                 Assert.Equal(row.RegisterID, user.RegisterID);
-                Assert.Equal(1234m, user.PassCode);
+                Assert.Equal(row.Passcode, user.PassCode);
             }
             string mail = Site.MailTo(email);
-            Assert.Contains("your password is Password and your passcode is 1234", mail);
-            Assert.Contains("ActivateAccount.html?RegisterID=" + row.RegisterID, mail);
+            Assert.Contains("your password is " + row.Password + " and your passcode is " + (int)row.Passcode, mail);
+            Assert.Contains("ActivateAccount.html?RegisterID=", mail);
 
             // A second sign-in links to the same rows.
             Assert.Equal("/Home/DashBoard", new Site().Post("/Home/JanRainPostBack", "token", token).Headers.Location.OriginalString);
@@ -152,11 +155,15 @@ namespace Tests
             Assert.Contains(email, page);
             int registerID = Register(email).RegisterID;
 
-            Assert.Contains("Profile updated successfully.", Site.Body(PostMultipart(site, "/Account/SaveProfile", "face.png", "RegisterID", registerID.ToString())));
+            Assert.Contains("Profile updated successfully.", Site.Body(PostMultipart(site, "/Account/SaveProfile", "face.PNG", "RegisterID", registerID.ToString())));
             string avatar = Register(email).Avatar;
-            Assert.EndsWith("_face.png", avatar);
+            Assert.EndsWith("_face.PNG", avatar);
             Assert.Contains("Profile updated successfully.", Site.Body(PostMultipart(site, "/Account/SaveProfile", null, "RegisterID", registerID.ToString())));
             Assert.Equal(avatar, Register(email).Avatar);
+            string other = NewEmail("prof");
+            new Site().SignIn(other);
+            PostMultipart(site, "/Account/SaveProfile", "face.png", "RegisterID", Register(other).RegisterID.ToString());
+            Assert.Equal("", Register(other).Avatar);
 
             var next = new Site();
             next.Post("/Home/Login", "UserMailiD", email, "Password", "secret1");
@@ -221,7 +228,13 @@ namespace Tests
             Assert.Contains("Passcode is changed successfully.", Site.Body(site.Post("/Account/UpdatePasscode", "PassCode", "5678", "ConfirmPassCode", "5678")));
             Assert.Equal(5678m, Register(email).Passcode);
             using (var db = new RalrevioEntity())
+            {
                 Assert.Equal(5678m, db.tbl_User.Single(u => u.UserID == userID).PassCode);
+                db.tbl_User.Single(u => u.UserID == userID).RegisterID = null;
+                db.SaveChanges();
+            }
+            site.Get("/Account/Profile");
+            Assert.Contains("Passcode is changed successfully.", Site.Body(site.Post("/Account/UpdatePasscode", "PassCode", "4321", "ConfirmPassCode", "4321")));
         }
 
         [Fact]

@@ -10,6 +10,7 @@ using Ralrevio.DataManager;
 using Ralrevio.Models.Account;
 using Ralrevio.Models.Helper;
 using Ralrevio.Filters;
+using Ralrevio.Web;
 
 namespace Ralrevio.Controllers
 {
@@ -27,17 +28,19 @@ namespace Ralrevio.Controllers
 
         #region Confirm email on sent Link
 
-        public JsonResult ConfirmEmail(int RegisterID)
+        public JsonResult ConfirmEmail(string RegisterID)
         {
             try
             {
+                int registerID = 0;
+                int.TryParse(UrlEncryptDecrypt.UrlDecrypt(RegisterID), out registerID);
                 using (RalrevioEntity val = new RalrevioEntity())
                 {
                     Tbl_Register val2 = new Tbl_Register();
-                    if (val.Tbl_Register.Where((Tbl_Register r) => r.RegisterID == RegisterID).Count() > 0)
+                    if (val.Tbl_Register.Where((Tbl_Register r) => r.RegisterID == registerID).Count() > 0)
                     {
-                        val2 = val.Tbl_Register.Where((Tbl_Register t) => t.RegisterID == RegisterID).Select((Tbl_Register t) => t).FirstOrDefault();
-                        val2.RegisterID = RegisterID;
+                        val2 = val.Tbl_Register.Where((Tbl_Register t) => t.RegisterID == registerID).Select((Tbl_Register t) => t).FirstOrDefault();
+                        val2.RegisterID = registerID;
                         val2.IsEmailVerified = true;
                         val.Entry(val2).State = System.Data.Entity.EntityState.Modified;
                         val.SaveChanges();
@@ -173,7 +176,7 @@ namespace Ralrevio.Controllers
                             text = streamReader2.ReadToEnd();
                             text = text.Replace("[FIRSTNAME]", objModel.FirstName);
                             text = text.Replace("[LASTNAME]", objModel.LastName ?? "");
-                            text = text.Replace("[ACTIVATIONLINK]", Request.Url.Scheme + "://" + Request.Url.Authority + "/Files/Email Content/ActivateAccount.html?RegisterID=" + objModel.RegisterID);
+                            text = text.Replace("[ACTIVATIONLINK]", Request.Url.Scheme + "://" + Request.Url.Authority + "/Files/Email Content/ActivateAccount.html?RegisterID=" + UrlEncryptDecrypt.UrlEncrypt(objModel.RegisterID.ToString()));
                             break;
                         }
                     case "ForgetPassword":
@@ -209,7 +212,7 @@ namespace Ralrevio.Controllers
                 if (Request.Files["AvatarUploader"].ContentLength > 0)
                 {
                     string fileExtension = System.IO.Path.GetExtension(Request.Files["AvatarUploader"].FileName);
-                    if ((extensions.Contains(AvatarUploader.FileName.Substring(AvatarUploader.FileName.LastIndexOf(".")))))
+                    if (extensions.Contains(fileExtension.ToLowerInvariant()))
                     {
                         string fileName = Path.GetFileName(AvatarUploader.FileName);
                         // rename the file and upload
@@ -330,7 +333,7 @@ namespace Ralrevio.Controllers
                 int Userid = Convert.ToInt32(Session[SessionVariables.UserID]);
                 Tbl_Register objRegisterEntity = new Tbl_Register();
                 tbl_User objUserEntity = new tbl_User();
-                objRegisterEntity = objEntity.Tbl_Register.Where(r => r.RegisterID == objModel.RegisterID).Select(r => r).FirstOrDefault();
+                objRegisterEntity = objEntity.Tbl_Register.Where(r => r.RegisterID == objModel.RegisterID && objEntity.tbl_User.Any(u => u.UserID == Userid && u.RegisterID == r.RegisterID)).Select(r => r).FirstOrDefault();
                 objUserEntity = objEntity.tbl_User.Where(r => r.UserID == Userid).Select(r => r).FirstOrDefault();
 
 
@@ -571,15 +574,15 @@ namespace Ralrevio.Controllers
                             tbl_User objuser = new tbl_User();
                             objuser = val.tbl_User.Where(t => t.UserID == Userid).Select(t => t).FirstOrDefault();
 
-                            val2.Passcode = objModel.PassCode;
-                            objuser.PassCode = objModel.PassCode;
+                            if (val2 != null) val2.Passcode = objModel.PassCode;
+                            if (objuser != null) objuser.PassCode = objModel.PassCode;
 
                             //Register
-                            val.Entry(val2).State = System.Data.Entity.EntityState.Modified;
+                            if (val2 != null) val.Entry(val2).State = System.Data.Entity.EntityState.Modified;
                             val.SaveChanges();
 
                             //User
-                            val.Entry(objuser).State = System.Data.Entity.EntityState.Modified;
+                            if (objuser != null) val.Entry(objuser).State = System.Data.Entity.EntityState.Modified;
                             val.SaveChanges();
 
                             objModel.Result = "Passcode is changed successfully.";
@@ -614,7 +617,8 @@ namespace Ralrevio.Controllers
             try
             {
                 string CancelXML = System.IO.File.ReadAllText(Server.MapPath("~/Files/CC Process Requests/Cancel_Subscription.xml"));
-                string ARBSubscriptionID = objEntity.Tbl_Subscription.Where(s => s.ProjectID == ProjectID && s.Active == true).Select(s=>s.ARBsubscriptionID).FirstOrDefault();
+                int UserID = Convert.ToInt32(Session["UserID"]);
+                string ARBSubscriptionID = objEntity.Tbl_Subscription.Where(s => s.ProjectID == ProjectID && s.Active == true && objEntity.tbl_Project.Any(p => p.ProjectID == ProjectID && p.CreatedBy == UserID)).Select(s=>s.ARBsubscriptionID).FirstOrDefault();
                 objResponseModel = Ralrevio.AuthorizeNetHelper.CCGatewayHelper.Cancel(Replace_Cancel_XML(CancelXML, ARBSubscriptionID));
                 if (objResponseModel.StatusCode == 1)
                 {

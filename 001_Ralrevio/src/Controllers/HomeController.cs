@@ -22,6 +22,7 @@ using Ralrevio.Models.Helper;
 using Ralrevio.Filters;
 using Ralrevio.Utilities;
 using Ralrevio.DataManager;
+using Ralrevio.Web;
 
 
 using Microsoft.AspNet.SignalR;
@@ -50,8 +51,8 @@ namespace Ralrevio.Controllers
                 if (data.stat.Equals("ok") && !string.IsNullOrEmpty(data.profile.providerName) && !string.IsNullOrEmpty(data.profile.identifier))
                 {
                     Session[Ralrevio.Models.Helper.SessionVariables.LoginUser] = data.profile.displayName;
-                    Session["LoginUserPhoto"] = data.profile.photo;
-                    Session[Ralrevio.Models.Helper.SessionVariables.LoginUser] = data.profile.name.formatted;
+                    Session["LoginUserPhoto"] = data.profile.photo ?? "";
+                    Session[Ralrevio.Models.Helper.SessionVariables.LoginUser] = data.profile.displayName ?? data.profile.name.formatted;
                     tbl_User loginDetails1 = (from t in objEntity.tbl_User
                                               where t.UserMailID == data.profile.email
                                               select t).FirstOrDefault();
@@ -129,11 +130,10 @@ namespace Ralrevio.Controllers
                         else
                         {
                             userID1 = loginDetails.UserID;
-                            int Userid = Convert.ToInt32(Session[SessionVariables.UserID]);
                             if (loginDetails.RegisterID == null)
                             {
                                 Session["ProfileUserID"] = UpdateRegisterID(userID1, data.profile.email).RegisterID;
-                                Session["ProfileAvatar"] = Request.Url.Scheme + "://" + Request.Url.Authority + "/Avatars/" + obj1Entity.tbl_User.Where(r => r.UserID == Userid).Select(t => t.Avatar).FirstOrDefault();
+                                Session["ProfileAvatar"] = Request.Url.Scheme + "://" + Request.Url.Authority + "/Avatars/" + obj1Entity.tbl_User.Where(r => r.UserID == userID1).Select(t => t.Avatar).FirstOrDefault();
                             }
                             else
                             {
@@ -207,7 +207,7 @@ namespace Ralrevio.Controllers
                     {
                         objmodel = obj1Entity.tbl_User.Where(t => t.UserID == UserID).First();
                         objmodel.RegisterID = RegisterID;
-                        objmodel.PassCode = 1234;
+                        objmodel.PassCode = obj1Entity.Tbl_Register.Where(t => t.RegisterID == RegisterID).Select(t => t.Passcode).FirstOrDefault();
                         Session["ProfileAvatar"] = Request.Url.Scheme + "://" + Request.Url.Authority + "/Avatars/" + obj1Entity.Tbl_Register.Where(t => t.RegisterID == RegisterID).Select(t => t.Avatar).FirstOrDefault();
                         obj1Entity.Entry(objmodel).State= System.Data.Entity.EntityState.Modified;
                         obj1Entity.SaveChanges();
@@ -220,8 +220,8 @@ namespace Ralrevio.Controllers
                         tbl_Register.EmailID = MailID;
                         tbl_Register.FirstName = objmodel.UserName.Split(' ')[0].ToString();
                         tbl_Register.LastName = objmodel.UserName.Split(' ').Length > 1 ? objmodel.UserName.Split(' ')[1].ToString() : "";
-                        tbl_Register.Passcode = 1234;
-                        tbl_Register.Password = "Password";
+                        tbl_Register.Passcode = new Random().Next(1000, 10000);
+                        tbl_Register.Password = Guid.NewGuid().ToString("N").Substring(0, 10);
                         tbl_Register.Title = "-";
                         System.Drawing.Image img = DownloadImageFromUrl(objmodel.Avatar);
                         string strGuidPath = Server.MapPath("~/Avatars/");
@@ -238,6 +238,7 @@ namespace Ralrevio.Controllers
                         Utility objUtility = new Utility();
                         objUtility.SendAlertMail(tbl_Register.EmailID, PrepareMailContent(tbl_Register, "JanrianActivateLInk"), "Reg: Activate your Account");
                         objmodel.RegisterID = tbl_Register.RegisterID;
+                        objmodel.PassCode = tbl_Register.Passcode;
                         Session["ProfileAvatar"] = Request.Url.Scheme + "://" + Request.Url.Authority + "/Avatars/" + tbl_Register.Avatar;
                         obj1Entity.Entry(objmodel).State = System.Data.Entity.EntityState.Modified;
                         obj1Entity.SaveChanges();
@@ -279,7 +280,7 @@ namespace Ralrevio.Controllers
                         strContent = strContent.Replace("[FORGETPASSWORD]", objRegister.Password);
                         strContent = strContent.Replace("[EmailID]", objRegister.EmailID);
                         strContent = strContent.Replace("[FORGETPASSCODE]", objRegister.Passcode.ToString());
-                        strContent = strContent.Replace("[ACTIVATIONLINK]", Request.Url.Scheme + "://" + Request.Url.Authority + "/Files/Email Content/ActivateAccount.html" + "?" + "RegisterID=" + objRegister.RegisterID);
+                        strContent = strContent.Replace("[ACTIVATIONLINK]", Request.Url.Scheme + "://" + Request.Url.Authority + "/Files/Email Content/ActivateAccount.html" + "?" + "RegisterID=" + UrlEncryptDecrypt.UrlEncrypt(objRegister.RegisterID.ToString()));
                         break;
                     case "ActivateAccount":
                         StreamReader sr;
@@ -287,7 +288,7 @@ namespace Ralrevio.Controllers
                         strContent = sr.ReadToEnd();
                         strContent = strContent.Replace("[FIRSTNAME]", objRegister.FirstName);
                         strContent = strContent.Replace("[LASTNAME]", objRegister.LastName.Count() != 0 ? objRegister.LastName : "");
-                        strContent = strContent.Replace("[ACTIVATIONLINK]", Request.Url.Scheme + "://" + Request.Url.Authority + "/Files/Email Content/ActivateAccount.html" + "?" + "RegisterID=" + objRegister.RegisterID);
+                        strContent = strContent.Replace("[ACTIVATIONLINK]", Request.Url.Scheme + "://" + Request.Url.Authority + "/Files/Email Content/ActivateAccount.html" + "?" + "RegisterID=" + UrlEncryptDecrypt.UrlEncrypt(objRegister.RegisterID.ToString()));
                         break;
                     case "ForgetPassword":
                         StreamReader sr1;
@@ -319,7 +320,9 @@ namespace Ralrevio.Controllers
                 webRequest.Timeout = 30000;
                 System.Net.WebResponse webResponse = webRequest.GetResponse();
                 System.IO.Stream stream = webResponse.GetResponseStream();
-                image = System.Drawing.Image.FromStream(stream);
+                System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
+                stream.CopyTo(memoryStream);
+                image = System.Drawing.Image.FromStream(memoryStream);
                 webResponse.Close();
             }
             catch(Exception ex)
