@@ -188,6 +188,7 @@ namespace Tests
 
             var noProject = new Site();
             noProject.SignIn("rpt-" + Guid.NewGuid().ToString("N") + "@example.com");
+            Assert.Empty(Items(noProject.Post("/SprintSum/GetItems", "input", "0"))); // no sprints: no average to divide
             foreach (var report in new[] { "BLReport", "ProjRpt" })
             {
                 var response = noProject.Post("/" + report + "/ExportGridToExcel", "Columns[0].Name", "ProjectName");

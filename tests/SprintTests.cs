@@ -106,6 +106,24 @@ namespace Tests
             Assert.Equal("Yet to start", (string)details["Status"]);
             Assert.Equal("In Progress", (string)JObject.Parse(Site.Body(p.Site.Get("/Sprint/GetSprintDetailsByID?sprintID=" + p.Sprint1)))["Status"]);
             Assert.Equal("", Site.Body(p.Site.Get("/Sprint/GetSprintDetailsByID?sprintID=" + otherSprint1)));
+
+            // Another project's backlog items, in no sprint, are neither moved into a sprint nor given a status here.
+            var other = new tbl_PBL { ProjectID = AddProject(p.UserId, out otherSprint1, out otherSprint2), OwnerID = p.UserId, Title = "Other backlog", TypeID = 16, StatusID = 26, CreatedBy = p.UserId, CreatedOn = DateTime.Now, IsActive = true };
+            using (var db = new RalrevioEntity()) { db.tbl_PBL.Add(other); db.SaveChanges(); }
+            p.Site.Get("/Sprint/MoveWorkItemToAnotherSprint?targetSprintID=" + p.Sprint1 + "&workItemID=" + other.PBLID);
+            p.Site.Get("/KanBan/MoveWorkItemToAnotherStatus?targetStatusID=27&workItemID=" + other.PBLID);
+            Assert.Null(Item(other.PBLID).SprintID);
+            Assert.Equal(26, Item(other.PBLID).StatusID);
+        }
+
+        [Fact]
+        public void ReviewAndEditOfASprintNotInTheProjectShowNoSprint()
+        {
+            var p = OpenProject();
+            int otherSprint1, otherSprint2;
+            AddProject(p.UserId, out otherSprint1, out otherSprint2);
+            Assert.Contains("Stories completed: 0. Stories not completed: 0", Site.Body(p.Site.Post("/Sprint/SprintReview", "Sprints", otherSprint1.ToString())));
+            Assert.Contains("Sprint velocity: 0. Average velocity: 2", Site.Body(p.Site.Get("/Sprint/EditSprint?sprintId=" + UrlEncryptDecrypt.UrlEncrypt(otherSprint1.ToString()))));
         }
 
         [Fact]
@@ -238,7 +256,11 @@ namespace Tests
             Assert.Contains("Note Deleted Successfully.", list);
             Assert.DoesNotContain("Pairing helped", list);
             using (var db = new RalrevioEntity())
-                Assert.False(db.tbl_Retrospect.Single(r => r.RetrospectID == id).IsActive);
+            {
+                var deleted = db.tbl_Retrospect.Single(r => r.RetrospectID == id);
+                Assert.False(deleted.IsActive);
+                Assert.Equal(p.UserId, deleted.ModifiedBy);
+            }
         }
 
         [Fact]

@@ -47,7 +47,7 @@ namespace Ralrevio
             OnlineUsers onlineUser = onlineUsers.Where(x => x.EmailID == user).SingleOrDefault();
             if (onlineUser != null)
             {
-                Groups.Add(onlineUser.ConnectionID, EmailID);
+                Groups.Add(onlineUser.ConnectionID, onlineUsers.Where(x => x.ConnectionID == Context.ConnectionId).Select(x => x.EmailID).SingleOrDefault());
             }
         }
 
@@ -56,7 +56,7 @@ namespace Ralrevio
             OnlineUsers onlineUser = onlineUsers.Where(x => x.EmailID == user).SingleOrDefault();
             if (onlineUser != null)
             {
-                Groups.Remove(onlineUser.ConnectionID, EmailID);
+                Groups.Remove(onlineUser.ConnectionID, onlineUsers.Where(x => x.ConnectionID == Context.ConnectionId).Select(x => x.EmailID).SingleOrDefault());
             }
         }
 

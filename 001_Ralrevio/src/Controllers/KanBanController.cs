@@ -238,7 +238,8 @@ namespace Ralrevio.Controllers
 
             if (targetStatusID > 0 && workItemID > 0)
             {
-                var workItemIDs = context.tbl_PBL.Where(workItem => workItem.PBLID == workItemID).ToList();
+                int projectID = Session["ProjectID"] == null ? 0 : Convert.ToInt32(Session["ProjectID"]);
+                var workItemIDs = context.tbl_PBL.Where(workItem => workItem.PBLID == workItemID && workItem.ProjectID == projectID).ToList();
                 try
                 {
                     foreach (var i in workItemIDs)

@@ -152,11 +152,13 @@ namespace Ralrevio.Controllers
         private string Getprojectname()
         {
 
-            RalrevioEntity Obj = new RalrevioEntity();
+            using (RalrevioEntity Obj = new RalrevioEntity())
+            {
             var viewactiveproject = (from sprint in Obj.tbl_Project
                                          where sprint.IsActive == true && sprint.ProjectID == ProjectId
                                          select sprint.ProjectName).SingleOrDefault();
                 return viewactiveproject;
+            }
                 
         }
 
@@ -216,6 +218,15 @@ namespace Ralrevio.Controllers
          
 
            
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                objEntity.Dispose();
+            }
+            base.Dispose(disposing);
         }
     }
 

@@ -79,6 +79,11 @@ namespace Ralrevio.Controllers
                             // Edit the retrospective notes
                             int projectId = ProjectId;
                             retrospect = cognoscu.tbl_Retrospect.Where(retro => retro.IsActive == true && retro.RetrospectID == model.RetrospectiveNoteID && retro.ProjectID == projectId).FirstOrDefault();
+                            if (retrospect == null)
+                            {
+                                TempData[SessionVariables.RetrospectiveMessage] = "No matching Note found";
+                                return RedirectToAction("Retrospective", "Retrospective");
+                            }
                         }
                         else
                         {
@@ -151,6 +156,11 @@ namespace Ralrevio.Controllers
                 {
                     int projectId = ProjectId;
                     tbl_Retrospect retrospective = cognoscu.tbl_Retrospect.Where(retro => retro.IsActive == true && retro.RetrospectID == retroId && retro.ProjectID == projectId).FirstOrDefault();
+                    if (retrospective == null)
+                    {
+                        TempData[SessionVariables.RetrospectiveMessage] = "No matching Note found";
+                        return RedirectToAction("Retrospective");
+                    }
                     model.Note = retrospective.Note;
                     model.StatusID = retrospective.StatusID;
                 }
@@ -174,8 +184,13 @@ namespace Ralrevio.Controllers
                 {
                     int projectId = ProjectId;
                     tbl_Retrospect retrospect = cognoscu.tbl_Retrospect.SingleOrDefault(c => c.RetrospectID == NoteID && c.ProjectID == projectId);
+                    if (retrospect == null)
+                    {
+                        TempData[SessionVariables.RetrospectiveMessage] = "No matching Note found";
+                        return RedirectToAction("Retrospective");
+                    }
                     retrospect.IsActive = false;
-                    retrospect.ModifiedBy = 1;
+                    retrospect.ModifiedBy = Convert.ToInt32(Session["UserID"]);
                     retrospect.ModifiedOn = DateTime.Now.ToString();
                     cognoscu.SaveChanges();
                     TempData[SessionVariables.RetrospectiveMessage] = "Note Deleted Successfully.";

@@ -158,7 +158,7 @@ namespace Ralrevio.Controllers
                     {
                         return;
                     }
-                    var PBLToBeMoved = dbConnection.tbl_PBL.Where(workItem => workItem.PBLID == workItemID
+                    var PBLToBeMoved = dbConnection.tbl_PBL.Where(workItem => workItem.PBLID == workItemID && workItem.ProjectID == projectId
                         && !dbConnection.tbl_Project_Sprints.Any(sprint => sprint.SprintID == workItem.SprintID && sprint.ProjectID != projectId)).ToList();
                     foreach (var pblItem in PBLToBeMoved)
                     {
@@ -245,7 +245,7 @@ namespace Ralrevio.Controllers
                 model.WorkItemsCount = model.WorkItemViewDetails.Count();
                 model.SprintId = sprintId;
 
-                if (sprintId > 0)
+                if (sprintId > 0 && allSprints.Any(Id => Id.SprintID == sprintId))
                 {
                     var sprint = allSprints.Where(Id => Id.SprintID == sprintId).FirstOrDefault();
                     var workItemViews = GetSprintNotesBySprint(sprintId);
@@ -283,7 +283,7 @@ namespace Ralrevio.Controllers
             var sprintNotes = this.GetSprintNotesBySprint(sprintID);
             model.project = GetProjectName();
             model.SprintId = sprintID;
-            model.SprintName = selectedSprint.Title;
+            model.SprintName = selectedSprint?.Title;
             if (sprintNotes != null)
             {
                 model.MajorMileStones = sprintNotes.MilestoneAccomplished;
@@ -295,7 +295,7 @@ namespace Ralrevio.Controllers
             model.StoriesCompleted = workItemViewDetail.Where(status => status.Status != null && status.Status.Value.Equals(29)).Count();
             model.StoriesNotCompleted = workItemViewDetail.Where(status => status.Status == null || !status.Status.Value.Equals(29)).Count();
             model.SprintVelocity = workItemViewDetail.Where(status => status.Status != null && status.Status.Value.Equals(29)).Sum(point => Convert.ToInt32(point.StoryPoints));
-            model.AverageVelocity = (workItemViewDetails.Where(status => status.Status != null && status.Status.Value.Equals(29)).Sum(point => Convert.ToInt32(point.StoryPoints))) / projectSprints.Count();
+            model.AverageVelocity = projectSprints.Count() == 0 ? 0 : (workItemViewDetails.Where(status => status.Status != null && status.Status.Value.Equals(29)).Sum(point => Convert.ToInt32(point.StoryPoints))) / projectSprints.Count();
             return View(model);
         }
 
@@ -305,7 +305,9 @@ namespace Ralrevio.Controllers
 
         private IQueryable<Sprint> GetAllSprint()
         {
-            return new RalrevioEntity().tbl_Project_Sprints.Where(sprint => sprint.IsActive && sprint.ProjectID == ProjectId)
+            using (var dbConnection = new RalrevioEntity())
+            {
+                return dbConnection.tbl_Project_Sprints.Where(sprint => sprint.IsActive && sprint.ProjectID == ProjectId)
                 .Select(
                     sprint => new Sprint
                     {
@@ -319,7 +321,8 @@ namespace Ralrevio.Controllers
                         SprintID = sprint.SprintID,
                         StartDate = sprint.StartDate,
                         Title = sprint.SprintName,
-                    });
+                    }).ToList().AsQueryable();
+            }
         }
 
 

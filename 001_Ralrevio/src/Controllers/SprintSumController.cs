@@ -94,7 +94,7 @@ namespace Ralrevio.Controllers
 
             var SprintVelocity = wrkitm.Where(id => id.SprintId == sprintId).Where(status => status.Status != null && status.Status.Value.Equals(29)).Select(sv => sv).Sum(point => Convert.ToInt32(point.StoryPoints));
 
-            var AverageVelocity = GetWorkItemViewDetails().Where(status => status.Status != null && status.Status.Value.Equals(29)).Select(av => av).Sum(point => Convert.ToInt32(point.StoryPoints)) / sprint.Count();
+            var AverageVelocity = sprint.Count() == 0 ? 0 : GetWorkItemViewDetails().Where(status => status.Status != null && status.Status.Value.Equals(29)).Select(av => av).Sum(point => Convert.ToInt32(point.StoryPoints)) / sprint.Count();
 
             return ralrevio.tbl_Project_Sprints.Where(projectSprint => projectSprint.tbl_Project.ProjectID == ProjectId && projectSprint.SprintID == sprintId).AsEnumerable().Select(x => new Sprintsumm
             {

@@ -78,7 +78,15 @@ namespace Ralrevio.Jobs
                                 rb.IterationNumber = 0;
                                 rb.CreatedDT = System.DateTime.Now;
 
-                                Db.ReleaseBurndown.Add(rb);
+                                var Result1 = Db.ReleaseBurndown.Where(x => x.SprintID == spnt.SprintID && x.IterationNumber == 0).FirstOrDefault();
+                                if (Result1 == null)
+                                {
+                                    Db.ReleaseBurndown.Add(rb);
+                                }
+                                else
+                                {
+                                    Result1.ProposedEffort = rb.ProposedEffort;
+                                }
 
                             }
 
