@@ -231,7 +231,7 @@ namespace Ralrevio.Controllers
                     {
                         // First Table
                         int userId = Convert.ToInt32(Session[SessionVariables.UserID]);
-                        var lstProject = objEntity.tbl_Project.Where(x => x.IsActive && x.ProjectID == ProjectID && x.CreatedBy == userId).Select(x => x).SingleOrDefault();
+                        var lstProject = objEntity.tbl_Project.Where(x => x.IsActive && x.ProjectID == ProjectID && (x.CreatedBy == userId || objEntity.tbl_Project_TeamMembers.Any(t => t.ProjectID == x.ProjectID && t.IsActive && t.UserID == userId))).Select(x => x).SingleOrDefault();
 
                         if (lstProject != null)
                         {
