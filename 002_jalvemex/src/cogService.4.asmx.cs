@@ -106,25 +106,25 @@ namespace jalvemex
                 {
                     if (mapping._AssociatedWorkItemName == "0")
                     {
-                        using (RalrevioEntity mappingEntity = new RalrevioEntity())
+                        using RalrevioEntity mappingEntity = new RalrevioEntity();
+                        DateTime serverTime = mappingEntity.tbl_PBL_WorkItemMapping.Where(t => t.RelationShipID == mapping._SyncID.Value).Select(t => t.ModifiedOn).FirstOrDefault().GetValueOrDefault();
+                        DateTime localDateTime = mapping._ModifiedDate.GetValueOrDefault();
+
+                        if (localDateTime > serverTime)
                         {
-                            DateTime serverTime = mappingEntity.tbl_PBL_WorkItemMapping.Where(t => t.RelationShipID == mapping._SyncID.Value).Select(t => t.ModifiedOn).FirstOrDefault().GetValueOrDefault();
-                            DateTime localDateTime = mapping._ModifiedDate.GetValueOrDefault();
-                            tbl_PBL_WorkItemMapping itemWorkItemMapping = mappingEntity.tbl_PBL_WorkItemMapping.Where(t => t.RelationShipID == mapping._SyncID.Value).Select(t => t).FirstOrDefault();
+                            tbl_PBL_WorkItemMapping itemWorkItemMapping = new tbl_PBL_WorkItemMapping();
+                            itemWorkItemMapping = mappingEntity.tbl_PBL_WorkItemMapping.Where(t => t.RelationShipID == mapping._SyncID.Value).Select(t => t).FirstOrDefault();
+                            if (itemWorkItemMapping == null) continue;
+                            itemWorkItemMapping.AssociatedWorkItemID = null;
+                            itemWorkItemMapping.ModifiedOn = DateTime.Now;
 
-                            if (itemWorkItemMapping != null && localDateTime > serverTime)
+                            try
                             {
-                                itemWorkItemMapping.AssociatedWorkItemID = null;
-                                itemWorkItemMapping.ModifiedOn = DateTime.Now;
-
-                                try
-                                {
-                                    mappingEntity.SaveChanges();
-                                }
-                                catch (Exception ex)
-                                {
-                                    throw new Exception(ex.ToString());
-                                }
+                                mappingEntity.SaveChanges();
+                            }
+                            catch (Exception ex)
+                            {
+                                throw new Exception(ex.ToString());
                             }
                         }
                     }
