@@ -106,14 +106,22 @@ namespace Tests
         public void DashboardListsActiveSubscriptionsWithTheCountsUnderBothSpellings()
         {
             string name = "AdmDash" + Guid.NewGuid().ToString("N");
-            MakeProject(name);
-            var site = Admin();
-            foreach (string path in new[] { "/Admin/Dashboard", "/Admin/DashBoard" })
+            int id = MakeProject(name);
+            using (var db = new RalrevioEntity())
             {
-                string body = Site.Body(site.Get(path));
+                var owner = db.Tbl_Subscription.Single(s => s.ProjectID == id);
+                db.Tbl_Subscription.Add(new Tbl_Subscription { UserID = owner.UserID, ProjectID = id, ARBsubscriptionID = "ARB-old" + name, ExpireInMonth = 1, ExpireInYear = 2029, SubscriptionStatus = "Cancelled", Active = false });
+                db.SaveChanges();
+            }
+            var site = Admin();
+            foreach (var answer in new[] { site.Get("/Admin/Dashboard"), site.Get("/Admin/DashBoard"), site.Post("/Admin/Dashboard", "FilterID", "0") })
+            {
+                string body = Site.Body(answer);
                 Assert.Contains(name, body);
                 using (var db = new RalrevioEntity())
                 {
+                    int total = db.tbl_Project.Count(p => p.IsActive && db.Tbl_Subscription.Any(s => s.ProjectID == p.ProjectID));
+                    Assert.Contains("<span id=\"total\">" + total + "</span>", body);
                     int subscribed = db.Tbl_Subscription.Count(s => s.SubscriptionStatus == "Subscribed" && s.Active == true);
                     int cancelled = db.Tbl_Subscription.Count(s => s.SubscriptionStatus == "Cancelled" && s.Active == true);
                     Assert.Contains("<span id=\"subscribed\">" + subscribed + "</span>", body);

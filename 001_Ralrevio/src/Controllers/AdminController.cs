@@ -92,7 +92,7 @@ namespace Ralrevio.Controllers
                 SubscriptionStatus = x.oh.SubscriptionStatus
             }).ToList();
             int subscribedProjects = objEntity.Tbl_Subscription.Where(p => p.SubscriptionStatus == "Subscribed" && p.Active == true).Select(p => p).Count();
-            int activeProjects = objEntity.tbl_Project.Join(objEntity.Tbl_Subscription, o => o.ProjectID, oh => oh.ProjectID, (o, oh) => new { o, oh }).Where(x => x.o.IsActive == true).Select(x => x.o).Count();
+            int activeProjects = objEntity.tbl_Project.Join(objEntity.Tbl_Subscription, o => o.ProjectID, oh => oh.ProjectID, (o, oh) => new { o, oh }).Where(x => x.o.IsActive == true).Select(x => x.o.ProjectID).Distinct().Count();
             int unSubscribedProjects = objEntity.Tbl_Subscription.Where(p => p.SubscriptionStatus == "Cancelled" && p.Active == true).Select(p => p).Count();
             AdminProjects adminProject = new AdminProjects
             {
