@@ -32,14 +32,14 @@ namespace Ralrevio.Business
             set { _errDescription = value; }
         }
         /// <summary>
-        /// Err is backed by the field _e; neither Err nor ErrDescription is set by this class, so
+        /// Err is backed by the field _err; neither Err nor ErrDescription is set by this class, so
         /// both read as null unless the caller fills them.
         /// </summary>
-        private string _e;
+        private string _err;
         public string Err
         {
-            get { return _e; }
-            set { _e = value; }
+            get { return _err; }
+            set { _err = value; }
         }
     }
 
@@ -67,11 +67,11 @@ namespace Ralrevio.Business
             get { return _errDescription; }
             set { _errDescription = value; }
         }
-        private string _e;
+        private string _err;
         public string Err
         {
-            get { return _e; }
-            set { _e = value; }
+            get { return _err; }
+            set { _err = value; }
         }
     }
 }
