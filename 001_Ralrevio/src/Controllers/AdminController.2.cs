@@ -38,7 +38,7 @@ namespace Ralrevio.Controllers
             var SubscribedProjects = (from p in objEntity.Tbl_Subscription
                                       where p.SubscriptionStatus == "Subscribed" && p.Active == true
                                       select p).Count();
-            var Unsubscribed = (from o in objEntity.tbl_Project
+            var ActiveProjects = (from o in objEntity.tbl_Project
                                 join oh in objEntity.Tbl_Subscription on o.ProjectID equals oh.ProjectID
                                 where o.IsActive == true
                                 select o.ProjectID).Distinct().Count();
@@ -56,7 +56,7 @@ namespace Ralrevio.Controllers
             {
                 var adminprojects = new AdminProjects
                        {
-                           TotalProjects = Unsubscribed,
+                           TotalProjects = ActiveProjects,
                            SubscribedProjects = SubscribedProjects,
                            UnSubscribedProjects = UnSubscribedProjects,
                            AdminProjectList = list
