@@ -48,11 +48,11 @@ namespace Ralrevio.Controllers
                    
                     ViewBag.lstGlobalData = new SelectList(postIterations().Select(t => t.Value).ToList());
 
-                    ViewBag.lstIterationDuration = new SelectList(objEntity.tbl_Master.Where(t => t.IsActive == true && t.MasterTypeID ==9).Select(t => t.MasterName).ToList(), "Description");
+                    ViewBag.lstIterationDuration = new SelectList(objEntity.tbl_Master.Where(t => t.IsActive == true && t.MasterTypeID == (int)MasterTableType.Iteration_Duration).Select(t => t.MasterName).ToList(), "Description");
 
-                    ViewBag.lstScale = new SelectList(objEntity.tbl_Master.Where(t => t.IsActive == true && t.MasterTypeID == 8).Select(t => new { ScaleID = t.MasterID, Description = t.MasterName }).ToList(), "ScaleID", "Description");
+                    ViewBag.lstScale = new SelectList(objEntity.tbl_Master.Where(t => t.IsActive == true && t.MasterTypeID == (int)MasterTableType.Scale).Select(t => new { ScaleID = t.MasterID, Description = t.MasterName }).ToList(), "ScaleID", "Description");
 
-                    ViewBag.lstTShirtSize = new SelectList(objEntity.tbl_Master.Where(t => t.IsActive == true && t.MasterTypeID == 15).Select(t => new { TShirtSizeID = t.MasterID, Description = t.MasterName }).ToList(), "TShirtSizeID", "Description");
+                    ViewBag.lstTShirtSize = new SelectList(objEntity.tbl_Master.Where(t => t.IsActive == true && t.MasterTypeID == (int)MasterTableType.TShirtSize).Select(t => new { TShirtSizeID = t.MasterID, Description = t.MasterName }).ToList(), "TShirtSizeID", "Description");
    
             };
 
