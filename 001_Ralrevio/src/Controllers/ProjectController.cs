@@ -726,7 +726,7 @@ namespace Ralrevio.Controllers
                                             {
                                                 tbl_Project_TeamMembers Test = new tbl_Project_TeamMembers();
                                                 Test.ProjectID = model.ProjectID;
-                                                Test.UserID = (int)Users.UserID;
+                                                Test.UserID = Users.UserID;
                                                 Test.CreatedBy =  UserID;
                                                 Test.CreatedOn = DateTime.Now;
                                                 Test.ModifiedBy = null;
@@ -939,7 +939,7 @@ namespace Ralrevio.Controllers
                             RegisterModel registerModel = new RegisterModel();
                             //Get default project from Users table based on this user
                             var Uuser = objEntity.tbl_User.Where(t => t.UserID == userId).Select(t => t).FirstOrDefault();
-                            userId = (int)Uuser.UserID;
+                            userId = Uuser.UserID;
                             // Session Variables
                             var pIDs = objEntity.tbl_Project.Where(t => t.IsActive && t.CreatedBy == userId).Select(t => t).OrderByDescending(modl => modl.CreatedBy).ToList().LastOrDefault();
 
