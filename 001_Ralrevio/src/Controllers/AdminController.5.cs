@@ -238,8 +238,7 @@ namespace Ralrevio.Controllers
                                             taskobj.ModifiedBy = null;
                                             taskobj.ModifiedOn = null;
                                             taskobj.IsActive = true;
-                                            var d = taskobj;
-                                            context.tbl_Project_Sprints.Add(d);
+                                            context.tbl_Project_Sprints.Add(taskobj);
                                             context.SaveChanges();
                                             model.StartDate = eddate;
                                         }
@@ -299,8 +298,7 @@ namespace Ralrevio.Controllers
                                                     tasTeamobj.ModifiedBy = null;
                                                     tasTeamobj.ModifiedOn = null;
                                                     tasTeamobj.IsActive = true;
-                                                    var p = tasTeamobj;
-                                                    context.tbl_Project_TeamMembers.Add(p);
+                                                    context.tbl_Project_TeamMembers.Add(tasTeamobj);
                                                     context.SaveChanges();
                                                 }
                                             }
@@ -329,8 +327,7 @@ namespace Ralrevio.Controllers
                                                     tasTeamobj.ModifiedBy = null;
                                                     tasTeamobj.ModifiedOn = null;
                                                     tasTeamobj.IsActive = true;
-                                                    var p = tasTeamobj;
-                                                    context.tbl_Project_TeamMembers.Add(p);
+                                                    context.tbl_Project_TeamMembers.Add(tasTeamobj);
                                                     context.SaveChanges();
                                                 }
 
@@ -359,8 +356,7 @@ namespace Ralrevio.Controllers
                                             tasTeamobj.ModifiedBy = null;
                                             tasTeamobj.ModifiedOn = null;
                                             tasTeamobj.IsActive = true;
-                                            var d = tasTeamobj;
-                                            context.tbl_Project_TeamMembers.Add(d);
+                                            context.tbl_Project_TeamMembers.Add(tasTeamobj);
                                             context.SaveChanges();
                                         }
 
