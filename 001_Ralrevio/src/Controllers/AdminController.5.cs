@@ -193,12 +193,12 @@ namespace Ralrevio.Controllers
                                     List<DataManager.tbl_Project_Sprints> sprints = context.tbl_Project_Sprints.Where(SprintObj => SprintObj.IsActive == true && SprintObj.ProjectID == model.ProjectID).ToList();
                                     DateTime stdate = DateTime.Now;
                                     DateTime eddate = DateTime.Now;
-                                    int Sprints;
-                                    Sprints = Convert.ToInt32(model.IterationDuration.Substring(0, 1));
+                                    int weeks;
+                                    weeks = Convert.ToInt32(model.IterationDuration.Substring(0, 1));
                                     foreach (DataManager.tbl_Project_Sprints sp in sprints)
                                     {
                                         stdate = Convert.ToDateTime(model.StartDate);
-                                        eddate = stdate.AddDays(7 * Sprints);
+                                        eddate = stdate.AddDays(7 * weeks);
                                         sp.StartDate = stdate;
                                         sp.EndDate = eddate;
                                         context.SaveChanges();
@@ -227,7 +227,7 @@ namespace Ralrevio.Controllers
                                         for (int i = sprints.Count + 1; i <= Convert.ToInt32(model.Iteration); i++)
                                         {
                                             stdate = Convert.ToDateTime(model.StartDate);
-                                            eddate = stdate.AddDays(7 * Sprints);
+                                            eddate = stdate.AddDays(7 * weeks);
                                             DataManager.tbl_Project_Sprints taskobj = new DataManager.tbl_Project_Sprints();
                                             taskobj.ProjectID = model.ProjectID;
                                             taskobj.SprintName = "Sprint " + i;
