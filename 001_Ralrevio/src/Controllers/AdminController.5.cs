@@ -131,7 +131,7 @@ namespace Ralrevio.Controllers
                 int Iteration_Interval = 0;
                 if (Command == "Save")
                 {
-                    bool Valid1 = true;
+                    bool emailsUnique = true;
                     if (model != null)
                     {
                         if (model.Login != null)
@@ -144,7 +144,7 @@ namespace Ralrevio.Controllers
                                 {
                                     if (model.Login[i].UserMailID == model.Login[j].UserMailID)
                                     {
-                                        Valid1 = false;
+                                        emailsUnique = false;
 
                                     }
                                 }
@@ -157,7 +157,7 @@ namespace Ralrevio.Controllers
 
 
 
-                    if (Valid1 == true)
+                    if (emailsUnique == true)
                     {
                         if (model.ProjectID > 0)
                         {

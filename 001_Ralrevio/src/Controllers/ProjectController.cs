@@ -380,7 +380,7 @@ namespace Ralrevio.Controllers
             if (Command == "Create" || Command == "Save")
             {
                 // Checking whether the emails are duplicated within the same project
-                bool hasAccess = true;
+                bool emailsUnique = true;
                 if (model != null && model.Login != null)
                 {
                     for (int i = 0; i < model.Login.Count(); i++)
@@ -389,7 +389,7 @@ namespace Ralrevio.Controllers
                         {
                             if (model.Login[i].UserMailID == model.Login[j].UserMailID)
                             {
-                                hasAccess = false;
+                                emailsUnique = false;
                             }
                         }
                         if (Command.Equals("Create"))
@@ -413,7 +413,7 @@ namespace Ralrevio.Controllers
                         }
                     }
                 }
-                if (hasAccess)
+                if (emailsUnique)
                 {
                     if (model.ProjectID == 0)
                     {
