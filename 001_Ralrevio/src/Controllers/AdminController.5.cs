@@ -228,17 +228,17 @@ namespace Ralrevio.Controllers
                                         {
                                             stdate = Convert.ToDateTime(model.StartDate);
                                             eddate = stdate.AddDays(7 * weeks);
-                                            DataManager.tbl_Project_Sprints taskobj = new DataManager.tbl_Project_Sprints();
-                                            taskobj.ProjectID = model.ProjectID;
-                                            taskobj.SprintName = "Sprint " + i;
-                                            taskobj.StartDate = stdate;
-                                            taskobj.EndDate = eddate;
-                                            taskobj.CreatedBy = UserId;
-                                            taskobj.CreatedOn = DateTime.Now;
-                                            taskobj.ModifiedBy = null;
-                                            taskobj.ModifiedOn = null;
-                                            taskobj.IsActive = true;
-                                            context.tbl_Project_Sprints.Add(taskobj);
+                                            DataManager.tbl_Project_Sprints newSprint = new DataManager.tbl_Project_Sprints();
+                                            newSprint.ProjectID = model.ProjectID;
+                                            newSprint.SprintName = "Sprint " + i;
+                                            newSprint.StartDate = stdate;
+                                            newSprint.EndDate = eddate;
+                                            newSprint.CreatedBy = UserId;
+                                            newSprint.CreatedOn = DateTime.Now;
+                                            newSprint.ModifiedBy = null;
+                                            newSprint.ModifiedOn = null;
+                                            newSprint.IsActive = true;
+                                            context.tbl_Project_Sprints.Add(newSprint);
                                             context.SaveChanges();
                                             model.StartDate = eddate;
                                         }
@@ -290,15 +290,15 @@ namespace Ralrevio.Controllers
                                                     TeamMemberObj.UserID == item.UserID && TeamMemberObj.IsActive == true && TeamMemberObj.ProjectID == model.ProjectID).FirstOrDefault();
                                                 if (existingTeamMember == null)
                                                 {
-                                                    DataManager.tbl_Project_TeamMembers tasTeamobj = new DataManager.tbl_Project_TeamMembers();
-                                                    tasTeamobj.ProjectID = model.ProjectID;
-                                                    tasTeamobj.UserID = LoginObj.UserID;
-                                                    tasTeamobj.CreatedBy = UserId;
-                                                    tasTeamobj.CreatedOn = DateTime.Now;
-                                                    tasTeamobj.ModifiedBy = null;
-                                                    tasTeamobj.ModifiedOn = null;
-                                                    tasTeamobj.IsActive = true;
-                                                    context.tbl_Project_TeamMembers.Add(tasTeamobj);
+                                                    DataManager.tbl_Project_TeamMembers newTeamMember = new DataManager.tbl_Project_TeamMembers();
+                                                    newTeamMember.ProjectID = model.ProjectID;
+                                                    newTeamMember.UserID = LoginObj.UserID;
+                                                    newTeamMember.CreatedBy = UserId;
+                                                    newTeamMember.CreatedOn = DateTime.Now;
+                                                    newTeamMember.ModifiedBy = null;
+                                                    newTeamMember.ModifiedOn = null;
+                                                    newTeamMember.IsActive = true;
+                                                    context.tbl_Project_TeamMembers.Add(newTeamMember);
                                                     context.SaveChanges();
                                                 }
                                             }
@@ -319,15 +319,15 @@ namespace Ralrevio.Controllers
                                                 if (pid > 0)
                                                 {
 
-                                                    DataManager.tbl_Project_TeamMembers tasTeamobj = new DataManager.tbl_Project_TeamMembers();
-                                                    tasTeamobj.ProjectID = model.ProjectID;
-                                                    tasTeamobj.UserID = pid;
-                                                    tasTeamobj.CreatedBy = UserId;
-                                                    tasTeamobj.CreatedOn = DateTime.Now;
-                                                    tasTeamobj.ModifiedBy = null;
-                                                    tasTeamobj.ModifiedOn = null;
-                                                    tasTeamobj.IsActive = true;
-                                                    context.tbl_Project_TeamMembers.Add(tasTeamobj);
+                                                    DataManager.tbl_Project_TeamMembers newTeamMember = new DataManager.tbl_Project_TeamMembers();
+                                                    newTeamMember.ProjectID = model.ProjectID;
+                                                    newTeamMember.UserID = pid;
+                                                    newTeamMember.CreatedBy = UserId;
+                                                    newTeamMember.CreatedOn = DateTime.Now;
+                                                    newTeamMember.ModifiedBy = null;
+                                                    newTeamMember.ModifiedOn = null;
+                                                    newTeamMember.IsActive = true;
+                                                    context.tbl_Project_TeamMembers.Add(newTeamMember);
                                                     context.SaveChanges();
                                                 }
 
@@ -348,15 +348,15 @@ namespace Ralrevio.Controllers
                                         if (pid2 > 0)
                                         {
 
-                                            DataManager.tbl_Project_TeamMembers tasTeamobj = new DataManager.tbl_Project_TeamMembers();
-                                            tasTeamobj.ProjectID = model.ProjectID;
-                                            tasTeamobj.UserID = pid2;
-                                            tasTeamobj.CreatedBy = UserId;
-                                            tasTeamobj.CreatedOn = DateTime.Now;
-                                            tasTeamobj.ModifiedBy = null;
-                                            tasTeamobj.ModifiedOn = null;
-                                            tasTeamobj.IsActive = true;
-                                            context.tbl_Project_TeamMembers.Add(tasTeamobj);
+                                            DataManager.tbl_Project_TeamMembers newTeamMember = new DataManager.tbl_Project_TeamMembers();
+                                            newTeamMember.ProjectID = model.ProjectID;
+                                            newTeamMember.UserID = pid2;
+                                            newTeamMember.CreatedBy = UserId;
+                                            newTeamMember.CreatedOn = DateTime.Now;
+                                            newTeamMember.ModifiedBy = null;
+                                            newTeamMember.ModifiedOn = null;
+                                            newTeamMember.IsActive = true;
+                                            context.tbl_Project_TeamMembers.Add(newTeamMember);
                                             context.SaveChanges();
                                         }
 
