@@ -490,12 +490,12 @@ namespace Ralrevio.Controllers
                             }
 
 
-                            int UserMailID = 0;
+                            int newUserID = 0;
                             if (ID > 0)
                             {  
                                 foreach (Login Users in model.Login)
                                 {
-                                    UserMailID = 0;
+                                    newUserID = 0;
 
                                     
 
@@ -508,12 +508,12 @@ namespace Ralrevio.Controllers
                                                 objEntity.tbl_User.Add(t_User);
                                                 objEntity.SaveChanges();
 
-                                                UserMailID = t_User.UserID;
+                                                newUserID = t_User.UserID;
 
                                                 tbl_Project_TeamMembers TeamMem = new tbl_Project_TeamMembers
                                                 {
                                                     ProjectID = ID,
-                                                    UserID = UserMailID,
+                                                    UserID = newUserID,
                                                     CreatedBy =  UserID, 
                                                     CreatedOn = DateTime.Now,
                                                     IsActive = true
@@ -740,7 +740,7 @@ namespace Ralrevio.Controllers
                                     }
                                     else
                                     {
-                                        int ExistLoginID = 0;
+                                        int newUserID = 0;
 
                                         if (UserDetails != null)
                                         {
@@ -750,13 +750,13 @@ namespace Ralrevio.Controllers
 
                                             objEntity.tbl_User.Add(exist);
                                             objEntity.SaveChanges();
-                                            ExistLoginID = exist.UserID;
+                                            newUserID = exist.UserID;
 
-                                            if (ExistLoginID > 0)
+                                            if (newUserID > 0)
                                             {
                                                 tbl_Project_TeamMembers Test = new tbl_Project_TeamMembers();
                                                 Test.ProjectID = model.ProjectID;
-                                                Test.UserID = ExistLoginID;
+                                                Test.UserID = newUserID;
                                                 Test.CreatedBy = UserID;
                                                 Test.CreatedOn = DateTime.Now;
                                                 Test.ModifiedBy = null;
@@ -771,20 +771,20 @@ namespace Ralrevio.Controllers
                                 }
                                 else
                                 {
-                                    int UserMaillID = 0;
+                                    int newUserID = 0;
 
                                     tbl_User Newid = new tbl_User();
                                     Newid.UserMailID = model.UserMailID;
                                     Newid.UserName = model.UserName;
                                     objEntity.tbl_User.Add(Newid);
                                     objEntity.SaveChanges();
-                                    UserMaillID = Newid.UserID;
+                                    newUserID = Newid.UserID;
 
-                                    if (UserMaillID > 0)
+                                    if (newUserID > 0)
                                     {
                                         tbl_Project_TeamMembers Test = new tbl_Project_TeamMembers();
                                         Test.ProjectID = model.ProjectID;
-                                        Test.UserID = UserMaillID;
+                                        Test.UserID = newUserID;
                                         Test.CreatedBy =  UserID;
                                         Test.CreatedOn = DateTime.Now;
                                         Test.ModifiedBy = null;
