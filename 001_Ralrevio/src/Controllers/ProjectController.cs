@@ -724,16 +724,16 @@ namespace Ralrevio.Controllers
                                             var tbl_Teammember = objEntity.tbl_Project_TeamMembers.Where(TeamMemberObj => TeamMemberObj.UserID == UserDetails.UserID && TeamMemberObj.IsActive && TeamMemberObj.ProjectID == model.ProjectID).FirstOrDefault();
                                             if (tbl_Teammember == null)
                                             {
-                                                tbl_Project_TeamMembers Test = new tbl_Project_TeamMembers();
-                                                Test.ProjectID = model.ProjectID;
-                                                Test.UserID = Users.UserID;
-                                                Test.CreatedBy =  UserID;
-                                                Test.CreatedOn = DateTime.Now;
-                                                Test.ModifiedBy = null;
-                                                Test.ModifiedOn = null;
-                                                Test.IsActive = true;
+                                                tbl_Project_TeamMembers newTeamMember = new tbl_Project_TeamMembers();
+                                                newTeamMember.ProjectID = model.ProjectID;
+                                                newTeamMember.UserID = Users.UserID;
+                                                newTeamMember.CreatedBy =  UserID;
+                                                newTeamMember.CreatedOn = DateTime.Now;
+                                                newTeamMember.ModifiedBy = null;
+                                                newTeamMember.ModifiedOn = null;
+                                                newTeamMember.IsActive = true;
 
-                                                objEntity.tbl_Project_TeamMembers.Add(Test);
+                                                objEntity.tbl_Project_TeamMembers.Add(newTeamMember);
                                                 objEntity.SaveChanges();
                                             }
                                         }
@@ -744,25 +744,25 @@ namespace Ralrevio.Controllers
 
                                         if (UserDetails != null)
                                         {
-                                            tbl_User exist = new tbl_User();
-                                            exist.UserMailID = UserDetails.UserMailID;
-                                            exist.UserName = UserDetails.UserName;
+                                            tbl_User newUser = new tbl_User();
+                                            newUser.UserMailID = UserDetails.UserMailID;
+                                            newUser.UserName = UserDetails.UserName;
 
-                                            objEntity.tbl_User.Add(exist);
+                                            objEntity.tbl_User.Add(newUser);
                                             objEntity.SaveChanges();
-                                            newUserID = exist.UserID;
+                                            newUserID = newUser.UserID;
 
                                             if (newUserID > 0)
                                             {
-                                                tbl_Project_TeamMembers Test = new tbl_Project_TeamMembers();
-                                                Test.ProjectID = model.ProjectID;
-                                                Test.UserID = newUserID;
-                                                Test.CreatedBy = UserID;
-                                                Test.CreatedOn = DateTime.Now;
-                                                Test.ModifiedBy = null;
-                                                Test.ModifiedOn = null;
-                                                Test.IsActive = true;
-                                                objEntity.tbl_Project_TeamMembers.Add(Test);
+                                                tbl_Project_TeamMembers newTeamMember = new tbl_Project_TeamMembers();
+                                                newTeamMember.ProjectID = model.ProjectID;
+                                                newTeamMember.UserID = newUserID;
+                                                newTeamMember.CreatedBy = UserID;
+                                                newTeamMember.CreatedOn = DateTime.Now;
+                                                newTeamMember.ModifiedBy = null;
+                                                newTeamMember.ModifiedOn = null;
+                                                newTeamMember.IsActive = true;
+                                                objEntity.tbl_Project_TeamMembers.Add(newTeamMember);
                                                 objEntity.SaveChanges();
                                             }
                                         }
@@ -773,24 +773,24 @@ namespace Ralrevio.Controllers
                                 {
                                     int newUserID = 0;
 
-                                    tbl_User Newid = new tbl_User();
-                                    Newid.UserMailID = model.UserMailID;
-                                    Newid.UserName = model.UserName;
-                                    objEntity.tbl_User.Add(Newid);
+                                    tbl_User newUser = new tbl_User();
+                                    newUser.UserMailID = model.UserMailID;
+                                    newUser.UserName = model.UserName;
+                                    objEntity.tbl_User.Add(newUser);
                                     objEntity.SaveChanges();
-                                    newUserID = Newid.UserID;
+                                    newUserID = newUser.UserID;
 
                                     if (newUserID > 0)
                                     {
-                                        tbl_Project_TeamMembers Test = new tbl_Project_TeamMembers();
-                                        Test.ProjectID = model.ProjectID;
-                                        Test.UserID = newUserID;
-                                        Test.CreatedBy =  UserID;
-                                        Test.CreatedOn = DateTime.Now;
-                                        Test.ModifiedBy = null;
-                                        Test.ModifiedOn = null;
-                                        Test.IsActive = true;
-                                        objEntity.tbl_Project_TeamMembers.Add(Test);
+                                        tbl_Project_TeamMembers newTeamMember = new tbl_Project_TeamMembers();
+                                        newTeamMember.ProjectID = model.ProjectID;
+                                        newTeamMember.UserID = newUserID;
+                                        newTeamMember.CreatedBy =  UserID;
+                                        newTeamMember.CreatedOn = DateTime.Now;
+                                        newTeamMember.ModifiedBy = null;
+                                        newTeamMember.ModifiedOn = null;
+                                        newTeamMember.IsActive = true;
+                                        objEntity.tbl_Project_TeamMembers.Add(newTeamMember);
                                         objEntity.SaveChanges();
                                     }
                                 }
