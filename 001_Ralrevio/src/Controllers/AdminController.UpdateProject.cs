@@ -305,7 +305,7 @@ namespace Ralrevio.Controllers
                                         }
                                         else
                                         {
-                                            int pid = 0;
+                                            int newUserID = 0;
                                             if (item != null)
                                             {
                                                 DataManager.tbl_User login = new DataManager.tbl_User
@@ -315,13 +315,13 @@ namespace Ralrevio.Controllers
                                                 };
                                                 context.tbl_User.Add(login);
                                                 context.SaveChanges();
-                                                pid = login.UserID;
-                                                if (pid > 0)
+                                                newUserID = login.UserID;
+                                                if (newUserID > 0)
                                                 {
 
                                                     DataManager.tbl_Project_TeamMembers newTeamMember = new DataManager.tbl_Project_TeamMembers();
                                                     newTeamMember.ProjectID = model.ProjectID;
-                                                    newTeamMember.UserID = pid;
+                                                    newTeamMember.UserID = newUserID;
                                                     newTeamMember.CreatedBy = UserId;
                                                     newTeamMember.CreatedOn = DateTime.Now;
                                                     newTeamMember.ModifiedBy = null;
@@ -336,7 +336,7 @@ namespace Ralrevio.Controllers
                                     }
                                     else
                                     {
-                                        int pid2 = 0;
+                                        int newUserID = 0;
                                         DataManager.tbl_User login = new DataManager.tbl_User
                                         {
                                             UserMailID = model.UserMailID,
@@ -344,13 +344,13 @@ namespace Ralrevio.Controllers
                                         };
                                         context.tbl_User.Add(login);
                                         context.SaveChanges();
-                                        pid2 = login.UserID;
-                                        if (pid2 > 0)
+                                        newUserID = login.UserID;
+                                        if (newUserID > 0)
                                         {
 
                                             DataManager.tbl_Project_TeamMembers newTeamMember = new DataManager.tbl_Project_TeamMembers();
                                             newTeamMember.ProjectID = model.ProjectID;
-                                            newTeamMember.UserID = pid2;
+                                            newTeamMember.UserID = newUserID;
                                             newTeamMember.CreatedBy = UserId;
                                             newTeamMember.CreatedOn = DateTime.Now;
                                             newTeamMember.ModifiedBy = null;
