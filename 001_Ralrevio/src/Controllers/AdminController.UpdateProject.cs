@@ -128,7 +128,7 @@ namespace Ralrevio.Controllers
             }
             else
             {
-                int Iteration_Interval = 0;
+                int noofIterations = 0;
                 if (Command == "Save")
                 {
                     bool emailsUnique = true;
@@ -169,15 +169,15 @@ namespace Ralrevio.Controllers
                                 {
                                     if (model.Iteration != null)
                                     {
-                                        Iteration_Interval = Convert.ToInt32(model.Iteration);
+                                        noofIterations = Convert.ToInt32(model.Iteration);
                                     }
                                     else
-                                        Iteration_Interval = 0;
+                                        noofIterations = 0;
                                     ProjectObj.ProjectName = model.ProjectName;
                                     System.Globalization.CultureInfo provider = new System.Globalization.CultureInfo("en-US");
                                     ProjectObj.StartDate = Convert.ToDateTime(StartDate);
                                     ProjectObj.EndDate = EndDate == null ? ProjectObj.EndDate : Convert.ToDateTime(EndDate);
-                                    ProjectObj.NoOfIteration = Iteration_Interval == 0 ? 0 : Iteration_Interval;
+                                    ProjectObj.NoOfIteration = noofIterations == 0 ? 0 : noofIterations;
                                     ProjectObj.IterationDuration = model.IterationDuration;
                                     ProjectObj.ModifiedOn = DateTime.Now;
                                     ProjectObj.ModifiedBy = UserId;
