@@ -34,16 +34,16 @@ namespace Ralrevio.Controllers
             {
                 int registerID = 0;
                 int.TryParse(UrlEncryptDecrypt.UrlDecrypt(RegisterID), out registerID);
-                using (RalrevioEntity val = new RalrevioEntity())
+                using (RalrevioEntity db = new RalrevioEntity())
                 {
                     Tbl_Register val2 = new Tbl_Register();
-                    if (val.Tbl_Register.Where((Tbl_Register r) => r.RegisterID == registerID).Count() > 0)
+                    if (db.Tbl_Register.Where((Tbl_Register r) => r.RegisterID == registerID).Count() > 0)
                     {
-                        val2 = val.Tbl_Register.Where((Tbl_Register t) => t.RegisterID == registerID).Select((Tbl_Register t) => t).FirstOrDefault();
+                        val2 = db.Tbl_Register.Where((Tbl_Register t) => t.RegisterID == registerID).Select((Tbl_Register t) => t).FirstOrDefault();
                         val2.RegisterID = registerID;
                         val2.IsEmailVerified = true;
-                        val.Entry(val2).State = System.Data.Entity.EntityState.Modified;
-                        val.SaveChanges();
+                        db.Entry(val2).State = System.Data.Entity.EntityState.Modified;
+                        db.SaveChanges();
                         return Json(true, JsonRequestBehavior.AllowGet);
                     }
                     return Json(false, JsonRequestBehavior.AllowGet);
@@ -103,9 +103,9 @@ namespace Ralrevio.Controllers
         {
             try
             {
-                using (RalrevioEntity val = new RalrevioEntity())
+                using (RalrevioEntity db = new RalrevioEntity())
                 {
-                    return ((from t in val.Tbl_Register
+                    return ((from t in db.Tbl_Register
                              where t.EmailID.ToLower() == Email.ToLower()
                              select t).Count() > 0);
                 }
@@ -141,10 +141,10 @@ namespace Ralrevio.Controllers
                 obj.Title = objModel.Title;
                 obj.IsEmailVerified = false;
 
-                using (RalrevioEntity val = new RalrevioEntity())
+                using (RalrevioEntity db = new RalrevioEntity())
                 {
-                    val.Tbl_Register.Add(obj);
-                    val.SaveChanges();
+                    db.Tbl_Register.Add(obj);
+                    db.SaveChanges();
                     objModel.RegisterID = obj.RegisterID;
                     return obj;
                 }
@@ -287,11 +287,11 @@ namespace Ralrevio.Controllers
             RegisterModel objModel = new RegisterModel();
             try
             {
-                using (RalrevioEntity val = new RalrevioEntity())
+                using (RalrevioEntity db = new RalrevioEntity())
                 {
                     if (ProfileUserID.HasValue)
                     {
-                        objModel = val.Tbl_Register.Where((Tbl_Register r) => r.RegisterID == ProfileUserID)
+                        objModel = db.Tbl_Register.Where((Tbl_Register r) => r.RegisterID == ProfileUserID)
                             .Select((Tbl_Register r) => new RegisterModel
                         {
                             UserMailiD = r.EmailID,
@@ -305,7 +305,7 @@ namespace Ralrevio.Controllers
                     }
                     else
                     {
-                        objModel = val.tbl_User.Where((tbl_User r) => r.UserID == Userid)
+                        objModel = db.tbl_User.Where((tbl_User r) => r.UserID == Userid)
                         .Select((tbl_User r) => new RegisterModel
                         {
                             UserMailIDD = r.UserMailID,
@@ -468,13 +468,13 @@ namespace Ralrevio.Controllers
                     }
                     else
                     {
-                        using (RalrevioEntity val = new RalrevioEntity())
+                        using (RalrevioEntity db = new RalrevioEntity())
                         {
                             Tbl_Register val2 = new Tbl_Register();
-                            val2 = val.Tbl_Register.Where((Tbl_Register t) => t.RegisterID == RegisterID).Select((Tbl_Register t) => t).FirstOrDefault();
+                            val2 = db.Tbl_Register.Where((Tbl_Register t) => t.RegisterID == RegisterID).Select((Tbl_Register t) => t).FirstOrDefault();
                             val2.Password = objModel.Password;
-                            val.Entry(val2).State = System.Data.Entity.EntityState.Modified;
-                            val.SaveChanges();
+                            db.Entry(val2).State = System.Data.Entity.EntityState.Modified;
+                            db.SaveChanges();
                             objModel.Result = "Password is changed successfully.";
                         }
                     }
@@ -489,9 +489,9 @@ namespace Ralrevio.Controllers
 
         public bool IsOldPassword(string OldPassword, int RegisterID)
         {
-            using (RalrevioEntity val = new RalrevioEntity())
+            using (RalrevioEntity db = new RalrevioEntity())
             {
-                return ((from t in val.Tbl_Register
+                return ((from t in db.Tbl_Register
                          where t.RegisterID == RegisterID && t.Password == OldPassword
                          select t).Count() > 0);
             }
@@ -567,23 +567,23 @@ namespace Ralrevio.Controllers
                     }                    
                     else
                     {
-                        using (RalrevioEntity val = new RalrevioEntity())
+                        using (RalrevioEntity db = new RalrevioEntity())
                         {
                             Tbl_Register val2 = new Tbl_Register();
-                            val2 = val.Tbl_Register.Where((Tbl_Register t) => t.RegisterID == RegisterID).Select((Tbl_Register t) => t).FirstOrDefault();
+                            val2 = db.Tbl_Register.Where((Tbl_Register t) => t.RegisterID == RegisterID).Select((Tbl_Register t) => t).FirstOrDefault();
                             tbl_User objuser = new tbl_User();
-                            objuser = val.tbl_User.Where(t => t.UserID == Userid).Select(t => t).FirstOrDefault();
+                            objuser = db.tbl_User.Where(t => t.UserID == Userid).Select(t => t).FirstOrDefault();
 
                             if (val2 != null) val2.Passcode = objModel.PassCode;
                             if (objuser != null) objuser.PassCode = objModel.PassCode;
 
                             //Register
-                            if (val2 != null) val.Entry(val2).State = System.Data.Entity.EntityState.Modified;
-                            val.SaveChanges();
+                            if (val2 != null) db.Entry(val2).State = System.Data.Entity.EntityState.Modified;
+                            db.SaveChanges();
 
                             //User
-                            if (objuser != null) val.Entry(objuser).State = System.Data.Entity.EntityState.Modified;
-                            val.SaveChanges();
+                            if (objuser != null) db.Entry(objuser).State = System.Data.Entity.EntityState.Modified;
+                            db.SaveChanges();
 
                             objModel.Result = "Passcode is changed successfully.";
                         }
