@@ -36,13 +36,13 @@ namespace Ralrevio.Controllers
                 int.TryParse(UrlEncryptDecrypt.UrlDecrypt(RegisterID), out registerID);
                 using (RalrevioEntity db = new RalrevioEntity())
                 {
-                    Tbl_Register val2 = new Tbl_Register();
+                    Tbl_Register objRegister = new Tbl_Register();
                     if (db.Tbl_Register.Where((Tbl_Register r) => r.RegisterID == registerID).Count() > 0)
                     {
-                        val2 = db.Tbl_Register.Where((Tbl_Register t) => t.RegisterID == registerID).Select((Tbl_Register t) => t).FirstOrDefault();
-                        val2.RegisterID = registerID;
-                        val2.IsEmailVerified = true;
-                        db.Entry(val2).State = System.Data.Entity.EntityState.Modified;
+                        objRegister = db.Tbl_Register.Where((Tbl_Register t) => t.RegisterID == registerID).Select((Tbl_Register t) => t).FirstOrDefault();
+                        objRegister.RegisterID = registerID;
+                        objRegister.IsEmailVerified = true;
+                        db.Entry(objRegister).State = System.Data.Entity.EntityState.Modified;
                         db.SaveChanges();
                         return Json(true, JsonRequestBehavior.AllowGet);
                     }
@@ -72,10 +72,10 @@ namespace Ralrevio.Controllers
                 {
                     if (!IsEmailExist(objModel.UserMailiD))
                     {
-                        Tbl_Register val = CreateUser(objModel, AvatarUploader);
-                        if (val.RegisterID > 0)
+                        Tbl_Register objRegister = CreateUser(objModel, AvatarUploader);
+                        if (objRegister.RegisterID > 0)
                         {
-                            objModel.RegisterID = val.RegisterID;
+                            objModel.RegisterID = objRegister.RegisterID;
                             Utility utility = new Utility();
                             utility.SendAlertMail(objModel.UserMailiD, PrepareMailContent(objModel, "ActivateAccount"), "Reg: Activate your Account");
                             objModel.Result = "Thank you for registering, please check your e-mail to activate your Account.";
@@ -470,10 +470,10 @@ namespace Ralrevio.Controllers
                     {
                         using (RalrevioEntity db = new RalrevioEntity())
                         {
-                            Tbl_Register val2 = new Tbl_Register();
-                            val2 = db.Tbl_Register.Where((Tbl_Register t) => t.RegisterID == RegisterID).Select((Tbl_Register t) => t).FirstOrDefault();
-                            val2.Password = objModel.Password;
-                            db.Entry(val2).State = System.Data.Entity.EntityState.Modified;
+                            Tbl_Register objRegister = new Tbl_Register();
+                            objRegister = db.Tbl_Register.Where((Tbl_Register t) => t.RegisterID == RegisterID).Select((Tbl_Register t) => t).FirstOrDefault();
+                            objRegister.Password = objModel.Password;
+                            db.Entry(objRegister).State = System.Data.Entity.EntityState.Modified;
                             db.SaveChanges();
                             objModel.Result = "Password is changed successfully.";
                         }
@@ -522,8 +522,8 @@ namespace Ralrevio.Controllers
                                      Password = r.Password,
                                      UserMailiD = r.EmailID
                                  }).FirstOrDefault());
-                    Utility val = new Utility();
-                    val.SendAlertMail(objModel.UserMailiD, PrepareMailContent(objModel, "ForgetPassword"),"Reg: Forgot Password");
+                    Utility objUtility = new Utility();
+                    objUtility.SendAlertMail(objModel.UserMailiD, PrepareMailContent(objModel, "ForgetPassword"),"Reg: Forgot Password");
                     objModel.Result = "Your password is sent to your Email";
                     return View("ForgetPassword", objModel);
                 }
@@ -569,16 +569,16 @@ namespace Ralrevio.Controllers
                     {
                         using (RalrevioEntity db = new RalrevioEntity())
                         {
-                            Tbl_Register val2 = new Tbl_Register();
-                            val2 = db.Tbl_Register.Where((Tbl_Register t) => t.RegisterID == RegisterID).Select((Tbl_Register t) => t).FirstOrDefault();
+                            Tbl_Register objRegister = new Tbl_Register();
+                            objRegister = db.Tbl_Register.Where((Tbl_Register t) => t.RegisterID == RegisterID).Select((Tbl_Register t) => t).FirstOrDefault();
                             tbl_User objuser = new tbl_User();
                             objuser = db.tbl_User.Where(t => t.UserID == Userid).Select(t => t).FirstOrDefault();
 
-                            if (val2 != null) val2.Passcode = objModel.PassCode;
+                            if (objRegister != null) objRegister.Passcode = objModel.PassCode;
                             if (objuser != null) objuser.PassCode = objModel.PassCode;
 
                             //Register
-                            if (val2 != null) db.Entry(val2).State = System.Data.Entity.EntityState.Modified;
+                            if (objRegister != null) db.Entry(objRegister).State = System.Data.Entity.EntityState.Modified;
                             db.SaveChanges();
 
                             //User
