@@ -49,9 +49,9 @@ namespace Ralrevio.Controllers
                     return Json(false, JsonRequestBehavior.AllowGet);
                 }
             }
-            catch (Exception obj)
+            catch (Exception ex)
             {
-                throw obj;
+                throw ex;
             }
         }
 
@@ -110,9 +110,9 @@ namespace Ralrevio.Controllers
                              select t).Count() > 0);
                 }
             }
-            catch (Exception obj)
+            catch (Exception ex)
             {
-                throw obj;
+                throw ex;
             }
         }
         #endregion
@@ -149,9 +149,9 @@ namespace Ralrevio.Controllers
                     return obj;
                 }
             }
-            catch (Exception obj)
+            catch (Exception ex)
             {
-                throw obj;
+                throw ex;
             }
         }
         #endregion
@@ -191,9 +191,9 @@ namespace Ralrevio.Controllers
                 }
                 return text;
             }
-            catch (Exception obj)
+            catch (Exception ex)
             {
-                throw obj;
+                throw ex;
             }
         }
         #endregion
@@ -319,9 +319,9 @@ namespace Ralrevio.Controllers
                 Session["ProfilInfo"] = objModel;
                 return objModel;
             }
-            catch (Exception obj)
+            catch (Exception ex)
             {
-                throw obj;
+                throw ex;
             }
         }
 
@@ -375,9 +375,9 @@ namespace Ralrevio.Controllers
                 } 
                 objModel.Result = "Profile updated successfully.";
             }
-            catch (Exception obj)
+            catch (Exception ex)
             {
-                throw obj;
+                throw ex;
             }
             int UserID = Convert.ToInt32(Session[SessionVariables.UserID]);
             var Projectlist = from project in objEntity.tbl_Project
@@ -414,9 +414,9 @@ namespace Ralrevio.Controllers
             {
                 return RedirectToAction("Subscribe", "Plan");
             }
-            catch (Exception obj)
+            catch (Exception ex)
             {
-                throw obj;
+                throw ex;
             }
         }
 
@@ -481,9 +481,9 @@ namespace Ralrevio.Controllers
                 }
                 return View("ChangePassword", objModel);
             }
-            catch (Exception obj)
+            catch (Exception ex)
             {
-                throw obj;
+                throw ex;
             }
         }
 
@@ -530,9 +530,9 @@ namespace Ralrevio.Controllers
                 ModelState.AddModelError("UserMailiD", "Email ID is not authenticated.");
                 return View("ForgetPassword", objModel);
             }
-            catch (Exception obj)
+            catch (Exception ex)
             {
-                throw obj;
+                throw ex;
             }
         }
         #endregion
@@ -591,9 +591,9 @@ namespace Ralrevio.Controllers
                 }
                 return View("ChangePasscode", objModel);
             }
-            catch (Exception obj)
+            catch (Exception ex)
             {
-                throw obj;
+                throw ex;
             }
         }
         #endregion 
