@@ -172,8 +172,8 @@ namespace Ralrevio.Controllers
                 {
                     case "ActivateAccount":
                         {
-                            StreamReader streamReader2 = new StreamReader(System.Web.HttpContext.Current.Server.MapPath("~/Files/Email Content/ActivationLink.html"));
-                            text = streamReader2.ReadToEnd();
+                            StreamReader streamReader = new StreamReader(System.Web.HttpContext.Current.Server.MapPath("~/Files/Email Content/ActivationLink.html"));
+                            text = streamReader.ReadToEnd();
                             text = text.Replace("[FIRSTNAME]", objModel.FirstName);
                             text = text.Replace("[LASTNAME]", objModel.LastName ?? "");
                             text = text.Replace("[ACTIVATIONLINK]", Request.Url.Scheme + "://" + Request.Url.Authority + "/Files/Email Content/ActivateAccount.html?RegisterID=" + UrlEncryptDecrypt.UrlEncrypt(objModel.RegisterID.ToString()));
