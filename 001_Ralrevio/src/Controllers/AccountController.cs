@@ -37,9 +37,9 @@ namespace Ralrevio.Controllers
                 using (RalrevioEntity db = new RalrevioEntity())
                 {
                     Tbl_Register objRegister = new Tbl_Register();
-                    if (db.Tbl_Register.Where((Tbl_Register r) => r.RegisterID == registerID).Count() > 0)
+                    if (db.Tbl_Register.Where(r => r.RegisterID == registerID).Count() > 0)
                     {
-                        objRegister = db.Tbl_Register.Where((Tbl_Register t) => t.RegisterID == registerID).Select((Tbl_Register t) => t).FirstOrDefault();
+                        objRegister = db.Tbl_Register.Where(t => t.RegisterID == registerID).Select(t => t).FirstOrDefault();
                         objRegister.RegisterID = registerID;
                         objRegister.IsEmailVerified = true;
                         db.Entry(objRegister).State = System.Data.Entity.EntityState.Modified;
@@ -291,8 +291,8 @@ namespace Ralrevio.Controllers
                 {
                     if (ProfileUserID.HasValue)
                     {
-                        objModel = db.Tbl_Register.Where((Tbl_Register r) => r.RegisterID == ProfileUserID)
-                            .Select((Tbl_Register r) => new RegisterModel
+                        objModel = db.Tbl_Register.Where(r => r.RegisterID == ProfileUserID)
+                            .Select(r => new RegisterModel
                         {
                             UserMailiD = r.EmailID,
                             Avatar = r.Avatar,
@@ -305,8 +305,8 @@ namespace Ralrevio.Controllers
                     }
                     else
                     {
-                        objModel = db.tbl_User.Where((tbl_User r) => r.UserID == Userid)
-                        .Select((tbl_User r) => new RegisterModel
+                        objModel = db.tbl_User.Where(r => r.UserID == Userid)
+                        .Select(r => new RegisterModel
                         {
                             UserMailIDD = r.UserMailID,
                             UAvatar = r.Avatar,
@@ -471,7 +471,7 @@ namespace Ralrevio.Controllers
                         using (RalrevioEntity db = new RalrevioEntity())
                         {
                             Tbl_Register objRegister = new Tbl_Register();
-                            objRegister = db.Tbl_Register.Where((Tbl_Register t) => t.RegisterID == RegisterID).Select((Tbl_Register t) => t).FirstOrDefault();
+                            objRegister = db.Tbl_Register.Where(t => t.RegisterID == RegisterID).Select(t => t).FirstOrDefault();
                             objRegister.Password = objModel.Password;
                             db.Entry(objRegister).State = System.Data.Entity.EntityState.Modified;
                             db.SaveChanges();
@@ -515,7 +515,7 @@ namespace Ralrevio.Controllers
                 {
                     objModel = ((from r in new RalrevioEntity().Tbl_Register
                                  where r.EmailID == objModel.UserMailiD
-                                 select r).Select((Tbl_Register r) => new RegisterModel
+                                 select r).Select(r => new RegisterModel
                                  {
                                      FirstName = r.FirstName,
                                      LastName = r.LastName,
@@ -570,7 +570,7 @@ namespace Ralrevio.Controllers
                         using (RalrevioEntity db = new RalrevioEntity())
                         {
                             Tbl_Register objRegister = new Tbl_Register();
-                            objRegister = db.Tbl_Register.Where((Tbl_Register t) => t.RegisterID == RegisterID).Select((Tbl_Register t) => t).FirstOrDefault();
+                            objRegister = db.Tbl_Register.Where(t => t.RegisterID == RegisterID).Select(t => t).FirstOrDefault();
                             tbl_User objuser = new tbl_User();
                             objuser = db.tbl_User.Where(t => t.UserID == Userid).Select(t => t).FirstOrDefault();
 
