@@ -95,7 +95,7 @@ namespace Ralrevio.Controllers
                         Session[Ralrevio.Models.Helper.SessionVariables.LoginUser] = data.profile.name.formatted;
 
                     }
-                    int userID1 = 0;
+                    int userID = 0;
                     using (RalrevioEntity obj1Entity = new RalrevioEntity())
                     {
                         var loginDetails = (from t in obj1Entity.tbl_User where t.UserMailID == data.profile.email select t).FirstOrDefault();
@@ -111,8 +111,8 @@ namespace Ralrevio.Controllers
                                 usermodel.Avatar = Session["LoginUserPhoto"].ToString();
                                 obj1Entity.tbl_User.Add(usermodel);
                                 obj1Entity.SaveChanges();
-                                userID1 = usermodel.UserID;
-                                tbl_User RegisterID = UpdateRegisterID(userID1, data.profile.email);
+                                userID = usermodel.UserID;
+                                tbl_User RegisterID = UpdateRegisterID(userID, data.profile.email);
                                 Session["ProfileUserID"] = RegisterID.RegisterID;
                             }
                             catch (System.Data.Entity.Validation.DbEntityValidationException dbEx)
@@ -129,11 +129,11 @@ namespace Ralrevio.Controllers
                         }
                         else
                         {
-                            userID1 = loginDetails.UserID;
+                            userID = loginDetails.UserID;
                             if (loginDetails.RegisterID == null)
                             {
-                                Session["ProfileUserID"] = UpdateRegisterID(userID1, data.profile.email).RegisterID;
-                                Session["ProfileAvatar"] = Request.Url.Scheme + "://" + Request.Url.Authority + "/Avatars/" + obj1Entity.tbl_User.Where(r => r.UserID == userID1).Select(t => t.Avatar).FirstOrDefault();
+                                Session["ProfileUserID"] = UpdateRegisterID(userID, data.profile.email).RegisterID;
+                                Session["ProfileAvatar"] = Request.Url.Scheme + "://" + Request.Url.Authority + "/Avatars/" + obj1Entity.tbl_User.Where(r => r.UserID == userID).Select(t => t.Avatar).FirstOrDefault();
                             }
                             else
                             {
@@ -147,12 +147,11 @@ namespace Ralrevio.Controllers
                         objLogin.IsActive = true;
                         objLogin.CreatedDT = DateTime.Now;
                         objLogin.LoginDT = DateTime.Now;
-                        objLogin.UserID = userID1;
+                        objLogin.UserID = userID;
                         objLogin.ModifiedDT = null;
                         objLogin.LogOutDT = null;
 
-                        Session[Ralrevio.Models.Helper.SessionVariables.UserID] = userID1;
-                        int userID = userID1;
+                        Session[Ralrevio.Models.Helper.SessionVariables.UserID] = userID;
                         tbl_Project project = (from o in obj1Entity.tbl_Project
                                                join oh in obj1Entity.Tbl_Subscription
                                                on o.ProjectID equals oh.ProjectID
