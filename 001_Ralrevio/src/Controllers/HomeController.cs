@@ -112,8 +112,8 @@ namespace Ralrevio.Controllers
                                 obj1Entity.tbl_User.Add(usermodel);
                                 obj1Entity.SaveChanges();
                                 userID = usermodel.UserID;
-                                tbl_User RegisterID = UpdateRegisterID(userID, data.profile.email);
-                                Session["ProfileUserID"] = RegisterID.RegisterID;
+                                tbl_User objUser = UpdateRegisterID(userID, data.profile.email);
+                                Session["ProfileUserID"] = objUser.RegisterID;
                             }
                             catch (System.Data.Entity.Validation.DbEntityValidationException dbEx)
                             {
@@ -388,8 +388,8 @@ namespace Ralrevio.Controllers
                             obj1Entity.tbl_User.Add(usermodel);
                             obj1Entity.SaveChanges();
                             userID = usermodel.UserID;
-                            tbl_User RegisterID = UpdateRegisterID(userID, objModel.UserMailiD);
-                            Session["ProfileUserID"] = RegisterID.RegisterID;
+                            tbl_User objUser = UpdateRegisterID(userID, objModel.UserMailiD);
+                            Session["ProfileUserID"] = objUser.RegisterID;
                         }
                         catch (System.Data.Entity.Validation.DbEntityValidationException dbEx)
                         {
@@ -400,9 +400,9 @@ namespace Ralrevio.Controllers
                         userID = loginDetails.UserID;
                         if (loginDetails.RegisterID == null)
                         {
-                            var RegisterID = UpdateRegisterID(userID, objModel.UserMailiD);
+                            var objUser = UpdateRegisterID(userID, objModel.UserMailiD);
 
-                            Session["ProfileUserID"] = RegisterID.RegisterID;
+                            Session["ProfileUserID"] = objUser.RegisterID;
                         }
                         else
                         {
