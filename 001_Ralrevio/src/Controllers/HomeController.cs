@@ -223,9 +223,9 @@ namespace Ralrevio.Controllers
                         tbl_Register.Password = Guid.NewGuid().ToString("N").Substring(0, 10);
                         tbl_Register.Title = "-";
                         System.Drawing.Image img = DownloadImageFromUrl(objmodel.Avatar);
-                        string strGuidPath = Server.MapPath("~/Avatars/");
-                        var path = System.IO.Path.Combine(strGuidPath, MailID + ".jpg");
-                        if (img != null && IsPathUnderFolder(path, strGuidPath))
+                        string strAvatarPath = Server.MapPath("~/Avatars/");
+                        var path = System.IO.Path.Combine(strAvatarPath, MailID + ".jpg");
+                        if (img != null && IsPathUnderFolder(path, strAvatarPath))
                         {
                             img.Save(path);
                         }
