@@ -217,8 +217,8 @@ namespace Ralrevio.Controllers
                         objmodel = obj1Entity.tbl_User.Where(t => t.UserID == UserID).First();                       
                         Tbl_Register tbl_Register = new Tbl_Register();
                         tbl_Register.EmailID = MailID;
-                        tbl_Register.FirstName = objmodel.UserName.Split(' ')[0].ToString();
-                        tbl_Register.LastName = objmodel.UserName.Split(' ').Length > 1 ? objmodel.UserName.Split(' ')[1].ToString() : "";
+                        tbl_Register.FirstName = objmodel.UserName.Split(' ')[0];
+                        tbl_Register.LastName = objmodel.UserName.Split(' ').Length > 1 ? objmodel.UserName.Split(' ')[1] : "";
                         tbl_Register.Passcode = new Random().Next(1000, 10000);
                         tbl_Register.Password = Guid.NewGuid().ToString("N").Substring(0, 10);
                         tbl_Register.Title = "-";
