@@ -117,7 +117,7 @@ namespace Ralrevio
 
         public void addUser(string CallerEmail, string ProjectIDs)
         {
-            string[] projectIds = ProjectIDs.Split(',').ToArray();
+            string[] projectIds = ProjectIDs.Split(',');
             OnlineUsers onlineUser = onlineUsers.Where(x => x.EmailID == CallerEmail).SingleOrDefault();
             if (onlineUser != null)
             {
