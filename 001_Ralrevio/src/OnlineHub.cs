@@ -102,8 +102,8 @@ namespace Ralrevio
 
         public void getUsers(string emails, string CallerEmail)
         {
-            List<string> qs = emails.Split(',').ToList();
-            IEnumerable<OnlineUsers> items = onlineUsers.Join(qs, s => s.EmailID, em => em, (s, em) => s);
+            List<string> emailList = emails.Split(',').ToList();
+            IEnumerable<OnlineUsers> items = onlineUsers.Join(emailList, s => s.EmailID, em => em, (s, em) => s);
             List<string> onlineUsersList = new List<string>();
             foreach (OnlineUsers onlineUser in items)
             {
