@@ -71,14 +71,14 @@ namespace Ralrevio.Controllers
 
                 else
                 {
-                    using (RalrevioEntity cognoscu = new RalrevioEntity())
+                    using (RalrevioEntity db = new RalrevioEntity())
                     {
                         tbl_Retrospect retrospect = null;
                         if (model.RetrospectiveNoteID > 0)
                         {
                             // Edit the retrospective notes
                             int projectId = ProjectId;
-                            retrospect = cognoscu.tbl_Retrospect.Where(retro => retro.IsActive == true && retro.RetrospectID == model.RetrospectiveNoteID && retro.ProjectID == projectId).FirstOrDefault();
+                            retrospect = db.tbl_Retrospect.Where(retro => retro.IsActive == true && retro.RetrospectID == model.RetrospectiveNoteID && retro.ProjectID == projectId).FirstOrDefault();
                             if (retrospect == null)
                             {
                                 TempData[SessionVariables.RetrospectiveMessage] = "No matching Note found";
@@ -101,9 +101,9 @@ namespace Ralrevio.Controllers
                         retrospect.ModifiedBy = Convert.ToInt32(Session["UserID"]);
                         retrospect.ModifiedOn = DateTime.Now.ToString();
                         if (model.RetrospectiveNoteID.Equals(0))
-                            cognoscu.tbl_Retrospect.Add(retrospect);
+                            db.tbl_Retrospect.Add(retrospect);
 
-                        cognoscu.SaveChanges();
+                        db.SaveChanges();
                         if (!string.IsNullOrEmpty(Command) && Command.Equals("Cancel"))
                         {
                             return RedirectToAction("Retrospective", "Retrospective");
@@ -152,10 +152,10 @@ namespace Ralrevio.Controllers
             model.RetrospectiveNoteID = retroId;
             if (retroId > 0)
             {
-                using (RalrevioEntity cognoscu = new RalrevioEntity())
+                using (RalrevioEntity db = new RalrevioEntity())
                 {
                     int projectId = ProjectId;
-                    tbl_Retrospect retrospective = cognoscu.tbl_Retrospect.Where(retro => retro.IsActive == true && retro.RetrospectID == retroId && retro.ProjectID == projectId).FirstOrDefault();
+                    tbl_Retrospect retrospective = db.tbl_Retrospect.Where(retro => retro.IsActive == true && retro.RetrospectID == retroId && retro.ProjectID == projectId).FirstOrDefault();
                     if (retrospective == null)
                     {
                         TempData[SessionVariables.RetrospectiveMessage] = "No matching Note found";
@@ -180,10 +180,10 @@ namespace Ralrevio.Controllers
             int NoteID = Convert.ToInt32(ID);
             if (NoteID != 0)
             {
-                using (RalrevioEntity cognoscu = new RalrevioEntity())
+                using (RalrevioEntity db = new RalrevioEntity())
                 {
                     int projectId = ProjectId;
-                    tbl_Retrospect retrospect = cognoscu.tbl_Retrospect.SingleOrDefault(c => c.RetrospectID == NoteID && c.ProjectID == projectId);
+                    tbl_Retrospect retrospect = db.tbl_Retrospect.SingleOrDefault(c => c.RetrospectID == NoteID && c.ProjectID == projectId);
                     if (retrospect == null)
                     {
                         TempData[SessionVariables.RetrospectiveMessage] = "No matching Note found";
@@ -192,7 +192,7 @@ namespace Ralrevio.Controllers
                     retrospect.IsActive = false;
                     retrospect.ModifiedBy = Convert.ToInt32(Session["UserID"]);
                     retrospect.ModifiedOn = DateTime.Now.ToString();
-                    cognoscu.SaveChanges();
+                    db.SaveChanges();
                     TempData[SessionVariables.RetrospectiveMessage] = "Note Deleted Successfully.";
                     return RedirectToAction("Retrospective", "Retrospective");
                 }
@@ -215,10 +215,10 @@ namespace Ralrevio.Controllers
             model.SprintID = SprintId > 0 ? SprintId : model.Sprints.Select(s => Convert.ToInt32(s.Value)).FirstOrDefault();
             model.SprintName = model.Sprints.Where(s => s.Value == model.SprintID.ToString()).Select(s => s.Text).FirstOrDefault();
             model.EncryptedSprint = UrlEncryptDecrypt.UrlEncrypt(model.SprintID.ToString());
-            using (RalrevioEntity cognoscu = new RalrevioEntity())
+            using (RalrevioEntity db = new RalrevioEntity())
             {
                 int projectId = ProjectId;
-                model.RetrospectiveDetails = cognoscu.tbl_Retrospect.Where(retro => retro.IsActive && retro.ProjectID == projectId && retro.SprintID == model.SprintID)
+                model.RetrospectiveDetails = db.tbl_Retrospect.Where(retro => retro.IsActive && retro.ProjectID == projectId && retro.SprintID == model.SprintID)
                     .Select(retro => new RetrospectiveDetails { ID = retro.RetrospectID, Note = retro.Note, StatusID = retro.StatusID ?? 0, Status = retro.tbl_Master.MasterName, SprintID = retro.SprintID })
                     .ToList();
             }
@@ -234,9 +234,9 @@ namespace Ralrevio.Controllers
         /// </summary>
         private string GetProjectName()
         {
-            using (RalrevioEntity cognoscu = new RalrevioEntity())
+            using (RalrevioEntity db = new RalrevioEntity())
             {
-                return cognoscu.tbl_Project.Where(project => project.IsActive == true && project.ProjectID == this.ProjectId).FirstOrDefault().ProjectName;
+                return db.tbl_Project.Where(project => project.IsActive == true && project.ProjectID == this.ProjectId).FirstOrDefault().ProjectName;
             }
         }
 
@@ -245,9 +245,9 @@ namespace Ralrevio.Controllers
         /// </summary>
         private SelectList LoadSprints()
         {
-            using (RalrevioEntity cognoscu = new RalrevioEntity())
+            using (RalrevioEntity db = new RalrevioEntity())
             {
-                return new SelectList(cognoscu.tbl_Project_Sprints.Where(Sprintobj => Sprintobj.IsActive == true && Sprintobj.ProjectID == ProjectId).ToList(), "SprintID", "SprintName");
+                return new SelectList(db.tbl_Project_Sprints.Where(Sprintobj => Sprintobj.IsActive == true && Sprintobj.ProjectID == ProjectId).ToList(), "SprintID", "SprintName");
             }
         }
 
@@ -256,9 +256,9 @@ namespace Ralrevio.Controllers
         /// </summary>
         private SelectList LoadStatus()
         {
-            using (RalrevioEntity cognoscu = new RalrevioEntity())
+            using (RalrevioEntity db = new RalrevioEntity())
             {
-                return new SelectList(cognoscu.tbl_Master.Where(status => status.IsActive == true && status.MasterTypeID == 14).ToList(), "MasterID", "MasterName");
+                return new SelectList(db.tbl_Master.Where(status => status.IsActive == true && status.MasterTypeID == 14).ToList(), "MasterID", "MasterName");
             }
         }
         #endregion
