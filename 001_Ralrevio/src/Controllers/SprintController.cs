@@ -12,6 +12,7 @@ using Ralrevio.Models.Partial;
 using Ralrevio.Filters;
 using Ralrevio.Models.Helper;
 using Ralrevio.Models.Tables;
+using Ralrevio.Helpers;
 using Ralrevio.Web;
 
 
@@ -259,14 +260,14 @@ namespace Ralrevio.Controllers
                         model.MajorMileStones = workItemViews.MilestoneAccomplished;
                         model.reasons = workItemViews.Reason;
                     }
-                    model.StoriesCompleted = model.WorkItemViewDetails.Where(status => status.Status != null && status.Status.Value.Equals(29)).Count();
-                    model.StoriesNotCompleted = model.WorkItemViewDetails.Where(status => status.Status == null || !status.Status.Value.Equals(29)).Count();
+                    model.StoriesCompleted = model.WorkItemViewDetails.Where(status => status.Status != null && status.Status.Value.Equals((int)StatusReference.ITEM_DONE_ID)).Count();
+                    model.StoriesNotCompleted = model.WorkItemViewDetails.Where(status => status.Status == null || !status.Status.Value.Equals((int)StatusReference.ITEM_DONE_ID)).Count();
                 }
 
-                model.SprintVelocity = workItemViewDetail.Where(status => status.Status != null && status.Status.Value.Equals(29)).Sum(point => Convert.ToInt32(point.StoryPoints));
+                model.SprintVelocity = workItemViewDetail.Where(status => status.Status != null && status.Status.Value.Equals((int)StatusReference.ITEM_DONE_ID)).Sum(point => Convert.ToInt32(point.StoryPoints));
 
                 var sprintCount = allSprints.Count();
-                model.AverageVelocity = sprintCount == 0 ? 0 : (workItemViewDetails.Where(status => status.Status != null && status.Status.Value.Equals(29)).Sum(point => Convert.ToInt32(point.StoryPoints))) / sprintCount;
+                model.AverageVelocity = sprintCount == 0 ? 0 : (workItemViewDetails.Where(status => status.Status != null && status.Status.Value.Equals((int)StatusReference.ITEM_DONE_ID)).Sum(point => Convert.ToInt32(point.StoryPoints))) / sprintCount;
                 
                 model.Sprints = new SelectList(allSprints.ToList(), "SprintID", "Title", sprintId).ToList();
                 return View(model);
@@ -292,10 +293,10 @@ namespace Ralrevio.Controllers
             var workItemViewDetails = GetWorkItemViewDetails();
 
             var workItemViewDetail = GetWorkItemViewDetails().Where(sprint => sprint.SprintId == sprintID);
-            model.StoriesCompleted = workItemViewDetail.Where(status => status.Status != null && status.Status.Value.Equals(29)).Count();
-            model.StoriesNotCompleted = workItemViewDetail.Where(status => status.Status == null || !status.Status.Value.Equals(29)).Count();
-            model.SprintVelocity = workItemViewDetail.Where(status => status.Status != null && status.Status.Value.Equals(29)).Sum(point => Convert.ToInt32(point.StoryPoints));
-            model.AverageVelocity = projectSprints.Count() == 0 ? 0 : (workItemViewDetails.Where(status => status.Status != null && status.Status.Value.Equals(29)).Sum(point => Convert.ToInt32(point.StoryPoints))) / projectSprints.Count();
+            model.StoriesCompleted = workItemViewDetail.Where(status => status.Status != null && status.Status.Value.Equals((int)StatusReference.ITEM_DONE_ID)).Count();
+            model.StoriesNotCompleted = workItemViewDetail.Where(status => status.Status == null || !status.Status.Value.Equals((int)StatusReference.ITEM_DONE_ID)).Count();
+            model.SprintVelocity = workItemViewDetail.Where(status => status.Status != null && status.Status.Value.Equals((int)StatusReference.ITEM_DONE_ID)).Sum(point => Convert.ToInt32(point.StoryPoints));
+            model.AverageVelocity = projectSprints.Count() == 0 ? 0 : (workItemViewDetails.Where(status => status.Status != null && status.Status.Value.Equals((int)StatusReference.ITEM_DONE_ID)).Sum(point => Convert.ToInt32(point.StoryPoints))) / projectSprints.Count();
             return View(model);
         }
 

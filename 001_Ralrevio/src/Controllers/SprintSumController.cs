@@ -13,6 +13,7 @@ using Ralrevio.Models.Tables;
 using NPOI.HSSF.UserModel;
 using System.IO;
 using Ralrevio.Models.Helper;
+using Ralrevio.Helpers;
 
 namespace Ralrevio.Controllers
 {
@@ -88,13 +89,13 @@ namespace Ralrevio.Controllers
 
             var teammem = ralrevio.tbl_Project_TeamMembers.Join(ralrevio.tbl_User, TeamObj => TeamObj.UserID, UserObj => UserObj.UserID, (TeamObj, UserObj) => new { TeamObj, UserObj }).Where(h => h.TeamObj.IsActive == true && h.TeamObj.ProjectID == ProjectId).Select(h => h.UserObj).Select(user => user.UserName).AsEnumerable();
 
-            var StoriesCompleted = wrkitm.Where(status => status.Status != null && status.Status.Value.Equals(29)).Select(s => s).Count();
+            var StoriesCompleted = wrkitm.Where(status => status.Status != null && status.Status.Value.Equals((int)StatusReference.ITEM_DONE_ID)).Select(s => s).Count();
 
-            var StoriesNotCompleted = wrkitm.Where(status => status.Status == null || !status.Status.Value.Equals(29)).Select(snc => snc).Count();
+            var StoriesNotCompleted = wrkitm.Where(status => status.Status == null || !status.Status.Value.Equals((int)StatusReference.ITEM_DONE_ID)).Select(snc => snc).Count();
 
-            var SprintVelocity = wrkitm.Where(id => id.SprintId == sprintId).Where(status => status.Status != null && status.Status.Value.Equals(29)).Select(sv => sv).Sum(point => Convert.ToInt32(point.StoryPoints));
+            var SprintVelocity = wrkitm.Where(id => id.SprintId == sprintId).Where(status => status.Status != null && status.Status.Value.Equals((int)StatusReference.ITEM_DONE_ID)).Select(sv => sv).Sum(point => Convert.ToInt32(point.StoryPoints));
 
-            var AverageVelocity = sprint.Count() == 0 ? 0 : GetWorkItemViewDetails().Where(status => status.Status != null && status.Status.Value.Equals(29)).Select(av => av).Sum(point => Convert.ToInt32(point.StoryPoints)) / sprint.Count();
+            var AverageVelocity = sprint.Count() == 0 ? 0 : GetWorkItemViewDetails().Where(status => status.Status != null && status.Status.Value.Equals((int)StatusReference.ITEM_DONE_ID)).Select(av => av).Sum(point => Convert.ToInt32(point.StoryPoints)) / sprint.Count();
 
             return ralrevio.tbl_Project_Sprints.Where(projectSprint => projectSprint.tbl_Project.ProjectID == ProjectId && projectSprint.SprintID == sprintId).AsEnumerable().Select(x => new Sprintsumm
             {
