@@ -124,7 +124,7 @@ namespace Ralrevio.Controllers
                 {
                     foreach (var column in g.Columns)
                     {
-                        headerCols.Add(column.Name.ToString());
+                        headerCols.Add(column.Name);
                     }
                 }
                 HSSFWorkbook hssfworkbook = GridExcelBuilder.Build(gridmodel, headerCols.ToArray(), headermeta);

@@ -27,7 +27,7 @@ namespace Ralrevio.Controllers
             var SprintList = context.tbl_Project_Sprints.Where(sprint => sprint.IsActive && sprint.ProjectID == projectID)
                 .Select(sprint => new Ralrevio.Models.Partial.SprintDetails() { SprintID = sprint.SprintID, Title = sprint.SprintName }).ToList();
 
-            ViewBag.SprintId = Convert.ToInt32(SprintId) > 0 ? Convert.ToInt32(SprintId) : SprintList.Select(sprint => sprint.SprintID).FirstOrDefault();
+            ViewBag.SprintId = SprintId > 0 ? SprintId : SprintList.Select(sprint => sprint.SprintID).FirstOrDefault();
 
             //Sorting order drop down menu Kan ban and scrum
             List<SelectListItem> lstSprint = new List<SelectListItem>();
@@ -104,7 +104,7 @@ namespace Ralrevio.Controllers
             }
             catch (Exception e)
             {
-                return Json(e.Message.ToString());
+                return Json(e.Message);
             }
 
 

@@ -196,7 +196,7 @@ namespace Ralrevio.Controllers
             {
                 foreach (Column col in g.Columns)
                 {
-                    columns.Add(col.Name.ToString());
+                    columns.Add(col.Name);
                 }
             }
 

@@ -99,7 +99,7 @@ namespace Ralrevio.Controllers
                 {
                     foreach (var column in g.Columns)
                     {
-                        names.Add(column.Name.ToString());
+                        names.Add(column.Name);
                     }
                 }
                 

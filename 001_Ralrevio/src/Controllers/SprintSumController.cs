@@ -137,7 +137,7 @@ namespace Ralrevio.Controllers
 
             GridModel<Sprintsumm> result = BuildGridModel(g, input);
 
-            if (((IList<object>)result.Data.Items).Count == 0)
+            if (result.Data.Items.Count == 0)
             {
                 int SelectedValue = 0;
                 var sprint = GetAllSprint();
@@ -154,12 +154,12 @@ namespace Ralrevio.Controllers
                 foreach (var item in g.Columns)
                 {
                     //####Columns name
-                    headRow1.Add(item.Name.ToString());
+                    headRow1.Add(item.Name);
                 }
             }
 
 
-            HSSFWorkbook hssfworkbook = GridExcelBuilder.Build((GridModel<Sprintsumm>)result, headRow1.ToArray(), headRow);
+            HSSFWorkbook hssfworkbook = GridExcelBuilder.Build(result, headRow1.ToArray(), headRow);
             MemoryStream ms = new MemoryStream();
 
             hssfworkbook.Write(ms);
