@@ -249,16 +249,16 @@ namespace Ralrevio.Controllers
                 if (sprintId > 0 && allSprints.Any(Id => Id.SprintID == sprintId))
                 {
                     var sprint = allSprints.Where(Id => Id.SprintID == sprintId).FirstOrDefault();
-                    var workItemViews = GetSprintNotesBySprint(sprintId);
+                    var sprintNotes = GetSprintNotesBySprint(sprintId);
                     model.SprintName = sprint.Title;
                     model.StartDate = sprint.StartDate.ToShortDateString();
                     model.EndDate = sprint.EndDate.ToShortDateString();
                     model.EncryptedSprint = UrlEncryptDecrypt.UrlEncrypt(sprintId.ToString());
 
-                    if (workItemViews != null)
+                    if (sprintNotes != null)
                     {
-                        model.MajorMileStones = workItemViews.MilestoneAccomplished;
-                        model.reasons = workItemViews.Reason;
+                        model.MajorMileStones = sprintNotes.MilestoneAccomplished;
+                        model.reasons = sprintNotes.Reason;
                     }
                     model.StoriesCompleted = model.WorkItemViewDetails.Where(status => status.Status != null && status.Status.Value.Equals((int)StatusReference.ITEM_DONE_ID)).Count();
                     model.StoriesNotCompleted = model.WorkItemViewDetails.Where(status => status.Status == null || !status.Status.Value.Equals((int)StatusReference.ITEM_DONE_ID)).Count();
