@@ -150,9 +150,9 @@ namespace Ralrevio.Controllers
 
             int projectID = Session["ProjectID"] == null ? 0 : Convert.ToInt32(Session["ProjectID"]);
 
-            var yy = context.tbl_Project_Sprints.Where(sp => sp.ProjectID == projectID && sp.SprintID == SprintId).Select(sp => sp.InProgressCount).FirstOrDefault();
-            if (yy.HasValue)
-                return yy;
+            var inProgressLimit = context.tbl_Project_Sprints.Where(sp => sp.ProjectID == projectID && sp.SprintID == SprintId).Select(sp => sp.InProgressCount).FirstOrDefault();
+            if (inProgressLimit.HasValue)
+                return inProgressLimit;
             else
                 return 0;
         }
@@ -163,13 +163,13 @@ namespace Ralrevio.Controllers
 
             int projectID = Session["ProjectID"] == null ? 0 : Convert.ToInt32(Session["ProjectID"]);
 
-            var Inprogress = from p in context.tbl_PBL
+            var inProgressItems = from p in context.tbl_PBL
                              join sp in context.tbl_Project_Sprints on p.SprintID equals sp.SprintID
                              where p.StatusID == (int)Helpers.StatusReference.ITEM_IN_PROGRESS_ID && sp.ProjectID == projectID
                              && sp.SprintID == SprintId
                              select p;
 
-            var InProgress = Inprogress.Count();
+            var InProgress = inProgressItems.Count();
 
             ViewBag.GetSprintIds = InProgress;
             var iWipLimit = context.tbl_Project_Sprints.Where(sp => sp.ProjectID == projectID && sp.SprintID == SprintId).Select(sp => sp.InProgressCount).FirstOrDefault();
@@ -194,9 +194,9 @@ namespace Ralrevio.Controllers
 
             int projectID = Session["ProjectID"] == null ? 0 : Convert.ToInt32(Session["ProjectID"]);
 
-            var yy = context.tbl_Project_Sprints.Where(sp => sp.ProjectID == projectID && sp.SprintID == SprintId).Select(sp => sp.QACount).FirstOrDefault();
-            if (yy.HasValue)
-                return yy;
+            var qaLimit = context.tbl_Project_Sprints.Where(sp => sp.ProjectID == projectID && sp.SprintID == SprintId).Select(sp => sp.QACount).FirstOrDefault();
+            if (qaLimit.HasValue)
+                return qaLimit;
             else
                 return 0;
         }
@@ -207,12 +207,12 @@ namespace Ralrevio.Controllers
             String result = string.Empty;
             int projectID = Session["ProjectID"] == null ? 0 : Convert.ToInt32(Session["ProjectID"]);
 
-            var QA = from p in context.tbl_PBL
+            var qaItems = from p in context.tbl_PBL
                      join sp in context.tbl_Project_Sprints on p.SprintID equals sp.SprintID
                      where p.StatusID == (int)Helpers.StatusReference.ITEM_QA_ID && sp.ProjectID == projectID
                      && sp.SprintID == SprintId
                      select p;
-            var qa = QA.Count();
+            var qa = qaItems.Count();
             ViewBag.GetQASprintIds = qa;
 
             var iQAWIPLimit = context.tbl_Project_Sprints.Where(sp => sp.ProjectID == projectID && sp.SprintID == SprintId).Select(sp => sp.QACount).FirstOrDefault();
@@ -239,23 +239,23 @@ namespace Ralrevio.Controllers
             if (targetStatusID > 0 && workItemID > 0)
             {
                 int projectID = Session["ProjectID"] == null ? 0 : Convert.ToInt32(Session["ProjectID"]);
-                var workItemIDs = context.tbl_PBL.Where(workItem => workItem.PBLID == workItemID && workItem.ProjectID == projectID).ToList();
+                var workItems = context.tbl_PBL.Where(workItem => workItem.PBLID == workItemID && workItem.ProjectID == projectID).ToList();
                 try
                 {
-                    foreach (var i in workItemIDs)
+                    foreach (var workItem in workItems)
                     {
-                        if (i.StatusID != targetStatusID)
+                        if (workItem.StatusID != targetStatusID)
                         {
                             if (targetStatusID == (int)StatusReference.ITEM_IN_PROGRESS_ID)
                             {
-                                i.StartedDT = DateTime.Now;
+                                workItem.StartedDT = DateTime.Now;
                             }
                             else if (targetStatusID == (int)StatusReference.ITEM_DONE_ID)
                             {
-                                i.FinishDT = DateTime.Now;
+                                workItem.FinishDT = DateTime.Now;
                             }
                         }
-                        i.StatusID = targetStatusID;
+                        workItem.StatusID = targetStatusID;
                     }
                     context.SaveChanges();
                 }
