@@ -9,7 +9,7 @@ namespace Ralrevio.Controllers
     {
         private IQueryable<ViewWorkItem> GetWorkItemPage()
         {
-            return WorkItems(objEntity, ProjectIds).AsQueryable();
+            return WorkItems(objEntity, ProjectId).AsQueryable();
         }
 
         /// <summary>The project's active backlog items with the names of their lookup values, users and sprint.</summary>

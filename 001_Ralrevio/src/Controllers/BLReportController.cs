@@ -17,12 +17,12 @@ namespace Ralrevio.Controllers
         private RalrevioEntity objEntity = new RalrevioEntity();
         #region ProjectId
         /// <summary>
-        /// Gets the ProjectIds from session.
+        /// Gets the ProjectId from session.
         /// </summary>
         /// <value>
         /// The project ids.
         /// </value>
-        public int ProjectIds
+        public int ProjectId
         {
             get
             {
@@ -98,8 +98,8 @@ namespace Ralrevio.Controllers
         private string Getprojectname()
         {
             string projectlists = objEntity.tbl_Project
-                                  .Where(sprint => (sprint.IsActive && sprint.ProjectID == ProjectIds))
-                                  .Select(sprint => sprint.ProjectName).SingleOrDefault();
+                                  .Where(project => (project.IsActive && project.ProjectID == ProjectId))
+                                  .Select(project => project.ProjectName).SingleOrDefault();
             return projectlists;
         }
         /// <summary>

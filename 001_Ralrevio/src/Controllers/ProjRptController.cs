@@ -107,13 +107,13 @@ namespace Ralrevio.Controllers
                                select mile).Select(miles => miles.MileStoneDate).AsEnumerable();
 
 
-            var stkholder = (from mile in objEntity.tbl_Project_StakeHolders
-                                     where mile.ProjectID == ProjectId
-                                     select mile).Select(miles => miles.StakeHolderName).AsEnumerable();
+            var stkholder = (from stakeholder in objEntity.tbl_Project_StakeHolders
+                                     where stakeholder.ProjectID == ProjectId
+                                     select stakeholder).Select(stakeholders => stakeholders.StakeHolderName).AsEnumerable();
 
-            var personnames = (from mile in objEntity.tbl_Project_Persona
-                                     where mile.ProjectID == ProjectId
-                                       select mile).Select(miles => miles.PersonaName).AsEnumerable();
+            var personnames = (from persona in objEntity.tbl_Project_Persona
+                                     where persona.ProjectID == ProjectId
+                                       select persona).Select(personas => personas.PersonaName).AsEnumerable();
 
 
             var list = (from a in objEntity.tbl_Project
@@ -154,9 +154,9 @@ namespace Ralrevio.Controllers
 
             using (RalrevioEntity Obj = new RalrevioEntity())
             {
-            var viewactiveproject = (from sprint in Obj.tbl_Project
-                                         where sprint.IsActive == true && sprint.ProjectID == ProjectId
-                                         select sprint.ProjectName).SingleOrDefault();
+            var viewactiveproject = (from project in Obj.tbl_Project
+                                         where project.IsActive == true && project.ProjectID == ProjectId
+                                         select project.ProjectName).SingleOrDefault();
                 return viewactiveproject;
             }
                 
@@ -167,7 +167,7 @@ namespace Ralrevio.Controllers
         public ActionResult ExportGridToExcel(GridParams g)
         {
             
-            string projectid = Getprojectname() != null ? Getprojectname() : null;
+            string projectName = Getprojectname() != null ? Getprojectname() : null;
             
             var model = BuildGridModel(g);
             
@@ -185,7 +185,7 @@ namespace Ralrevio.Controllers
                 return View("Index", rep);
             }
 
-            var aboveTitle = new[] { "", "Project Name :", projectid, "", "Date :", System.DateTime.Now.ToString() };
+            var aboveTitle = new[] { "", "Project Name :", projectName, "", "Date :", System.DateTime.Now.ToString() };
 
           
             var data = model.Data;

@@ -88,7 +88,7 @@ namespace Ralrevio.Controllers
 
         private string Getprojectname()
         {
-            var data = new RalrevioEntity().tbl_Project.Where(sprint => sprint.IsActive == true && sprint.ProjectID == ProjectId).Select(sprint => sprint.ProjectName).SingleOrDefault();
+            var data = new RalrevioEntity().tbl_Project.Where(project => project.IsActive == true && project.ProjectID == ProjectId).Select(project => project.ProjectName).SingleOrDefault();
             return data;
         }
 
@@ -105,7 +105,7 @@ namespace Ralrevio.Controllers
                 return View("Index", new Restrospecshowhide { Sprints = items, ShowNote = true, ShowStatusName = true, ErrResult = "Please Select Sprint first." });
             }
             {
-                var getproj = (Getprojectname() != null) ? Getprojectname() : null; ;
+                var projectName = (Getprojectname() != null) ? Getprojectname() : null; ;
 
                 var gridModel = BuildGridModel(g, input);
                 if (gridModel.Data.Items.Count == 0)
@@ -117,7 +117,7 @@ namespace Ralrevio.Controllers
                     return View("Index", new Restrospecshowhide { Sprints = items, ShowNote = true, ShowStatusName = true, ErrResult = "No rows found to export." });
                 }
 
-                var about = new[] { "", "Project Name :", getproj, "", "Date :", DateTime.Now.ToString() };
+                var about = new[] { "", "Project Name :", projectName, "", "Date :", DateTime.Now.ToString() };
                 var names = new List<string>();
                 if (g.Columns != null)
                 {

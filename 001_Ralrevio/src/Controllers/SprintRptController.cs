@@ -92,8 +92,8 @@ namespace Ralrevio.Controllers
                     var items = new SelectList(data.ToList(), "SprintID", "Title", projen).ToList();
                     return View("Index", new GridHideColumnsSprintWI { Sprints = items,  ErrResult = "No rows found to export." , ShowOwner = true});
                 }
-                var getproj = (Getprojectname() != null) ? Getprojectname() : null; 
-                var about = new[] { "", "Project Name :", getproj, "", "Date :", DateTime.Now.ToString() };
+                var projectName = (Getprojectname() != null) ? Getprojectname() : null; 
+                var about = new[] { "", "Project Name :", projectName, "", "Date :", DateTime.Now.ToString() };
                 var names = new List<string>();
                 if (g.Columns != null)
                 {
@@ -121,7 +121,7 @@ namespace Ralrevio.Controllers
 
         private string Getprojectname()
         {
-            var data = new RalrevioEntity().tbl_Project.Where(sprint => sprint.IsActive == true && sprint.ProjectID == ProjectId).Select(sprint => sprint.ProjectName).SingleOrDefault();
+            var data = new RalrevioEntity().tbl_Project.Where(project => project.IsActive == true && project.ProjectID == ProjectId).Select(project => project.ProjectName).SingleOrDefault();
             return data;
         }
 

@@ -118,7 +118,7 @@ namespace Ralrevio.Controllers
 
         private string Getprojectname()
         {
-            var projectName = new RalrevioEntity().tbl_Project.Where(sprint => sprint.IsActive && sprint.ProjectID == ProjectId).Select(sprint => sprint.ProjectName).SingleOrDefault();
+            var projectName = new RalrevioEntity().tbl_Project.Where(project => project.IsActive && project.ProjectID == ProjectId).Select(project => project.ProjectName).SingleOrDefault();
             return projectName;
         }
 
