@@ -37,9 +37,9 @@ namespace Ralrevio.Controllers
 
         public ActionResult Index(GridParams g)
         {
-            int projen = 0;
+            int selectedValue = 0;
             var data = GetAllSprint();
-            var items = new SelectList(data.ToList(), "SprintID", "Title",  projen).ToList();
+            var items = new SelectList(data.ToList(), "SprintID", "Title",  selectedValue).ToList();
             return View(new Restrospecshowhide { Sprints = items, ShowNote = true, ShowStatusName = true });
         }
 
@@ -99,9 +99,9 @@ namespace Ralrevio.Controllers
             var chks = new Restrospecshowhide();
             if (input == string.Empty || input == "")
             {
-                int projen = 0;
+                int selectedValue = 0;
                 var data = GetAllSprint();
-                var items = new SelectList(data.ToList(), "SprintID", "Title", projen).ToList();
+                var items = new SelectList(data.ToList(), "SprintID", "Title", selectedValue).ToList();
                 return View("Index", new Restrospecshowhide { Sprints = items, ShowNote = true, ShowStatusName = true, ErrResult = "Please Select Sprint first." });
             }
             {
@@ -110,10 +110,10 @@ namespace Ralrevio.Controllers
                 var gridModel = BuildGridModel(g, input);
                 if (gridModel.Data.Items.Count == 0)
                 {
-                    int projen = 0;
+                    int selectedValue = 0;
 
                     var data = GetAllSprint();
-                    var items = new SelectList(data.ToList(), "SprintID", "Title", projen).ToList();
+                    var items = new SelectList(data.ToList(), "SprintID", "Title", selectedValue).ToList();
                     return View("Index", new Restrospecshowhide { Sprints = items, ShowNote = true, ShowStatusName = true, ErrResult = "No rows found to export." });
                 }
 

@@ -35,9 +35,9 @@ namespace Ralrevio.Controllers
 
         public ActionResult Index()
         {
-            int projen = 0;
+            int selectedValue = 0;
             var data = GetAllSprint();
-            var items = new SelectList(data.ToList(), "SprintID", "Title", projen).ToList();
+            var items = new SelectList(data.ToList(), "SprintID", "Title", selectedValue).ToList();
             return View(new GridHideColumnsSprintWI { Sprints = items, ShowOwner = true });
         }
 
@@ -77,19 +77,19 @@ namespace Ralrevio.Controllers
             var chks = new GridHideColumnsSprintWI();
             if (input == string.Empty || input == "")
             {
-                int projen = 0;
+                int selectedValue = 0;
                 var data = GetAllSprint();
-                var items = new SelectList(data.ToList(), "SprintID", "Title", projen).ToList();
+                var items = new SelectList(data.ToList(), "SprintID", "Title", selectedValue).ToList();
                 return View("Index", new GridHideColumnsSprintWI { Sprints = items, ErrResult = "Please Select Sprint first." , ShowOwner = true});
             }
             {
                 var gridModel = BuildGridModel(g, input);
                 if (gridModel.Data.Items.Count == 0)
                 {
-                    int projen = 0;
+                    int selectedValue = 0;
 
                     var data = GetAllSprint();
-                    var items = new SelectList(data.ToList(), "SprintID", "Title", projen).ToList();
+                    var items = new SelectList(data.ToList(), "SprintID", "Title", selectedValue).ToList();
                     return View("Index", new GridHideColumnsSprintWI { Sprints = items,  ErrResult = "No rows found to export." , ShowOwner = true});
                 }
                 var projectName = (Getprojectname() != null) ? Getprojectname() : null; 

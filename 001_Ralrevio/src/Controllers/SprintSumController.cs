@@ -38,9 +38,9 @@ namespace Ralrevio.Controllers
         {
             int SelectedValue = 0;
             var sprint = GetAllSprint();
-            var sprInt = new SelectList(sprint.ToList(), "SprintID", "Title", SelectedValue).ToList();
+            var items = new SelectList(sprint.ToList(), "SprintID", "Title", SelectedValue).ToList();
 
-            return View(new SprintSummaryhideshow { Sprints = sprInt, ShowSprintName = true, ShowStartDate = true });
+            return View(new SprintSummaryhideshow { Sprints = items, ShowSprintName = true, ShowStartDate = true });
         }
 
         public ActionResult GetValue(Sprintsumm model)
@@ -130,8 +130,8 @@ namespace Ralrevio.Controllers
             {
                 int SelectedValue = 0;
                 var sprint = GetAllSprint();
-                var sprInt = new SelectList(sprint.ToList(), "SprintID", "Title", SelectedValue).ToList();
-                return View("Index", new SprintSummaryhideshow { Sprints = sprInt, ShowSprintName = true, ErrResult = "Please select sprint first.", ShowStartDate = true });
+                var items = new SelectList(sprint.ToList(), "SprintID", "Title", SelectedValue).ToList();
+                return View("Index", new SprintSummaryhideshow { Sprints = items, ShowSprintName = true, ErrResult = "Please select sprint first.", ShowStartDate = true });
             }
             string projectname = Getprojectname() != null ? Getprojectname() : null;
 
@@ -141,25 +141,25 @@ namespace Ralrevio.Controllers
             {
                 int SelectedValue = 0;
                 var sprint = GetAllSprint();
-                var sprInt = new SelectList(sprint.ToList(), "SprintID", "Title", SelectedValue).ToList();
-                return View("Index", new SprintSummaryhideshow { Sprints = sprInt, ShowSprintName = true, ErrResult = "No rows found to export.", ShowStartDate = true });
+                var items = new SelectList(sprint.ToList(), "SprintID", "Title", SelectedValue).ToList();
+                return View("Index", new SprintSummaryhideshow { Sprints = items, ShowSprintName = true, ErrResult = "No rows found to export.", ShowStartDate = true });
 
             }
 
             string[] headRow = new string[] { "", "Project Name :", projectname, "", "Date :", DateTime.Now.ToString() };
-            List<string> headRow1 = new List<string>();
+            List<string> columnNames = new List<string>();
 
             if (g.Columns != null)
             {
                 foreach (var item in g.Columns)
                 {
                     //####Columns name
-                    headRow1.Add(item.Name);
+                    columnNames.Add(item.Name);
                 }
             }
 
 
-            HSSFWorkbook hssfworkbook = GridExcelBuilder.Build(result, headRow1.ToArray(), headRow);
+            HSSFWorkbook hssfworkbook = GridExcelBuilder.Build(result, columnNames.ToArray(), headRow);
             MemoryStream ms = new MemoryStream();
 
             hssfworkbook.Write(ms);
