@@ -188,7 +188,6 @@ namespace Ralrevio.Controllers
             var aboveTitle = new[] { "", "Project Name :", projectName, "", "Date :", System.DateTime.Now.ToString() };
 
           
-            var data = model.Data;
 
             var columns = new List<string>();
 

@@ -96,7 +96,6 @@ namespace Ralrevio.Controllers
         [HttpPost]
         public ActionResult ExportGridToExcel(GridParams g, string input)
         {
-            var chks = new Restrospecshowhide();
             if (input == string.Empty || input == "")
             {
                 int selectedValue = 0;

@@ -74,7 +74,6 @@ namespace Ralrevio.Controllers
         [HttpPost]
         public ActionResult ExportGridToExcel(GridParams g, string input)
         {
-            var chks = new GridHideColumnsSprintWI();
             if (input == string.Empty || input == "")
             {
                 int selectedValue = 0;

@@ -81,7 +81,6 @@ namespace Ralrevio.Controllers
             var ralrevio = new RalrevioEntity();
             var sprint = GetAllSprint();
             var sprintvalue = sprint.Where(Id => Id.SprintID == sprintId).FirstOrDefault();
-            var workitem = GetWorkItemViewDetails();
 
             var sprintNotes = GetSprintNotesBySprint(sprintId) != null ? GetSprintNotesBySprint(sprintId) : null;
 
@@ -125,7 +124,6 @@ namespace Ralrevio.Controllers
         [HttpPost]
         public ActionResult ExportGridToExcel(GridParams g, string input)
         {
-            var SprinSummaryhideshow = new SprintSummaryhideshow();
             if (input == string.Empty || input == "")
             {
                 int SelectedValue = 0;
