@@ -97,10 +97,9 @@ namespace Ralrevio.Controllers
         /// <returns></returns>
         private string Getprojectname()
         {
-            string projectlists = objEntity.tbl_Project
+            return objEntity.tbl_Project
                                   .Where(project => (project.IsActive && project.ProjectID == ProjectId))
                                   .Select(project => project.ProjectName).SingleOrDefault();
-            return projectlists;
         }
         /// <summary>
         /// build excel using Export grid to excel.

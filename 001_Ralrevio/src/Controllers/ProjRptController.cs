@@ -154,10 +154,9 @@ namespace Ralrevio.Controllers
 
             using (RalrevioEntity Obj = new RalrevioEntity())
             {
-            var viewactiveproject = (from project in Obj.tbl_Project
+            return (from project in Obj.tbl_Project
                                          where project.IsActive == true && project.ProjectID == ProjectId
                                          select project.ProjectName).SingleOrDefault();
-                return viewactiveproject;
             }
                 
         }

@@ -88,8 +88,7 @@ namespace Ralrevio.Controllers
 
         private string Getprojectname()
         {
-            var data = new RalrevioEntity().tbl_Project.Where(project => project.IsActive == true && project.ProjectID == ProjectId).Select(project => project.ProjectName).SingleOrDefault();
-            return data;
+            return new RalrevioEntity().tbl_Project.Where(project => project.IsActive == true && project.ProjectID == ProjectId).Select(project => project.ProjectName).SingleOrDefault();
         }
 
 
@@ -140,7 +139,7 @@ namespace Ralrevio.Controllers
         #endregion
         private IQueryable<Models.Tables.Sprint> GetAllSprint()
         {
-            var data = new RalrevioEntity().tbl_Project_Sprints.Where(sprint => sprint.IsActive == true && sprint.ProjectID == ProjectId).Select(sprint => new Models.Tables.Sprint()
+            return new RalrevioEntity().tbl_Project_Sprints.Where(sprint => sprint.IsActive == true && sprint.ProjectID == ProjectId).Select(sprint => new Models.Tables.Sprint()
             {
                 SprintID = sprint.SprintID,
                 ProjectID = sprint.ProjectID,
@@ -153,7 +152,6 @@ namespace Ralrevio.Controllers
                 ModifiedBy = sprint.ModifiedBy,
                 ModifiedDT = sprint.ModifiedOn,
             });
-            return data;
         }
     }
 

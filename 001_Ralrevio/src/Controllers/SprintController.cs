@@ -44,7 +44,6 @@ namespace Ralrevio.Controllers
 
         public ActionResult SprintPlanning()
         {
-            const int workItemTypeRefId = WORK_ITEM_TYPE_REF_ID;
             List<SprintDetails> sprintDetailsToBeReturned;
             using (var dbConnection = new RalrevioEntity())
             {
@@ -69,7 +68,7 @@ namespace Ralrevio.Controllers
 
                 ViewBag.lstWorkItemType =
                     new[] { new SelectListItem { Value = "0", Text = "All" } }.Concat(
-                       dbConnection.tbl_Master.Where(globalData => globalData.IsActive && globalData.MasterTypeID == workItemTypeRefId).ToList().Select(
+                       dbConnection.tbl_Master.Where(globalData => globalData.IsActive && globalData.MasterTypeID == WORK_ITEM_TYPE_REF_ID).ToList().Select(
                             workItem =>
                             new SelectListItem
                             {

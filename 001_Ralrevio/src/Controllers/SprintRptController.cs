@@ -120,13 +120,12 @@ namespace Ralrevio.Controllers
 
         private string Getprojectname()
         {
-            var data = new RalrevioEntity().tbl_Project.Where(project => project.IsActive == true && project.ProjectID == ProjectId).Select(project => project.ProjectName).SingleOrDefault();
-            return data;
+            return new RalrevioEntity().tbl_Project.Where(project => project.IsActive == true && project.ProjectID == ProjectId).Select(project => project.ProjectName).SingleOrDefault();
         }
 
         private IQueryable<Models.Tables.Sprint> GetAllSprint()
         {
-            var data = new RalrevioEntity().tbl_Project_Sprints.Where(sprint => sprint.IsActive == true && sprint.ProjectID == ProjectId).Select(sprint => new Models.Tables.Sprint()
+            return new RalrevioEntity().tbl_Project_Sprints.Where(sprint => sprint.IsActive == true && sprint.ProjectID == ProjectId).Select(sprint => new Models.Tables.Sprint()
             {
                SprintID = sprint.SprintID,
                ProjectID = sprint.ProjectID,
@@ -139,7 +138,6 @@ namespace Ralrevio.Controllers
                 ModifiedBy = sprint.ModifiedBy,
                 ModifiedDT = sprint.ModifiedOn,
             });
-            return data;
         }
 
         #endregion

@@ -117,8 +117,7 @@ namespace Ralrevio.Controllers
 
         private string Getprojectname()
         {
-            var projectName = new RalrevioEntity().tbl_Project.Where(project => project.IsActive && project.ProjectID == ProjectId).Select(project => project.ProjectName).SingleOrDefault();
-            return projectName;
+            return new RalrevioEntity().tbl_Project.Where(project => project.IsActive && project.ProjectID == ProjectId).Select(project => project.ProjectName).SingleOrDefault();
         }
 
         [HttpPost]
