@@ -109,7 +109,7 @@ namespace Ralrevio.Controllers
         [HttpPost]
         public ActionResult ExportGridToExcel(GridParams g)
         {
-            string project = Getprojectname() != null ? Getprojectname() : null;
+            string project = Getprojectname();
             var gridmodel = BuildGridModel(g);
             if (gridmodel.Data.Items.Count == 0)
             {

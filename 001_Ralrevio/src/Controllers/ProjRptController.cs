@@ -166,7 +166,7 @@ namespace Ralrevio.Controllers
         public ActionResult ExportGridToExcel(GridParams g)
         {
             
-            string projectName = Getprojectname() != null ? Getprojectname() : null;
+            string projectName = Getprojectname();
             
             var model = BuildGridModel(g);
             

@@ -103,7 +103,7 @@ namespace Ralrevio.Controllers
                 return View("Index", new Restrospecshowhide { Sprints = items, ShowNote = true, ShowStatusName = true, ErrResult = "Please Select Sprint first." });
             }
             {
-                var projectName = (Getprojectname() != null) ? Getprojectname() : null; ;
+                var projectName = Getprojectname();
 
                 var gridModel = BuildGridModel(g, input);
                 if (gridModel.Data.Items.Count == 0)

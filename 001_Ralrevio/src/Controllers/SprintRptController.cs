@@ -91,7 +91,7 @@ namespace Ralrevio.Controllers
                     var items = new SelectList(data.ToList(), "SprintID", "Title", selectedValue).ToList();
                     return View("Index", new GridHideColumnsSprintWI { Sprints = items,  ErrResult = "No rows found to export." , ShowOwner = true});
                 }
-                var projectName = (Getprojectname() != null) ? Getprojectname() : null; 
+                var projectName = Getprojectname();
                 var about = new[] { "", "Project Name :", projectName, "", "Date :", DateTime.Now.ToString() };
                 var names = new List<string>();
                 if (g.Columns != null)

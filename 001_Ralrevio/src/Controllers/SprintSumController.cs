@@ -82,7 +82,7 @@ namespace Ralrevio.Controllers
             var sprint = GetAllSprint();
             var sprintvalue = sprint.Where(Id => Id.SprintID == sprintId).FirstOrDefault();
 
-            var sprintNotes = GetSprintNotesBySprint(sprintId) != null ? GetSprintNotesBySprint(sprintId) : null;
+            var sprintNotes = GetSprintNotesBySprint(sprintId);
 
             var wrkitm = GetWorkItemViewDetails().Where(id => id.SprintId == sprintId);
 
@@ -130,7 +130,7 @@ namespace Ralrevio.Controllers
                 var items = new SelectList(sprint.ToList(), "SprintID", "Title", SelectedValue).ToList();
                 return View("Index", new SprintSummaryhideshow { Sprints = items, ShowSprintName = true, ErrResult = "Please select sprint first.", ShowStartDate = true });
             }
-            string projectname = Getprojectname() != null ? Getprojectname() : null;
+            string projectname = Getprojectname();
 
             GridModel<Sprintsumm> result = BuildGridModel(g, input);
 
