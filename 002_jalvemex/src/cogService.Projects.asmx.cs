@@ -45,7 +45,7 @@ namespace jalvemex
 
                                 tbl_Project sd = new tbl_Project();
                                 sd.ProjectName = cs._ProjectName;
-                                sd.NoOfIteration = Convert.ToInt32(cs._NumberOfIterations);
+                                sd.NoOfIteration = cs._NumberOfIterations;
                                 sd.IterationDuration = cs._IterationDuration;
                                 sd.ScaleID = cogEntity.tbl_Master.Where(t => t.MasterName == cs._Scale && t.MasterTypeID == 8).Select(t => t.MasterID).First();
                                 sd.StartDate = cs._StartDate;
@@ -118,7 +118,7 @@ namespace jalvemex
                                         tbl_Project pro = (from project in entitiesConnection.tbl_Project where project.ProjectID == _ProjectID select project).SingleOrDefault();
 
                                         pro.ProjectName = cs._ProjectName;
-                                        pro.NoOfIteration = Convert.ToInt32(cs._NumberOfIterations);
+                                        pro.NoOfIteration = cs._NumberOfIterations;
                                         pro.IterationDuration = cs._IterationDuration;
                                         pro.ScaleID = entitiesConnection.tbl_Master.Where(t => t.MasterName == cs._Scale && t.MasterTypeID == 8).Select(t => t.MasterID).First();
                                         pro.StartDate = cs._StartDate;

@@ -118,7 +118,7 @@ namespace jalvemex
                 {
                     tbl_Project pro = (from c in cogEntity.tbl_Project where c.ProjectID == projectBacklog._ProjectID select c).FirstOrDefault();
                     if (pro != null)
-                        return pro.IsActive != null ? (bool)pro.IsActive : false;
+                        return pro.IsActive;
                     else
                         return true;
                 }
@@ -191,7 +191,7 @@ namespace jalvemex
             int? SyncID = projectBacklog._SyncID;
             int ModifiedBy = UserID;
             DateTime ModifiedOn = projectBacklog._ModifiedDate.GetValueOrDefault();
-            bool IsActive = (bool)projectBacklog._IsActive;
+            bool IsActive = projectBacklog._IsActive;
             string ModifiedByEmailID = projectBacklog._ModifiedByEmailID;
             string ModifiedByName = projectBacklog._ModifiedByName;
 
@@ -320,7 +320,7 @@ namespace jalvemex
             var itemWorkItem = (from item in cogEntity.tbl_PBL_WorkItemMapping
                                 where item.RelationShipID == mapping._PBLWorkItemMappingID
                                 select item).FirstOrDefault();
-            if (itemWorkItem == null || mapping._PBLWorkItemMappingID <= 0 || (bool)!mapping._IsActive)
+            if (itemWorkItem == null || mapping._PBLWorkItemMappingID <= 0 || !mapping._IsActive)
             {
                 return "Invalid data";
             }

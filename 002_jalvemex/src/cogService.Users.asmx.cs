@@ -93,7 +93,7 @@ namespace jalvemex
             tbl_User tab;
             try
             {
-                UserID = Convert.ToInt32(cogEntity.tbl_User.Where(t => t.UserMailID.ToLower().Trim().Equals(TeamMemberMailID.ToLower().Trim())).Select(t => t.UserID).FirstOrDefault());
+                UserID = cogEntity.tbl_User.Where(t => t.UserMailID.ToLower().Trim().Equals(TeamMemberMailID.ToLower().Trim())).Select(t => t.UserID).FirstOrDefault();
                 if (UserID == 0)
                 {
                     tab = new tbl_User();

@@ -139,7 +139,7 @@ namespace jalvemex
                         var APPDate = itemWorkItem.ModifiedOn.GetValueOrDefault();
 
 
-                        var TaskItemWorkItem = (from t in contextWorkItf.tbl_PBL_WorkItemTask where t.WorkItemTaskID == itemWorkItem.SyncID select (Int32?)t.SyncID).FirstOrDefault().GetValueOrDefault();
+                        var TaskItemWorkItem = (from t in contextWorkItf.tbl_PBL_WorkItemTask where t.WorkItemTaskID == itemWorkItem.SyncID select t.SyncID).FirstOrDefault().GetValueOrDefault();
                         if (TaskItemWorkItem == 0)
                         {
                             var EditWorkItem = contextWorkItf.tbl_PBL_WorkItemTask.SingleOrDefault(c => c.WorkItemTaskID == itemWorkItem.SyncID && c.PBLID == PBLID);
