@@ -186,8 +186,7 @@ namespace jalvemex
             }
 
 
-            var response = model;
-            return response;
+            return model;
         }
 
         #endregion

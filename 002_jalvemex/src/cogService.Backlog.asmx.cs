@@ -108,13 +108,10 @@ namespace jalvemex
                                                 bLog.SyncID = BackLog.PBLID;
                                                 Log._SyncID = BackLog.PBLID;
                                                 cogEntity.SaveChanges();
-                                                int TsID = UserID;
 
-                                                List<PBLAcceptCriteriaModel> acceptCriteriaList = SyncAcceptCriteria(BackLog.PBLID, BackLog.Title, UserID, Log._AcceptCriteriaListModel);
-                                                Log._AcceptCriteriaListModel = acceptCriteriaList;
+                                                Log._AcceptCriteriaListModel = SyncAcceptCriteria(BackLog.PBLID, BackLog.Title, UserID, Log._AcceptCriteriaListModel);
 
-                                                List<PBLWorkItemTaskModel> workItemTaskList = SyncWorkItemTask(BackLog.PBLID, BackLog.Title, UserID, Log._WorkItemTaskListModel);
-                                                Log._WorkItemTaskListModel = workItemTaskList;
+                                                Log._WorkItemTaskListModel = SyncWorkItemTask(BackLog.PBLID, BackLog.Title, UserID, Log._WorkItemTaskListModel);
                                             }
                                             ResponseModel respo = new ResponseModel();
                                             respo.ID = Log._PBLID;
@@ -165,11 +162,9 @@ namespace jalvemex
                                     result = cogEntity.SaveChanges();
                                     if (result > 0)
                                     {
-                                        List<PBLAcceptCriteriaModel> acceptCriteriaList = SyncAcceptCriteria(BackLog.PBLID, BackLog.Title, UserID, Log._AcceptCriteriaListModel);
-                                        Log._AcceptCriteriaListModel = acceptCriteriaList;
+                                        Log._AcceptCriteriaListModel = SyncAcceptCriteria(BackLog.PBLID, BackLog.Title, UserID, Log._AcceptCriteriaListModel);
 
-                                        List<PBLWorkItemTaskModel> workItemTaskList = SyncWorkItemTask(BackLog.PBLID, BackLog.Title, UserID, Log._WorkItemTaskListModel);
-                                        Log._WorkItemTaskListModel = workItemTaskList;
+                                        Log._WorkItemTaskListModel = SyncWorkItemTask(BackLog.PBLID, BackLog.Title, UserID, Log._WorkItemTaskListModel);
                                     }
                                 }
                                 else if (mobileModifiedDate > webModifiedDate)
@@ -236,11 +231,9 @@ namespace jalvemex
                                         result = cogEntity.SaveChanges();
                                         if (result > 0)
                                         {
-                                            List<PBLAcceptCriteriaModel> acceptCriteriaList = SyncAcceptCriteria(BackLog.PBLID, BackLog.Title, UserID, Log._AcceptCriteriaListModel);
-                                            Log._AcceptCriteriaListModel = acceptCriteriaList;
+                                            Log._AcceptCriteriaListModel = SyncAcceptCriteria(BackLog.PBLID, BackLog.Title, UserID, Log._AcceptCriteriaListModel);
 
-                                            List<PBLWorkItemTaskModel> workItemTaskList = SyncWorkItemTask(BackLog.PBLID, BackLog.Title, UserID, Log._WorkItemTaskListModel);
-                                            Log._WorkItemTaskListModel = workItemTaskList;
+                                            Log._WorkItemTaskListModel = SyncWorkItemTask(BackLog.PBLID, BackLog.Title, UserID, Log._WorkItemTaskListModel);
 
                                             ResponseModel respo = new ResponseModel();
                                             respo.ID = Log._PBLID;
@@ -264,13 +257,11 @@ namespace jalvemex
                                 }
                                 if (Log._AcceptCriteriaListModel != null)
                                 {
-                                    List<PBLAcceptCriteriaModel> acceptCriteriaList = SyncAcceptCriteria(BackLog.PBLID, BackLog.Title, UserID, Log._AcceptCriteriaListModel);
-                                    Log._AcceptCriteriaListModel = acceptCriteriaList;
+                                    Log._AcceptCriteriaListModel = SyncAcceptCriteria(BackLog.PBLID, BackLog.Title, UserID, Log._AcceptCriteriaListModel);
                                 }
                                 if (Log._WorkItemTaskListModel != null)
                                 {
-                                    List<PBLWorkItemTaskModel> workItemTaskList = SyncWorkItemTask(BackLog.PBLID, BackLog.Title, UserID, Log._WorkItemTaskListModel);
-                                    Log._WorkItemTaskListModel = workItemTaskList;
+                                    Log._WorkItemTaskListModel = SyncWorkItemTask(BackLog.PBLID, BackLog.Title, UserID, Log._WorkItemTaskListModel);
                                 }
                             }
                         }

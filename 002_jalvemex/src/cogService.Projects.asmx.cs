@@ -721,11 +721,11 @@ namespace jalvemex
                                                     {
                                                         if (cs._RetrospectiveModel != null)
                                                         {
-                                                            List<RetrospectiveModel> Retro = SyncRetro(_ProjectID, item.SprintID, item.SprintName, _UserID, cs._RetrospectiveModel.Where(retro => retro._IterationID == 0).ToList());
+                                                            SyncRetro(_ProjectID, item.SprintID, item.SprintName, _UserID, cs._RetrospectiveModel.Where(retro => retro._IterationID == 0).ToList());
                                                         }
                                                         if (cs._PBLModel != null)
                                                         {
-                                                            List<ProjectBacklogModel> _PBLList = SyncProjectBackLogList(_ProjectID, item.SprintID, item.SprintName, _UserID, cs._PBLModel.Where(pbl => pbl._IterationID == 0).ToList());
+                                                            SyncProjectBackLogList(_ProjectID, item.SprintID, item.SprintName, _UserID, cs._PBLModel.Where(pbl => pbl._IterationID == 0).ToList());
                                                         }
                                                     }
                                                 }
@@ -788,11 +788,11 @@ namespace jalvemex
                                             {
                                                 if (cs._RetrospectiveModel != null)
                                                 {
-                                                    List<RetrospectiveModel> Retro = SyncRetro(_ProjectID, sprintss.SprintID, item.SprintName, _UserID, cs._RetrospectiveModel.Where(retro => retro._IterationID == 0).ToList());
+                                                    SyncRetro(_ProjectID, sprintss.SprintID, item.SprintName, _UserID, cs._RetrospectiveModel.Where(retro => retro._IterationID == 0).ToList());
                                                 }
                                                 if (cs._PBLModel != null)
                                                 {
-                                                    List<ProjectBacklogModel> _PBLList = SyncProjectBackLogList(_ProjectID, sprintss.SprintID, item.SprintName, _UserID, cs._PBLModel.Where(pbl => pbl._IterationID == 0).ToList());
+                                                    SyncProjectBackLogList(_ProjectID, sprintss.SprintID, item.SprintName, _UserID, cs._PBLModel.Where(pbl => pbl._IterationID == 0).ToList());
                                                 }
                                             }
                                         }
@@ -817,11 +817,11 @@ namespace jalvemex
                                                 {
                                                     if (cs._RetrospectiveModel != null)
                                                     {
-                                                        List<RetrospectiveModel> Retro = SyncRetro(_ProjectID, sprintss.SprintID, item.SprintName, _UserID, cs._RetrospectiveModel.Where(retro => retro._IterationID == 0).ToList());
+                                                        SyncRetro(_ProjectID, sprintss.SprintID, item.SprintName, _UserID, cs._RetrospectiveModel.Where(retro => retro._IterationID == 0).ToList());
                                                     }
                                                     if (cs._PBLModel != null)
                                                     {
-                                                        List<ProjectBacklogModel> _PBLList = SyncProjectBackLogList(_ProjectID, sprintss.SprintID, item.SprintName, _UserID, cs._PBLModel.Where(pbl => pbl._IterationID == 0).ToList());
+                                                        SyncProjectBackLogList(_ProjectID, sprintss.SprintID, item.SprintName, _UserID, cs._PBLModel.Where(pbl => pbl._IterationID == 0).ToList());
                                                     }
                                                     ResponseModel resModel = new ResponseModel();
                                                     resModel.ID = item.SprintID;
@@ -846,7 +846,7 @@ namespace jalvemex
                                     }
                                     if (SyncID == 0 && sprintss != null && cs._RetrospectiveModel != null && cs._RetrospectiveModel.Count > 0)
                                     {
-                                        List<RetrospectiveModel> Retro = SyncRetro(_ProjectID, sprintss.SprintID, item.SprintName, _UserID, cs._RetrospectiveModel.Where(retro => retro._IterationID == 0).ToList());
+                                        SyncRetro(_ProjectID, sprintss.SprintID, item.SprintName, _UserID, cs._RetrospectiveModel.Where(retro => retro._IterationID == 0).ToList());
                                         ResponseModel resModel = new ResponseModel();
                                         resModel.ID = item.SprintID;
                                         resModel.Name = item.SprintName;
@@ -858,7 +858,7 @@ namespace jalvemex
 
                                     if (SyncID == 0 && sprintss != null && cs._PBLModel != null && cs._PBLModel.Count > 0)
                                     {
-                                        List<ProjectBacklogModel> Retro = SyncProjectBackLogList(_ProjectID, sprintss.SprintID, item.SprintName, _UserID, cs._PBLModel.Where(r => r._IterationID == 0).ToList());
+                                        SyncProjectBackLogList(_ProjectID, sprintss.SprintID, item.SprintName, _UserID, cs._PBLModel.Where(r => r._IterationID == 0).ToList());
                                         ResponseModel resModel = new ResponseModel();
                                         resModel.ID = item.SprintID;
                                         resModel.Name = item.SprintName;
@@ -873,14 +873,13 @@ namespace jalvemex
                         }
                         if (cs._PBLModel != null && cs._PBLModel.Count > 0)
                         {
-                            List<ProjectBacklogModel> _PBLList = SyncProjectBackLogList(_ProjectID, 0, "", _UserID, cs._PBLModel.Where(c => c._SprintName == null || c._SprintName == "").ToList());
+                            SyncProjectBackLogList(_ProjectID, 0, "", _UserID, cs._PBLModel.Where(c => c._SprintName == null || c._SprintName == "").ToList());
                         }
                        
 
                         if (cs._PBLMappingModel != null && cs._PBLMappingModel.Count > 0)
                         {
-                            List<PBLWorkItemModel> _PBLMappingList = SyncWorkItemMapping(_ProjectID, _UserID, cs._PBLMappingModel);
-                            cs._PBLMappingModel = _PBLMappingList;
+                            cs._PBLMappingModel = SyncWorkItemMapping(_ProjectID, _UserID, cs._PBLMappingModel);
                         }
                     }
                     rp.ReturnProj = cs;

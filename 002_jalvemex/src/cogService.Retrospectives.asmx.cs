@@ -258,9 +258,7 @@ namespace jalvemex
 
             }
 
-            List<RetrospectiveModel> model1;
-            model1 = model;
-            return model1;
+            return model;
 
         }
     }

@@ -112,8 +112,7 @@ namespace jalvemex
 
                         if (localDateTime > serverTime)
                         {
-                            tbl_PBL_WorkItemMapping itemWorkItemMapping = new tbl_PBL_WorkItemMapping();
-                            itemWorkItemMapping = mappingEntity.tbl_PBL_WorkItemMapping.Where(t => t.RelationShipID == mapping._SyncID.Value).Select(t => t).FirstOrDefault();
+                            tbl_PBL_WorkItemMapping itemWorkItemMapping = mappingEntity.tbl_PBL_WorkItemMapping.Where(t => t.RelationShipID == mapping._SyncID.Value).Select(t => t).FirstOrDefault();
                             if (itemWorkItemMapping == null) continue;
                             itemWorkItemMapping.AssociatedWorkItemID = null;
                             itemWorkItemMapping.ModifiedOn = DateTime.Now;

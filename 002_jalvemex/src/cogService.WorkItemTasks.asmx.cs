@@ -127,8 +127,7 @@ namespace jalvemex
 
             try
             {
-                var TF1 = model.Where(WorkItem => WorkItem._SyncID != 0);
-                var TF = TF1.Select(b => new tbl_PBL_WorkItemTask { TaskName = b._TaskName, AssignedTo = b._AssignedTo, TaskDescription = b._TaskDescription, EstimatedHrsID = b._EstimatedHrs, ActualHrsID = b._ActualHrs, ToDoHrsID = b._ToDoHrs, FromMobile = b._FromMobile, HasSync = b._HasSync, SyncID = b._SyncID, ModifiedBy = b._ModifiedBy, ModifiedOn = b._ModifiedDate, IsActive = b._IsActive, CreatedBy = b._CreatedBy, CreatedOn = b._CreatedDate, PBLID = PBLID });
+                var TF = model.Where(WorkItem => WorkItem._SyncID != 0).Select(b => new tbl_PBL_WorkItemTask { TaskName = b._TaskName, AssignedTo = b._AssignedTo, TaskDescription = b._TaskDescription, EstimatedHrsID = b._EstimatedHrs, ActualHrsID = b._ActualHrs, ToDoHrsID = b._ToDoHrs, FromMobile = b._FromMobile, HasSync = b._HasSync, SyncID = b._SyncID, ModifiedBy = b._ModifiedBy, ModifiedOn = b._ModifiedDate, IsActive = b._IsActive, CreatedBy = b._CreatedBy, CreatedOn = b._CreatedDate, PBLID = PBLID });
 
                 foreach (var itemWorkItem in TF)
                 {
@@ -149,7 +148,7 @@ namespace jalvemex
                             }
                             EditWorkItem.SyncID = itemWorkItem.SyncID;
 
-                            var intex = contextWorkItf.SaveChanges();
+                            contextWorkItf.SaveChanges();
                         }
                         else if (APPDate > DBDate)
                         {
