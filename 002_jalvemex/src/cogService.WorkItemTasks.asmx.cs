@@ -26,18 +26,18 @@ namespace jalvemex
             try
             {
                 IEnumerable<PBLWorkItemTaskModel> Workitem = model.Where(WorkItem => WorkItem._SyncID == 0);
-                var ExcludedList = Workitem.Select(b => new tbl_PBL_WorkItemTask { TaskName = b._TaskName, AssignedTo = b._AssignedTo, TaskDescription = b._TaskDescription, EstimatedHrsID = b._EstimatedHrs, ActualHrsID = b._ActualHrs, ToDoHrsID = b._ToDoHrs, FromMobile = b._FromMobile, HasSync = b._HasSync, SyncID = b._SyncID, ModifiedBy = b._ModifiedBy, ModifiedOn = b._ModifiedDate, IsActive = b._IsActive, CreatedBy = b._CreatedBy, CreatedOn = b._CreatedDate, PBLID = PBLID }).ToList();
-                foreach (var itemWorkItem in ExcludedList)
+                var NewWorkItems = Workitem.Select(b => new tbl_PBL_WorkItemTask { TaskName = b._TaskName, AssignedTo = b._AssignedTo, TaskDescription = b._TaskDescription, EstimatedHrsID = b._EstimatedHrs, ActualHrsID = b._ActualHrs, ToDoHrsID = b._ToDoHrs, FromMobile = b._FromMobile, HasSync = b._HasSync, SyncID = b._SyncID, ModifiedBy = b._ModifiedBy, ModifiedOn = b._ModifiedDate, IsActive = b._IsActive, CreatedBy = b._CreatedBy, CreatedOn = b._CreatedDate, PBLID = PBLID }).ToList();
+                foreach (var itemWorkItem in NewWorkItems)
                 {
-                    using (var contextWorkItf = new RalrevioEntity())
+                    using (var contextWorkItem = new RalrevioEntity())
                     {
                         try
                         {
-                            contextWorkItf.tbl_PBL_WorkItemTask.Add(itemWorkItem);
-                            int countWorkItem = contextWorkItf.SaveChanges();
+                            contextWorkItem.tbl_PBL_WorkItemTask.Add(itemWorkItem);
+                            int countWorkItem = contextWorkItem.SaveChanges();
                             if (countWorkItem > 0)
                             {
-                                var EditWorkItem = contextWorkItf.tbl_PBL_WorkItemTask.SingleOrDefault(c => (c.WorkItemTaskID == itemWorkItem.WorkItemTaskID));
+                                var EditWorkItem = contextWorkItem.tbl_PBL_WorkItemTask.SingleOrDefault(c => (c.WorkItemTaskID == itemWorkItem.WorkItemTaskID));
 
                                 var getSprintDate = (from wit in context.tbl_PBL
                                                      join sp in context.tbl_Project_Sprints on wit.SprintID equals sp.SprintID
@@ -78,77 +78,77 @@ namespace jalvemex
                                 {
                                     EditWorkItem.SyncID = itemWorkItem.WorkItemTaskID;
                                     itemWorkItem.SyncID = itemWorkItem.WorkItemTaskID;
-                                    SavedCount = contextWorkItf.SaveChanges();
+                                    SavedCount = contextWorkItem.SaveChanges();
                                 }
                                 if (SavedCount > 0)
                                 {
-                                    var ex = new ResponseModel();
-                                    ex.ID = itemWorkItem.WorkItemTaskID;
-                                    ex.Name = itemWorkItem.TaskName;
-                                    ex.Function = "Add TaskName";
-                                    ex.Description = "TaskName added successfully";
-                                    ex.Status = true;
-                                    ExModel.Add(ex);
+                                    var response = new ResponseModel();
+                                    response.ID = itemWorkItem.WorkItemTaskID;
+                                    response.Name = itemWorkItem.TaskName;
+                                    response.Function = "Add TaskName";
+                                    response.Description = "TaskName added successfully";
+                                    response.Status = true;
+                                    ExModel.Add(response);
                                 }
                             }
                         }
                         catch (Exception ex)
                         {
-                            ResponseModel gex = new ResponseModel();
-                            gex.ID = itemWorkItem.WorkItemTaskID;
-                            gex.Name = itemWorkItem.TaskName;
-                            gex.Function = "Add TaskName";
-                            gex.Description = (ex.InnerException ?? ex).Message;
-                            gex.Status = false;
-                            ExModel.Add(gex);
+                            ResponseModel response = new ResponseModel();
+                            response.ID = itemWorkItem.WorkItemTaskID;
+                            response.Name = itemWorkItem.TaskName;
+                            response.Function = "Add TaskName";
+                            response.Description = (ex.InnerException ?? ex).Message;
+                            response.Status = false;
+                            ExModel.Add(response);
                         }
                     }
                 }
 
                 List<PBLWorkItemTaskModel> NewRecord = model.Where(WorkItem => WorkItem._SyncID == 0).ToList();
 
-                for (int i = 0; i < ExcludedList.Count(); i++)
+                for (int i = 0; i < NewWorkItems.Count(); i++)
                 {
-                    NewRecord[i]._SyncID = ExcludedList[i].WorkItemTaskID;
+                    NewRecord[i]._SyncID = NewWorkItems[i].WorkItemTaskID;
                 }
             }
             catch (Exception ex)
             {
-                ResponseModel gex = new ResponseModel();
-                gex.ID = PBLID;
-                gex.Name = TaskName;
-                gex.Function = "Add TaskName";
-                gex.Description = (ex.InnerException ?? ex).Message;
-                gex.Status = false;
-                ExModel.Add(gex);
+                ResponseModel response = new ResponseModel();
+                response.ID = PBLID;
+                response.Name = TaskName;
+                response.Function = "Add TaskName";
+                response.Description = (ex.InnerException ?? ex).Message;
+                response.Status = false;
+                ExModel.Add(response);
             }
 
             // Update 
 
             try
             {
-                var TF = model.Where(WorkItem => WorkItem._SyncID != 0).Select(b => new tbl_PBL_WorkItemTask { TaskName = b._TaskName, AssignedTo = b._AssignedTo, TaskDescription = b._TaskDescription, EstimatedHrsID = b._EstimatedHrs, ActualHrsID = b._ActualHrs, ToDoHrsID = b._ToDoHrs, FromMobile = b._FromMobile, HasSync = b._HasSync, SyncID = b._SyncID, ModifiedBy = b._ModifiedBy, ModifiedOn = b._ModifiedDate, IsActive = b._IsActive, CreatedBy = b._CreatedBy, CreatedOn = b._CreatedDate, PBLID = PBLID });
+                var ChangedWorkItems = model.Where(WorkItem => WorkItem._SyncID != 0).Select(b => new tbl_PBL_WorkItemTask { TaskName = b._TaskName, AssignedTo = b._AssignedTo, TaskDescription = b._TaskDescription, EstimatedHrsID = b._EstimatedHrs, ActualHrsID = b._ActualHrs, ToDoHrsID = b._ToDoHrs, FromMobile = b._FromMobile, HasSync = b._HasSync, SyncID = b._SyncID, ModifiedBy = b._ModifiedBy, ModifiedOn = b._ModifiedDate, IsActive = b._IsActive, CreatedBy = b._CreatedBy, CreatedOn = b._CreatedDate, PBLID = PBLID });
 
-                foreach (var itemWorkItem in TF)
+                foreach (var itemWorkItem in ChangedWorkItems)
                 {
-                    using (var contextWorkItf = new RalrevioEntity())
+                    using (var contextWorkItem = new RalrevioEntity())
                     {
-                        var DBDate = (from t in contextWorkItf.tbl_PBL_WorkItemTask where (t.WorkItemTaskID == itemWorkItem.SyncID) select t.ModifiedOn).FirstOrDefault().GetValueOrDefault();
+                        var DBDate = (from t in contextWorkItem.tbl_PBL_WorkItemTask where (t.WorkItemTaskID == itemWorkItem.SyncID) select t.ModifiedOn).FirstOrDefault().GetValueOrDefault();
 
                         var APPDate = itemWorkItem.ModifiedOn.GetValueOrDefault();
 
 
-                        var TaskItemWorkItem = (from t in contextWorkItf.tbl_PBL_WorkItemTask where t.WorkItemTaskID == itemWorkItem.SyncID select t.SyncID).FirstOrDefault().GetValueOrDefault();
-                        if (TaskItemWorkItem == 0)
+                        var ServerSyncID = (from t in contextWorkItem.tbl_PBL_WorkItemTask where t.WorkItemTaskID == itemWorkItem.SyncID select t.SyncID).FirstOrDefault().GetValueOrDefault();
+                        if (ServerSyncID == 0)
                         {
-                            var EditWorkItem = contextWorkItf.tbl_PBL_WorkItemTask.SingleOrDefault(c => c.WorkItemTaskID == itemWorkItem.SyncID && c.PBLID == PBLID);
+                            var EditWorkItem = contextWorkItem.tbl_PBL_WorkItemTask.SingleOrDefault(c => c.WorkItemTaskID == itemWorkItem.SyncID && c.PBLID == PBLID);
                             if (EditWorkItem == null)
                             {
                                 continue;
                             }
                             EditWorkItem.SyncID = itemWorkItem.SyncID;
 
-                            contextWorkItf.SaveChanges();
+                            contextWorkItem.SaveChanges();
                         }
                         else if (APPDate > DBDate)
                         {
@@ -156,7 +156,7 @@ namespace jalvemex
                             {
 
 
-                                var WorkItem = contextWorkItf.tbl_PBL_WorkItemTask.SingleOrDefault(c => c.WorkItemTaskID == itemWorkItem.SyncID && c.PBLID == PBLID);
+                                var WorkItem = contextWorkItem.tbl_PBL_WorkItemTask.SingleOrDefault(c => c.WorkItemTaskID == itemWorkItem.SyncID && c.PBLID == PBLID);
                                 WorkItem.TaskName = itemWorkItem.TaskName;
                                 WorkItem.AssignedTo = itemWorkItem.AssignedTo;
                                 WorkItem.TaskDescription = itemWorkItem.TaskDescription;
@@ -185,28 +185,28 @@ namespace jalvemex
                                 }
 
 
-                                SavedCount = contextWorkItf.SaveChanges();
+                                SavedCount = contextWorkItem.SaveChanges();
                                 if (SavedCount > 0)
                                 {
-                                    var ex = new ResponseModel();
-                                    ex.ID = WorkItem.WorkItemTaskID;
-                                    ex.Name = itemWorkItem.TaskName;
-                                    ex.Function = "Update TaskName";
-                                    ex.Description = "Update added successfully";
-                                    ex.Status = true;
-                                    ExModel.Add(ex);
+                                    var response = new ResponseModel();
+                                    response.ID = WorkItem.WorkItemTaskID;
+                                    response.Name = itemWorkItem.TaskName;
+                                    response.Function = "Update TaskName";
+                                    response.Description = "Update added successfully";
+                                    response.Status = true;
+                                    ExModel.Add(response);
                                 }
                             }
                             catch (Exception ex)
                             {
 
-                                ResponseModel gex = new ResponseModel();
-                                gex.ID = itemWorkItem.WorkItemTaskID;
-                                gex.Name = itemWorkItem.TaskName;
-                                gex.Function = "Update TaskName";
-                                gex.Description = (ex.InnerException ?? ex).Message;
-                                gex.Status = false;
-                                ExModel.Add(gex);
+                                ResponseModel response = new ResponseModel();
+                                response.ID = itemWorkItem.WorkItemTaskID;
+                                response.Name = itemWorkItem.TaskName;
+                                response.Function = "Update TaskName";
+                                response.Description = (ex.InnerException ?? ex).Message;
+                                response.Status = false;
+                                ExModel.Add(response);
 
                             }
 
@@ -218,13 +218,13 @@ namespace jalvemex
             }
             catch (Exception ex)
             {
-                ResponseModel gex = new ResponseModel();
-                gex.ID = PBLID;
-                gex.Name = TaskName;
-                gex.Function = "Update TaskName";
-                gex.Description = (ex.InnerException ?? ex).Message;
-                gex.Status = false;
-                ExModel.Add(gex);
+                ResponseModel response = new ResponseModel();
+                response.ID = PBLID;
+                response.Name = TaskName;
+                response.Function = "Update TaskName";
+                response.Description = (ex.InnerException ?? ex).Message;
+                response.Status = false;
+                ExModel.Add(response);
             }
             context.Dispose();
             return model;
