@@ -119,10 +119,10 @@ namespace jalvemex
                 {
                     using (var db = new RalrevioEntity())
                     {
-                        var eupdate = db.tbl_PBL_AcceptCriteria.Where(t => t.AcceptCriteriaID == itemAcceptCriteria.SyncID).Select(t => t.ModifiedOn).FirstOrDefault().GetValueOrDefault();
-                        var spupdate = itemAcceptCriteria.ModifiedOn.GetValueOrDefault();
-                        var spid = db.tbl_PBL_AcceptCriteria.Where(t => t.AcceptCriteriaID == itemAcceptCriteria.SyncID).Select(t => t.SyncID).FirstOrDefault().GetValueOrDefault();
-                        if (spid == 0)
+                        var webModifiedDate = db.tbl_PBL_AcceptCriteria.Where(t => t.AcceptCriteriaID == itemAcceptCriteria.SyncID).Select(t => t.ModifiedOn).FirstOrDefault().GetValueOrDefault();
+                        var mobileModifiedDate = itemAcceptCriteria.ModifiedOn.GetValueOrDefault();
+                        var syncID = db.tbl_PBL_AcceptCriteria.Where(t => t.AcceptCriteriaID == itemAcceptCriteria.SyncID).Select(t => t.SyncID).FirstOrDefault().GetValueOrDefault();
+                        if (syncID == 0)
                         {
                             var syncupdate = db.tbl_PBL_AcceptCriteria.SingleOrDefault(c => c.AcceptCriteriaID == itemAcceptCriteria.SyncID);
                             if (syncupdate != null)
@@ -131,7 +131,7 @@ namespace jalvemex
                                 saveresult = db.SaveChanges();
                             }
                         }
-                        else if (spupdate > eupdate)
+                        else if (mobileModifiedDate > webModifiedDate)
                         {
                             try
                             {
