@@ -775,16 +775,16 @@ namespace jalvemex
                                 {
                                     DateTime web = (from c in entityCon.tbl_Project_Sprints where c.ProjectID == _ProjectID && c.SprintID == item.SyncID select c.ModifiedOn).FirstOrDefault() ?? default(DateTime);
                                     DateTime mobile = item.ModifiedOn ?? default(DateTime);
-                                    int rSyncID = (from c in entityCon.tbl_Project_Sprints where c.ProjectID == _ProjectID && c.SprintID == item.SyncID select c.SyncID).FirstOrDefault() ?? 0;
-                                    int SyncID = 0;
+                                    int SyncID = (from c in entityCon.tbl_Project_Sprints where c.ProjectID == _ProjectID && c.SprintID == item.SyncID select c.SyncID).FirstOrDefault() ?? 0;
+                                    int savedCount = 0;
                                     tbl_Project_Sprints sprintss = cogEntity.tbl_Project_Sprints.Where(c => c.ProjectID == _ProjectID && c.SprintID == item.SyncID).SingleOrDefault();
-                                    if (rSyncID == 0)
+                                    if (SyncID == 0)
                                     {
                                         if (sprintss != null)
                                         {
                                             sprintss.SyncID = item.SyncID;
-                                            SyncID = cogEntity.SaveChanges();
-                                            if (SyncID > 0)
+                                            savedCount = cogEntity.SaveChanges();
+                                            if (savedCount > 0)
                                             {
                                                 if (cs._RetrospectiveModel != null)
                                                 {
@@ -812,8 +812,8 @@ namespace jalvemex
                                                 sprintss.IsActive = item.IsActive;
                                                 sprintss.SyncID = item.SyncID;
                                                 sprintss.SprintID = item.SyncID ?? 0;
-                                                SyncID = cogEntity.SaveChanges();
-                                                if (SyncID > 0)
+                                                savedCount = cogEntity.SaveChanges();
+                                                if (savedCount > 0)
                                                 {
                                                     if (cs._RetrospectiveModel != null)
                                                     {
@@ -844,7 +844,7 @@ namespace jalvemex
                                             ExModel.Add(resModel);
                                         }
                                     }
-                                    if (SyncID == 0 && sprintss != null && cs._RetrospectiveModel != null && cs._RetrospectiveModel.Count > 0)
+                                    if (savedCount == 0 && sprintss != null && cs._RetrospectiveModel != null && cs._RetrospectiveModel.Count > 0)
                                     {
                                         SyncRetro(_ProjectID, sprintss.SprintID, item.SprintName, _UserID, cs._RetrospectiveModel.Where(retro => retro._IterationID == 0).ToList());
                                         ResponseModel resModel = new ResponseModel();
@@ -856,7 +856,7 @@ namespace jalvemex
                                         ExModel.Add(resModel);
                                     }
 
-                                    if (SyncID == 0 && sprintss != null && cs._PBLModel != null && cs._PBLModel.Count > 0)
+                                    if (savedCount == 0 && sprintss != null && cs._PBLModel != null && cs._PBLModel.Count > 0)
                                     {
                                         SyncProjectBackLogList(_ProjectID, sprintss.SprintID, item.SprintName, _UserID, cs._PBLModel.Where(r => r._IterationID == 0).ToList());
                                         ResponseModel resModel = new ResponseModel();
