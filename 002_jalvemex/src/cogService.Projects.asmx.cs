@@ -20,61 +20,61 @@ namespace jalvemex
             string result = string.Empty;
             try
             {
-                var cs = new JavaScriptSerializer().Deserialize<ProjectModel>(ProjectInJSON);
-                if (cs != null)
+                var projectModel = new JavaScriptSerializer().Deserialize<ProjectModel>(ProjectInJSON);
+                if (projectModel != null)
                 {
                     int rowaffected = 0;
-                    int _UserID = cs._UserID, _ProjectID = 0;
+                    int _UserID = projectModel._UserID, _ProjectID = 0;
                     RalrevioEntity entityCon = new RalrevioEntity();
-                    if (this.IsProjectExist(cs._ProjectName, cs._SyncID.Value))
+                    if (this.IsProjectExist(projectModel._ProjectName, projectModel._SyncID.Value))
                     {
                         ResponseModel resModel = new ResponseModel();
-                        resModel.ID = cs._ProjectId;
-                        resModel.Name = cs._ProjectName;
+                        resModel.ID = projectModel._ProjectId;
+                        resModel.Name = projectModel._ProjectName;
                         resModel.Function = "SyncProject";
-                        resModel.Description = "Project Name " + cs._ProjectName + " is Already Exist in Ralrevio Cloud";
+                        resModel.Description = "Project Name " + projectModel._ProjectName + " is Already Exist in Ralrevio Cloud";
                         resModel.Status = false;
                         ExModel.Add(resModel);
                     }
                     else
                     {
-                        if (cs._SyncID == 0)
+                        if (projectModel._SyncID == 0)
                         {
                             try
                             {
 
-                                tbl_Project sd = new tbl_Project();
-                                sd.ProjectName = cs._ProjectName;
-                                sd.NoOfIteration = cs._NumberOfIterations;
-                                sd.IterationDuration = cs._IterationDuration;
-                                sd.ScaleID = cogEntity.tbl_Master.Where(t => t.MasterName == cs._Scale && t.MasterTypeID == 8).Select(t => t.MasterID).First();
-                                sd.StartDate = cs._StartDate;
-                                sd.EndDate = cs._EndDate;
-                                sd.ProductVision = cs._ProductVision;
-                                sd.DefinitionOfDone = cs._DefinitionOfDone;
-                                sd.FromMobile = cs._FromMobile;
-                                sd.HasSync = cs._HasSync;
-                                sd.CreatedBy = _UserID;
-                                sd.CreatedOn = DateTime.Now;
-                                sd.IsActive = cs._IsActive;
+                                tbl_Project newProject = new tbl_Project();
+                                newProject.ProjectName = projectModel._ProjectName;
+                                newProject.NoOfIteration = projectModel._NumberOfIterations;
+                                newProject.IterationDuration = projectModel._IterationDuration;
+                                newProject.ScaleID = cogEntity.tbl_Master.Where(t => t.MasterName == projectModel._Scale && t.MasterTypeID == 8).Select(t => t.MasterID).First();
+                                newProject.StartDate = projectModel._StartDate;
+                                newProject.EndDate = projectModel._EndDate;
+                                newProject.ProductVision = projectModel._ProductVision;
+                                newProject.DefinitionOfDone = projectModel._DefinitionOfDone;
+                                newProject.FromMobile = projectModel._FromMobile;
+                                newProject.HasSync = projectModel._HasSync;
+                                newProject.CreatedBy = _UserID;
+                                newProject.CreatedOn = DateTime.Now;
+                                newProject.IsActive = projectModel._IsActive;
                                 using (RalrevioEntity entitiesConnection = new RalrevioEntity())
                                 {
-                                    entitiesConnection.tbl_Project.Add(sd);
+                                    entitiesConnection.tbl_Project.Add(newProject);
                                     rowaffected = entitiesConnection.SaveChanges();
                                 }
                                 if (rowaffected > 0)
                                 {
-                                    _ProjectID = sd.ProjectID;
+                                    _ProjectID = newProject.ProjectID;
                                     tbl_Project prov = cogEntity.tbl_Project.Where(proj => proj.ProjectID == _ProjectID).SingleOrDefault();
                                     if (prov != null)
                                     {
                                         prov.SyncID = _ProjectID;
-                                        cs._SyncID = _ProjectID;
+                                        projectModel._SyncID = _ProjectID;
                                     }
                                     cogEntity.SaveChanges();
                                     ResponseModel resModel = new ResponseModel();
-                                    resModel.ID = cs._ProjectId;
-                                    resModel.Name = cs._ProjectName;
+                                    resModel.ID = projectModel._ProjectId;
+                                    resModel.Name = projectModel._ProjectName;
                                     resModel.Function = "Add Project";
                                     resModel.Description = "Project added successfully";
                                     resModel.Status = true;
@@ -84,8 +84,8 @@ namespace jalvemex
                             catch (Exception ex)
                             {
                                 ResponseModel resModel = new ResponseModel();
-                                resModel.ID = cs._ProjectId;
-                                resModel.Name = cs._ProjectName;
+                                resModel.ID = projectModel._ProjectId;
+                                resModel.Name = projectModel._ProjectName;
                                 resModel.Function = "Add Project";
                                 resModel.Description = (ex.InnerException ?? ex).Message;
                                 resModel.Status = false;
@@ -94,17 +94,17 @@ namespace jalvemex
                         }
                         else
                         {
-                            _ProjectID = cs._SyncID ?? 0;
-                            DateTime mobile = cs.ModifiedOn ?? default(DateTime);
-                            DateTime web = (from t in entityCon.tbl_Project where t.ProjectID == cs._SyncID select t.ModifiedOn).First() ?? default(DateTime);
-                            int SyncID = (from t in entityCon.tbl_Project where t.ProjectID == cs._SyncID select t.SyncID).First() ?? 0;
+                            _ProjectID = projectModel._SyncID ?? 0;
+                            DateTime mobile = projectModel.ModifiedOn ?? default(DateTime);
+                            DateTime web = (from t in entityCon.tbl_Project where t.ProjectID == projectModel._SyncID select t.ModifiedOn).First() ?? default(DateTime);
+                            int SyncID = (from t in entityCon.tbl_Project where t.ProjectID == projectModel._SyncID select t.SyncID).First() ?? 0;
                             if (SyncID == 0)
                             {
                                 using (RalrevioEntity entitiesConnection = new RalrevioEntity())
                                 {
-                                    _ProjectID = cs._SyncID ?? 0;
+                                    _ProjectID = projectModel._SyncID ?? 0;
                                     tbl_Project pro = (from project in entitiesConnection.tbl_Project where project.ProjectID == _ProjectID select project).SingleOrDefault();
-                                    pro.SyncID = cs._SyncID.Value;
+                                    pro.SyncID = projectModel._SyncID.Value;
                                     rowaffected = entitiesConnection.SaveChanges();
                                 }
                             }
@@ -114,29 +114,29 @@ namespace jalvemex
                                 {
                                     using (RalrevioEntity entitiesConnection = new RalrevioEntity())
                                     {
-                                        _ProjectID = cs._SyncID ?? 0;
+                                        _ProjectID = projectModel._SyncID ?? 0;
                                         tbl_Project pro = (from project in entitiesConnection.tbl_Project where project.ProjectID == _ProjectID select project).SingleOrDefault();
 
-                                        pro.ProjectName = cs._ProjectName;
-                                        pro.NoOfIteration = cs._NumberOfIterations;
-                                        pro.IterationDuration = cs._IterationDuration;
-                                        pro.ScaleID = entitiesConnection.tbl_Master.Where(t => t.MasterName == cs._Scale && t.MasterTypeID == 8).Select(t => t.MasterID).First();
-                                        pro.StartDate = cs._StartDate;
-                                        pro.EndDate = cs._EndDate;
-                                        pro.ProductVision = cs._ProductVision;
-                                        pro.DefinitionOfDone = cs._DefinitionOfDone;
-                                        pro.FromMobile = cs._FromMobile;
-                                        pro.HasSync = cs._HasSync;
+                                        pro.ProjectName = projectModel._ProjectName;
+                                        pro.NoOfIteration = projectModel._NumberOfIterations;
+                                        pro.IterationDuration = projectModel._IterationDuration;
+                                        pro.ScaleID = entitiesConnection.tbl_Master.Where(t => t.MasterName == projectModel._Scale && t.MasterTypeID == 8).Select(t => t.MasterID).First();
+                                        pro.StartDate = projectModel._StartDate;
+                                        pro.EndDate = projectModel._EndDate;
+                                        pro.ProductVision = projectModel._ProductVision;
+                                        pro.DefinitionOfDone = projectModel._DefinitionOfDone;
+                                        pro.FromMobile = projectModel._FromMobile;
+                                        pro.HasSync = projectModel._HasSync;
                                         pro.ModifiedBy = _UserID;
                                         pro.ModifiedOn = DateTime.Now;
-                                        pro.IsActive = cs._IsActive;
-                                        pro.SyncID = cs._SyncID;
+                                        pro.IsActive = projectModel._IsActive;
+                                        pro.SyncID = projectModel._SyncID;
                                         rowaffected = entitiesConnection.SaveChanges();
                                         if (rowaffected > 0)
                                         {
                                             ResponseModel resModel = new ResponseModel();
-                                            resModel.ID = cs._ProjectId;
-                                            resModel.Name = cs._ProjectName;
+                                            resModel.ID = projectModel._ProjectId;
+                                            resModel.Name = projectModel._ProjectName;
                                             resModel.Function = "Update Project";
                                             resModel.Description = "Project updated successfully";
                                             resModel.Status = true;
@@ -148,8 +148,8 @@ namespace jalvemex
                                 catch (Exception ex)
                                 {
                                     ResponseModel resModel = new ResponseModel();
-                                    resModel.ID = cs._ProjectId;
-                                    resModel.Name = cs._ProjectName;
+                                    resModel.ID = projectModel._ProjectId;
+                                    resModel.Name = projectModel._ProjectName;
                                     resModel.Function = "Update Project";
                                     resModel.Description = (ex.InnerException ?? ex).Message;
                                     resModel.Status = false;
@@ -158,9 +158,9 @@ namespace jalvemex
                             }
                         }
                         // MileStone Syncing starts here
-                        if (cs._MileStoneListModel != null)
+                        if (projectModel._MileStoneListModel != null)
                         {
-                            var ap = cs._MileStoneListModel.Where(miles => miles._SyncID == 0).Select(miles
+                            var newRows = projectModel._MileStoneListModel.Where(miles => miles._SyncID == 0).Select(miles
                                      => new tbl_Project_MileStone()
                                      {
                                          ProjectID = _ProjectID,
@@ -172,9 +172,9 @@ namespace jalvemex
                                          CreatedOn = DateTime.Now,
                                          IsActive = miles._IsActive
                                      }).ToList();
-                            if (ap != null)
+                            if (newRows != null)
                             {
-                                foreach (var item in ap)
+                                foreach (var item in newRows)
                                 {
                                     try
                                     {
@@ -212,14 +212,14 @@ namespace jalvemex
                                         ExModel.Add(resModel);
                                     }
                                 }
-                                var apr = cs._MileStoneListModel.Where(miles => miles._SyncID == 0).ToList();
-                                for (int i = 0; i < ap.Count(); i++)
+                                var newModels = projectModel._MileStoneListModel.Where(miles => miles._SyncID == 0).ToList();
+                                for (int i = 0; i < newRows.Count(); i++)
                                 {
-                                    apr[i]._SyncID = ap[i].MileStoneID;
+                                    newModels[i]._SyncID = newRows[i].MileStoneID;
                                 }
                             }
 
-                            var ap1 = cs._MileStoneListModel.Where(miles => miles._SyncID != 0).Select(miles
+                            var changedRows = projectModel._MileStoneListModel.Where(miles => miles._SyncID != 0).Select(miles
                                       => new tbl_Project_MileStone()
                                       {
                                           ProjectID = _ProjectID,
@@ -232,9 +232,9 @@ namespace jalvemex
                                           IsActive = miles._IsActive,
                                           SyncID = miles._SyncID
                                       }).ToList();
-                            if (ap1 != null)
+                            if (changedRows != null)
                             {
-                                foreach (var item in ap1)
+                                foreach (var item in changedRows)
                                 {
                                     DateTime web = (from c in entityCon.tbl_Project_MileStone where c.ProjectID == _ProjectID && c.MileStoneID == item.SyncID select c.ModifiedOn).FirstOrDefault() ?? default(DateTime);
                                     DateTime mobile = item.ModifiedOn ?? default(DateTime);
@@ -295,9 +295,9 @@ namespace jalvemex
                             }
                         }
                         // Project Persona starts here
-                        if (cs._PersonaListModel != null)
+                        if (projectModel._PersonaListModel != null)
                         {
-                            var ap = cs._PersonaListModel.Where(persona => persona._SyncID == 0).Select(persona
+                            var newRows = projectModel._PersonaListModel.Where(persona => persona._SyncID == 0).Select(persona
                                      => new tbl_Project_Persona()
                                      {
                                          ProjectID = _ProjectID,
@@ -308,7 +308,7 @@ namespace jalvemex
                                          HasSync = persona.HasSync,
                                          IsActive = persona._IsActive
                                      }).ToList();
-                            foreach (var item in ap)
+                            foreach (var item in newRows)
                             {
                                 try
                                 {
@@ -346,13 +346,13 @@ namespace jalvemex
                                     ExModel.Add(resModel);
                                 }
                             }
-                            var apr = cs._PersonaListModel.Where(persona => persona._SyncID == 0).ToList();
-                            for (int i = 0; i < ap.Count(); i++)
+                            var newModels = projectModel._PersonaListModel.Where(persona => persona._SyncID == 0).ToList();
+                            for (int i = 0; i < newRows.Count(); i++)
                             {
-                                apr[i]._SyncID = ap[i].PersonaID;
+                                newModels[i]._SyncID = newRows[i].PersonaID;
                             }
 
-                            var ap1 = cs._PersonaListModel.Where(persona => persona._SyncID != 0).Select(persona
+                            var changedRows = projectModel._PersonaListModel.Where(persona => persona._SyncID != 0).Select(persona
                                       => new tbl_Project_Persona()
                                       {
                                           ProjectID = _ProjectID,
@@ -365,7 +365,7 @@ namespace jalvemex
                                           ModifiedOn = persona.ModifiedOn,
                                           SyncID = persona._SyncID
                                       }).ToList();
-                            foreach (var item in ap1)
+                            foreach (var item in changedRows)
                             {
                                 DateTime web = (from c in entityCon.tbl_Project_Persona where c.ProjectID == _ProjectID && c.PersonaID == item.SyncID select c.ModifiedOn).FirstOrDefault() ?? default(DateTime);
                                 DateTime mobile = item.ModifiedOn ?? default(DateTime);
@@ -422,9 +422,9 @@ namespace jalvemex
                             }
 
                         }
-                        if (cs._StakeHoldersListModel != null)
+                        if (projectModel._StakeHoldersListModel != null)
                         {
-                            var ap = cs._StakeHoldersListModel.Where(stake => stake._SyncID == 0).Select(stake
+                            var newRows = projectModel._StakeHoldersListModel.Where(stake => stake._SyncID == 0).Select(stake
                                      => new tbl_Project_StakeHolders()
                                      {
                                          ProjectID = _ProjectID,
@@ -435,9 +435,9 @@ namespace jalvemex
                                          CreatedOn = DateTime.Now,
                                          IsActive = stake._IsActive
                                      }).ToList();
-                            if (ap != null)
+                            if (newRows != null)
                             {
-                                foreach (var item in ap)
+                                foreach (var item in newRows)
                                 {
                                     try
                                     {
@@ -476,13 +476,13 @@ namespace jalvemex
                                         ExModel.Add(resModel);
                                     }
                                 }
-                                var apr = cs._StakeHoldersListModel.Where(stake => stake._SyncID == 0).ToList();
-                                for (int i = 0; i < ap.Count(); i++)
+                                var newModels = projectModel._StakeHoldersListModel.Where(stake => stake._SyncID == 0).ToList();
+                                for (int i = 0; i < newRows.Count(); i++)
                                 {
-                                    apr[i]._SyncID = ap[i].StakeHolderID;
+                                    newModels[i]._SyncID = newRows[i].StakeHolderID;
                                 }
                             }
-                            var ap1 = cs._StakeHoldersListModel.Where(stake => stake._SyncID != 0).Select(stake
+                            var changedRows = projectModel._StakeHoldersListModel.Where(stake => stake._SyncID != 0).Select(stake
                                      => new tbl_Project_StakeHolders()
                                      {
                                          ProjectID = _ProjectID,
@@ -495,9 +495,9 @@ namespace jalvemex
                                          IsActive = stake._IsActive,
                                          SyncID = stake._SyncID
                                      }).ToList();
-                            if (ap1 != null)
+                            if (changedRows != null)
                             {
-                                foreach (var item in ap1)
+                                foreach (var item in changedRows)
                                 {
                                     DateTime web = (from c in entityCon.tbl_Project_StakeHolders where c.ProjectID == _ProjectID && c.StakeHolderID == item.SyncID select c.ModifiedOn).FirstOrDefault() ?? default(DateTime);
                                     DateTime mobile = item.ModifiedOn ?? default(DateTime);
@@ -553,9 +553,9 @@ namespace jalvemex
                                 }
                             }
                         }
-                        if (cs._TeamMemberListModel != null)
+                        if (projectModel._TeamMemberListModel != null)
                         {
-                            var ap = cs._TeamMemberListModel.Where(Team => Team.SyncID == 0).Select(Team
+                            var newRows = projectModel._TeamMemberListModel.Where(Team => Team.SyncID == 0).Select(Team
                                      => new tbl_Project_TeamMembers()
                                      {
                                          ProjectID = _ProjectID,
@@ -566,9 +566,9 @@ namespace jalvemex
                                          CreatedOn = DateTime.Now,
                                          IsActive = Team._IsActive
                                      }).ToList();
-                            if (ap != null)
+                            if (newRows != null)
                             {
-                                foreach (var item in ap)
+                                foreach (var item in newRows)
                                 {
                                     try
                                     {
@@ -607,14 +607,14 @@ namespace jalvemex
                                         ExModel.Add(resModel);
                                     }
                                 }
-                                var apr = cs._TeamMemberListModel.Where(Team => Team.SyncID == 0).ToList();
-                                for (int i = 0; i < ap.Count(); i++)
+                                var newModels = projectModel._TeamMemberListModel.Where(Team => Team.SyncID == 0).ToList();
+                                for (int i = 0; i < newRows.Count(); i++)
                                 {
-                                    apr[i].SyncID = ap[i].TeamMemberID;
+                                    newModels[i].SyncID = newRows[i].TeamMemberID;
                                 }
                             }
 
-                            var ap1 = cs._TeamMemberListModel.Where(Team => Team.SyncID != 0).Select(Team
+                            var changedRows = projectModel._TeamMemberListModel.Where(Team => Team.SyncID != 0).Select(Team
                                      => new tbl_Project_TeamMembers()
                                      {
                                          ProjectID = _ProjectID,
@@ -626,9 +626,9 @@ namespace jalvemex
                                          IsActive = Team._IsActive,
                                          SyncID = Team.SyncID
                                      }).ToList();
-                            if (ap1 != null)
+                            if (changedRows != null)
                             {
-                                foreach (var item in ap1)
+                                foreach (var item in changedRows)
                                 {
                                     DateTime web = (from c in entityCon.tbl_Project_TeamMembers where c.ProjectID == _ProjectID && c.TeamMemberID == item.SyncID select c.ModifiedOn).FirstOrDefault() ?? default(DateTime);
                                     DateTime mobile = item.ModifiedOn ?? default(DateTime);
@@ -686,10 +686,10 @@ namespace jalvemex
                         }
 
 
-                        if (cs._SprintListModel != null)
+                        if (projectModel._SprintListModel != null)
                         {
                             //SprintLogic
-                            var ap = cs._SprintListModel.Where(sprint => sprint._SyncID == 0).Select(sprint
+                            var newRows = projectModel._SprintListModel.Where(sprint => sprint._SyncID == 0).Select(sprint
                                      => new tbl_Project_Sprints()
                                      {
                                          ProjectID = _ProjectID,
@@ -700,9 +700,9 @@ namespace jalvemex
                                          CreatedOn = DateTime.Now,
                                          IsActive = sprint._IsActive
                                      }).ToList();
-                            if (ap.Count() != 0)
+                            if (newRows.Count() != 0)
                             {
-                                foreach (var item in ap)
+                                foreach (var item in newRows)
                                 {
                                     try
                                     {
@@ -719,13 +719,13 @@ namespace jalvemex
                                                     int row = entitiesConnection.SaveChanges();
                                                     if (row > 0)
                                                     {
-                                                        if (cs._RetrospectiveModel != null)
+                                                        if (projectModel._RetrospectiveModel != null)
                                                         {
-                                                            SyncRetro(_ProjectID, item.SprintID, item.SprintName, _UserID, cs._RetrospectiveModel.Where(retro => retro._IterationID == 0).ToList());
+                                                            SyncRetro(_ProjectID, item.SprintID, item.SprintName, _UserID, projectModel._RetrospectiveModel.Where(retro => retro._IterationID == 0).ToList());
                                                         }
-                                                        if (cs._PBLModel != null)
+                                                        if (projectModel._PBLModel != null)
                                                         {
-                                                            SyncProjectBackLogList(_ProjectID, item.SprintID, item.SprintName, _UserID, cs._PBLModel.Where(pbl => pbl._IterationID == 0).ToList());
+                                                            SyncProjectBackLogList(_ProjectID, item.SprintID, item.SprintName, _UserID, projectModel._PBLModel.Where(pbl => pbl._IterationID == 0).ToList());
                                                         }
                                                     }
                                                 }
@@ -751,13 +751,13 @@ namespace jalvemex
                                         ExModel.Add(resModel);
                                     }
                                 }
-                                var apr = cs._SprintListModel.Where(sprint => sprint._SyncID == 0).ToList();
-                                for (int i = 0; i < ap.Count(); i++)
+                                var newModels = projectModel._SprintListModel.Where(sprint => sprint._SyncID == 0).ToList();
+                                for (int i = 0; i < newRows.Count(); i++)
                                 {
-                                    apr[i]._SyncID = ap[i].SprintID;
+                                    newModels[i]._SyncID = newRows[i].SprintID;
                                 }
                             }
-                            var ap1 = cs._SprintListModel.Where(sprint => sprint._SyncID != 0 && !ap.Any(added => added.SprintID == sprint._SyncID)).Select(sprint
+                            var changedRows = projectModel._SprintListModel.Where(sprint => sprint._SyncID != 0 && !newRows.Any(added => added.SprintID == sprint._SyncID)).Select(sprint
                                      => new tbl_Project_Sprints()
                                      {
                                          ProjectID = _ProjectID,
@@ -769,9 +769,9 @@ namespace jalvemex
                                          IsActive = sprint._IsActive,
                                          SyncID = sprint._SyncID
                                      }).ToList();
-                            if (ap1 != null)
+                            if (changedRows != null)
                             {
-                                foreach (var item in ap1)
+                                foreach (var item in changedRows)
                                 {
                                     DateTime web = (from c in entityCon.tbl_Project_Sprints where c.ProjectID == _ProjectID && c.SprintID == item.SyncID select c.ModifiedOn).FirstOrDefault() ?? default(DateTime);
                                     DateTime mobile = item.ModifiedOn ?? default(DateTime);
@@ -786,13 +786,13 @@ namespace jalvemex
                                             savedCount = cogEntity.SaveChanges();
                                             if (savedCount > 0)
                                             {
-                                                if (cs._RetrospectiveModel != null)
+                                                if (projectModel._RetrospectiveModel != null)
                                                 {
-                                                    SyncRetro(_ProjectID, sprintss.SprintID, item.SprintName, _UserID, cs._RetrospectiveModel.Where(retro => retro._IterationID == 0).ToList());
+                                                    SyncRetro(_ProjectID, sprintss.SprintID, item.SprintName, _UserID, projectModel._RetrospectiveModel.Where(retro => retro._IterationID == 0).ToList());
                                                 }
-                                                if (cs._PBLModel != null)
+                                                if (projectModel._PBLModel != null)
                                                 {
-                                                    SyncProjectBackLogList(_ProjectID, sprintss.SprintID, item.SprintName, _UserID, cs._PBLModel.Where(pbl => pbl._IterationID == 0).ToList());
+                                                    SyncProjectBackLogList(_ProjectID, sprintss.SprintID, item.SprintName, _UserID, projectModel._PBLModel.Where(pbl => pbl._IterationID == 0).ToList());
                                                 }
                                             }
                                         }
@@ -815,13 +815,13 @@ namespace jalvemex
                                                 savedCount = cogEntity.SaveChanges();
                                                 if (savedCount > 0)
                                                 {
-                                                    if (cs._RetrospectiveModel != null)
+                                                    if (projectModel._RetrospectiveModel != null)
                                                     {
-                                                        SyncRetro(_ProjectID, sprintss.SprintID, item.SprintName, _UserID, cs._RetrospectiveModel.Where(retro => retro._IterationID == 0).ToList());
+                                                        SyncRetro(_ProjectID, sprintss.SprintID, item.SprintName, _UserID, projectModel._RetrospectiveModel.Where(retro => retro._IterationID == 0).ToList());
                                                     }
-                                                    if (cs._PBLModel != null)
+                                                    if (projectModel._PBLModel != null)
                                                     {
-                                                        SyncProjectBackLogList(_ProjectID, sprintss.SprintID, item.SprintName, _UserID, cs._PBLModel.Where(pbl => pbl._IterationID == 0).ToList());
+                                                        SyncProjectBackLogList(_ProjectID, sprintss.SprintID, item.SprintName, _UserID, projectModel._PBLModel.Where(pbl => pbl._IterationID == 0).ToList());
                                                     }
                                                     ResponseModel resModel = new ResponseModel();
                                                     resModel.ID = item.SprintID;
@@ -844,9 +844,9 @@ namespace jalvemex
                                             ExModel.Add(resModel);
                                         }
                                     }
-                                    if (savedCount == 0 && sprintss != null && cs._RetrospectiveModel != null && cs._RetrospectiveModel.Count > 0)
+                                    if (savedCount == 0 && sprintss != null && projectModel._RetrospectiveModel != null && projectModel._RetrospectiveModel.Count > 0)
                                     {
-                                        SyncRetro(_ProjectID, sprintss.SprintID, item.SprintName, _UserID, cs._RetrospectiveModel.Where(retro => retro._IterationID == 0).ToList());
+                                        SyncRetro(_ProjectID, sprintss.SprintID, item.SprintName, _UserID, projectModel._RetrospectiveModel.Where(retro => retro._IterationID == 0).ToList());
                                         ResponseModel resModel = new ResponseModel();
                                         resModel.ID = item.SprintID;
                                         resModel.Name = item.SprintName;
@@ -856,9 +856,9 @@ namespace jalvemex
                                         ExModel.Add(resModel);
                                     }
 
-                                    if (savedCount == 0 && sprintss != null && cs._PBLModel != null && cs._PBLModel.Count > 0)
+                                    if (savedCount == 0 && sprintss != null && projectModel._PBLModel != null && projectModel._PBLModel.Count > 0)
                                     {
-                                        SyncProjectBackLogList(_ProjectID, sprintss.SprintID, item.SprintName, _UserID, cs._PBLModel.Where(r => r._IterationID == 0).ToList());
+                                        SyncProjectBackLogList(_ProjectID, sprintss.SprintID, item.SprintName, _UserID, projectModel._PBLModel.Where(r => r._IterationID == 0).ToList());
                                         ResponseModel resModel = new ResponseModel();
                                         resModel.ID = item.SprintID;
                                         resModel.Name = item.SprintName;
@@ -871,18 +871,18 @@ namespace jalvemex
                             }
 
                         }
-                        if (cs._PBLModel != null && cs._PBLModel.Count > 0)
+                        if (projectModel._PBLModel != null && projectModel._PBLModel.Count > 0)
                         {
-                            SyncProjectBackLogList(_ProjectID, 0, "", _UserID, cs._PBLModel.Where(c => c._SprintName == null || c._SprintName == "").ToList());
+                            SyncProjectBackLogList(_ProjectID, 0, "", _UserID, projectModel._PBLModel.Where(c => c._SprintName == null || c._SprintName == "").ToList());
                         }
                        
 
-                        if (cs._PBLMappingModel != null && cs._PBLMappingModel.Count > 0)
+                        if (projectModel._PBLMappingModel != null && projectModel._PBLMappingModel.Count > 0)
                         {
-                            cs._PBLMappingModel = SyncWorkItemMapping(_ProjectID, _UserID, cs._PBLMappingModel);
+                            projectModel._PBLMappingModel = SyncWorkItemMapping(_ProjectID, _UserID, projectModel._PBLMappingModel);
                         }
                     }
-                    rp.ReturnProj = cs;
+                    rp.ReturnProj = projectModel;
                     rp.ReturnEx = this.ExModel;
                     result = new JavaScriptSerializer().Serialize(rp);
                 }
