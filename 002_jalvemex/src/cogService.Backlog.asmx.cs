@@ -39,10 +39,10 @@ namespace jalvemex
                                 try
                                 {
                                     tbl_PBL BackLog = new tbl_PBL();
-                                    IQueryable<tbl_PBL> f = from c in cogEntity.tbl_PBL
+                                    IQueryable<tbl_PBL> sameTitle = from c in cogEntity.tbl_PBL
                                                             where c.Title == Log._Title && c.ProjectID == ProjectID
                                                             select c;
-                                    if (f.Count() == 0)
+                                    if (sameTitle.Count() == 0)
                                     {
                                         BackLog.ProjectID = ProjectID;
                                         if (SprintID != 0)

@@ -67,9 +67,9 @@ namespace jalvemex
             bool IsActive;
             bool? FromMobile, HasSync;
             int? SyncID;
-            var data = (from retroactive in cogEntity.tbl_Retrospect
-                        where retroactive.RetrospectID == retro.RetrospectiveNoteID
-                        select retroactive).FirstOrDefault();
+            var data = (from retrospect in cogEntity.tbl_Retrospect
+                        where retrospect.RetrospectID == retro.RetrospectiveNoteID
+                        select retrospect).FirstOrDefault();
             if (data == null || retro.RetrospectiveNoteID <= 0)
             {
                 return "Invalid data";

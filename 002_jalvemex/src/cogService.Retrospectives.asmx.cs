@@ -104,11 +104,11 @@ namespace jalvemex
 
 
 
-                        var retromodel1 = model.Where(retro => retro.SyncID == 0).Select(q => q).ToList();
+                        var NewRetroModels = model.Where(retro => retro.SyncID == 0).Select(q => q).ToList();
 
                         for (int i = 0; i < NewRetrolist.Count(); i++)
                         {
-                            retromodel1[i].SyncID = NewRetrolist[i].RetrospectID;
+                            NewRetroModels[i].SyncID = NewRetrolist[i].RetrospectID;
                         }
 
                     }
